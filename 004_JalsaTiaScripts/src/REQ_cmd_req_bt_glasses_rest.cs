@@ -1,0 +1,20 @@
+namespace JalsaTia.Scripts
+{
+		public class REQ_cmd_req_bt_glasses_rest : BluetoothRequest
+		{
+        public override ushort GetProtocol()
+        {
+            return NetProtocols.cmd_req_bt_glasses_rest;
+        }
+
+
+        /// <summary>
+        /// Only the 6-byte header is written. There is no payload.
+        /// </summary>
+        public override void Serialize(DataStream writer)
+        {
+            base.Serialize(writer);
+            
+        }
+    }
+}

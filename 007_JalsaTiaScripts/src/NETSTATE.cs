@@ -1,0 +1,26 @@
+namespace JalsaTia.Scripts
+{
+    /// <summary>
+    /// Connection states; no explicit values are given, so the members are numbered 0 to 4 in the
+    /// order written.
+    /// </summary>
+    public enum NETSTATE
+    {
+        /// <summary>
+        /// Value 0, and so the default of any field of this type that is never assigned.
+        /// </summary>
+        ns_none,
+        ns_Connecting,
+        ns_Connected,
+        /// <summary>
+        /// Kept apart from ns_ConnectServerErro, so a connection that was lost can be told from one
+        /// that failed.
+        /// </summary>
+        ns_DisConnected,
+        /// <summary>
+        /// Inserting a member above this one renumbers the later members, which breaks any stored
+        /// or sent numeric value.
+        /// </summary>
+        ns_ConnectServerErro,
+    }
+}

@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+
+namespace JalsaTia.Scripts
+{
+	/// <summary>
+	/// Runs per-frame update handlers and one-shot or repeating timeouts. The caller drives it
+	/// through Tick, and every delta is multiplied by TimeScale first.
+	/// </summary>
+	public class XTimerFloat
+	{
+		private class Timeoutlist_Comparer : IComparer<double>
+		{
+			private static XTimerFloat.Timeoutlist_Comparer sIns;
+
+			public static XTimerFloat.Timeoutlist_Comparer Get()
+			{
+				bool flag = XTimerFloat.Timeoutlist_Comparer.sIns == null;
+				if (flag)
+				{
+					XTimerFloat.Timeoutlist_Comparer.sIns = new XTimerFloat.Timeoutlist_Comparer();
+				}
+				return XTimerFloat.Timeoutlist_Comparer.sIns;
+			}
+
+			private Timeoutlist_Comparer()
+			{
+			}
+
+			public int Compare(double x, double y)
+			{
+				bool flag = x < y;
+				int result;
+				if (flag)
+				{
+					result = 1;
+				}
+				else
+				{
+					result = -1;
+				}
+				return result;
+			}
+		}
+
+		public float TimeScale = 1f;
+
+		private XArray<Func<float, bool>> mUpdateItems = new XArray<Func<float, bool>>();
+
+		private XArray<TimeoutInfo> mTimeoutlist = new XArray<TimeoutInfo>();
+
+		private List<int> mDeletedItem = new List<int>();
+
+		private readonly float MIN_DELTA = 0.016666668f;
+
+		/// <summary>
+		/// Each list is flushed before it is walked. Removals during the walk go through
+		/// RemoveDelay or mDeletedItem rather than removing by index inside the loop.
+		/// </summary>
+		public void Tick(float t)
+		{
+			float num = t * this.TimeScale;
+			this.mUpdateItems.Flush();
+			// An update handler returning true is dropped, so a handler can end itself by
+			// returning true.
+			for (int i = this.mUpdateItems.Count - 1; i >= 0; i--)
+			{
+				Func<float, bool> func = this.mUpdateItems[i];
+				bool flag = func != null;
+				if (flag)
+				{
+					bool value = func(num);
+					bool flag2 = value;
+					if (flag2)
+					{
+						this.mUpdateItems.RemoveDelay(func);
+					}
+				}
+			}
+			this.mTimeoutlist.Flush();
+			this.mDeletedItem.Clear();
+			// Cancelled timeouts are queued for removal. Paused ones keep their elapsed time
+			// unchanged.
+			for (int j = this.mTimeoutlist.Count - 1; j >= 0; j--)
+			{
+				TimeoutInfo timeoutInfo = this.mTimeoutlist[j];
+				bool cancel = timeoutInfo.cancel;
+				if (cancel)
+				{
+					this.mDeletedItem.Add(j);
+				}
+				else
+				{
+					bool pause = timeoutInfo.pause;
+					if (!pause)
+					{
+						timeoutInfo.SetElapsedTime(timeoutInfo.mElapsedTime + num);
+						bool flag2 = timeoutInfo.mElapsedTime >= timeoutInfo.mTotalTime;
+						if (flag2)
+						{
+							Action<TimeoutInfo> mCallback = timeoutInfo.mCallback;
+							if (mCallback != null)
+							{
+								mCallback(timeoutInfo);
+							}
+							bool flag3 = timeoutInfo.repeatingtimes > 0;
+							if (flag3)
+							{
+								// Elapsed time restarts at 0, so any overshoot past mTotalTime is
+								// discarded rather than carried into the next period.
+								timeoutInfo.SetElapsedTime(0f);
+								timeoutInfo.repeatingtimes--;
+								// repeatingtimes counts remaining fires. For example, 3 fires
+								// three times and is then removed, while 0 fires once.
+								bool flag4 = timeoutInfo.repeatingtimes <= 0;
+								if (flag4)
+								{
+									this.mDeletedItem.Add(j);
+								}
+							}
+							else
+							{
+								this.mDeletedItem.Add(j);
+							}
+						}
+					}
+				}
+			}
+			// Indices were collected from highest to lowest. Removing them in that order keeps the
+			// lower indices still waiting to be removed valid.
+			int i2 = 0;
+			int count = this.mDeletedItem.Count;
+			while (i2 < count)
+			{
+				TimeoutInfo timeoutInfo2 = this.mTimeoutlist[this.mDeletedItem[i2]];
+				this.mTimeoutlist.RemoveAt(this.mDeletedItem[i2]);
+				i2++;
+			}
+		}
+
+		public void AddUpdateHandler(Func<float, bool> fn)
+		{
+			this.mUpdateItems.AddDelay(fn);
+		}
+
+		public void RemoveUpdateHandler(Func<float, bool> fn)
+		{
+			this.mUpdateItems.RemoveDelay(fn);
+		}
+
+		public bool HaveUpdateHandler(Func<float, bool> fn)
+		{
+			return this.mUpdateItems.Contains(fn);
+		}
+
+		public void RemoveAllUpdateHander()
+		{
+			this.mUpdateItems.ClearArray();
+		}
+
+		public void RemoveAllTimeOutHadner()
+		{
+			this.mTimeoutlist.ClearArray();
+		}
+
+		public void RemoveAllHander()
+		{
+			this.RemoveAllUpdateHander();
+			this.RemoveAllTimeOutHadner();
+		}
+
+		/// <summary>
+		/// A delay of 0.0167 s or less never schedules anything. fn runs at once with a null
+		/// argument and null is returned, so callers must handle both nulls.
+		/// </summary>
+		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay)
+		{
+			bool flag = delay <= this.MIN_DELTA;
+			TimeoutInfo result;
+			if (flag)
+			{
+				fn(null);
+				result = null;
+			}
+			else
+			{
+				TimeoutInfo timeoutInfo = new TimeoutInfo();
+				timeoutInfo.mTimer = this;
+				timeoutInfo.mTotalTime = delay;
+				timeoutInfo.SetCallback(fn);
+				timeoutInfo.SetElapsedTime(0f);
+				this.mTimeoutlist.AddDelay(timeoutInfo);
+				result = timeoutInfo;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// For a short delay the callback still runs once immediately, and there is no repeat.
+		/// </summary>
+		public TimeoutInfo InvokeRepeating(Action<TimeoutInfo> fn, float delay, int repeatingtimes, object objectValue = null)
+		{
+			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
+			bool flag = timeoutInfo != null;
+			if (flag)
+			{
+				timeoutInfo.repeatingtimes = repeatingtimes;
+			}
+			bool flag2 = timeoutInfo != null;
+			if (flag2)
+			{
+				timeoutInfo.objValue = objectValue;
+			}
+			return timeoutInfo;
+		}
+
+		/// <summary>
+		/// fn also runs right away, giving repeatingtimes + 1 calls in total. This only happens
+		/// when the timeout was actually scheduled.
+		/// </summary>
+		public TimeoutInfo InvokeRepeatingWithBegin(Action<TimeoutInfo> fn, float delay, int repeatingtimes, object objectValue = null)
+		{
+			TimeoutInfo timeoutInfo = this.InvokeRepeating(fn, delay, repeatingtimes, objectValue);
+			bool flag = timeoutInfo != null;
+			if (flag)
+			{
+				bool flag2 = fn != null;
+				if (flag2)
+				{
+					fn(timeoutInfo);
+				}
+			}
+			return timeoutInfo;
+		}
+
+		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay, int intValue)
+		{
+			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
+			bool flag = timeoutInfo != null;
+			if (flag)
+			{
+				timeoutInfo.intValue = intValue;
+			}
+			return timeoutInfo;
+		}
+
+		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay, object objectValue)
+		{
+			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
+			bool flag = timeoutInfo != null;
+			if (flag)
+			{
+				timeoutInfo.objValue = objectValue;
+			}
+			return timeoutInfo;
+		}
+
+		/// <summary>
+		/// A null argument is logged instead of throwing.
+		/// </summary>
+		public void PauseTimeoutInfo(TimeoutInfo fn)
+		{
+			bool flag = fn == null;
+			if (flag)
+			{
+				Logger.LogError("PauseTime  是一个空对象，咋回事？");
+			}
+			else
+			{
+				fn.pause = true;
+			}
+		}
+
+		public void ContinueTimeoutInfo(TimeoutInfo fn)
+		{
+			bool flag = fn == null;
+			if (flag)
+			{
+				Logger.LogError("PauseTime  是一个空对象，咋回事？");
+			}
+			else
+			{
+				fn.pause = false;
+			}
+		}
+
+		/// <summary>
+		/// Null and timeouts not in the list are ignored.
+		/// </summary>
+		public void DelTimeout(TimeoutInfo fn)
+		{
+			bool flag = fn == null;
+			if (!flag)
+			{
+				bool flag2 = this.mTimeoutlist.Contains(fn);
+				if (flag2)
+				{
+					this.mTimeoutlist.RemoveDelay(fn);
+				}
+			}
+		}
+	}
+}
