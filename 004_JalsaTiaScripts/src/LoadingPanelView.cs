@@ -13,7 +13,7 @@ namespace JalsaTia.Scripts
     {
         public static string PanelName
         {
-            get { return "ANEL_LOADING_VIEW"; }
+            get { return "PANEL_LOADING_VIEW"; }
         }
 
         /// <summary>

@@ -9,18 +9,18 @@ namespace JalsaTia.Scripts
         /// <summary>
         /// Value 0, and so the default of any field of this type that is never assigned.
         /// </summary>
-        ns_none,
-        ns_Connecting,
-        ns_Connected,
+        NETSTATE_NONE,
+        NETSTATE_CONNECTING,
+        NETSTATE_CONNECT,
         /// <summary>
-        /// Kept apart from ns_ConnectServerErro, so a connection that was lost can be told from one
+        /// Kept apart from NETSTATE_NEED_DISPOSE, so a connection that was lost can be told from one
         /// that failed.
         /// </summary>
-        ns_DisConnected,
+        NETSTATE_DISCONNECTED,
         /// <summary>
         /// Inserting a member above this one renumbers the later members, which breaks any stored
         /// or sent numeric value.
         /// </summary>
-        ns_ConnectServerErro,
+        NETSTATE_NEED_DISPOSE,
     }
 }

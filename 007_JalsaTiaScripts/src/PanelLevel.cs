@@ -13,6 +13,8 @@ namespace JalsaTia.Scripts
 		public const int Frist = 2;
 		//第二层
 		public const int Second = 3;
+		//第三层，与直接写 3 的界面同层
+		public const int Level3 = 3;
 
 	}
 }

@@ -50,7 +50,7 @@ namespace JalsaTia.Scripts
         {
             // The state is set before BeginConnect, so a callback that finishes quickly and
             // reports an error is not overwritten by Connecting afterwards.
-            mNetManager.NetState = NETSTATE.ns_Connecting;
+            mNetManager.NetState = NETSTATE.NETSTATE_CONNECTING;
             ConnectingFlag = true;
             mTcpClient.BeginConnect(mIPEndPoint.Address, mIPEndPoint.Port, OnConnectServer, mTcpClient);
             
@@ -94,7 +94,7 @@ namespace JalsaTia.Scripts
                 if (mNetManager != null)
                 {
                     Logger.Log(mNetManager.GetType().Name);
-                    mNetManager.NetState = NETSTATE.ns_ConnectServerErro;
+                    mNetManager.NetState = NETSTATE.NETSTATE_NEED_DISPOSE;
                     // The manager is dropped after reporting, so a later receive callback cannot
                     // report the same failure a second time.
                     mNetManager = null;
@@ -190,7 +190,7 @@ namespace JalsaTia.Scripts
                     if (mNetManager != null)
                     {
                         Logger.Log("mNetManager.GetType().Name is : " + mNetManager.GetType().Name);
-                        mNetManager.NetState = NETSTATE.ns_ConnectServerErro;
+                        mNetManager.NetState = NETSTATE.NETSTATE_NEED_DISPOSE;
                         mNetManager = null;
                     }
                     return;
@@ -216,7 +216,7 @@ namespace JalsaTia.Scripts
                 if (mNetManager != null)
                 {
                     Logger.Log(mNetManager.GetType().Name);
-                    mNetManager.NetState = NETSTATE.ns_ConnectServerErro;
+                    mNetManager.NetState = NETSTATE.NETSTATE_NEED_DISPOSE;
                     mNetManager = null;
                 }
             }
