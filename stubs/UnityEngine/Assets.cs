@@ -107,6 +107,7 @@ namespace UnityEngine
     {
         public static RenderTexture active { get; set; }
         public int depth { get; set; }
+        internal RenderTexture() : this(256, 256, 24) { }
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { }
         public bool Create() => true;

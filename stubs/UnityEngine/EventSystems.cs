@@ -94,3 +94,39 @@ namespace UnityEngine.EventSystems
         }
     }
 }
+
+namespace UnityEngine.EventSystems
+{
+    public enum EventTriggerType
+    {
+        PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll, UpdateSelected,
+        Select, Deselect, Move, InitializePotentialDrag, BeginDrag, EndDrag, Submit, Cancel
+    }
+
+    /// <summary>Calls its entries' callbacks for the pointer events it receives.</summary>
+    public class EventTrigger : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, IDragHandler, IBeginDragHandler, IEndDragHandler
+    {
+        [System.Serializable] public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+        [System.Serializable]
+        public class Entry
+        {
+            public EventTriggerType eventID = EventTriggerType.PointerClick;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+        [SerializeField] private List<Entry> m_Delegates = new List<Entry>();
+        public List<Entry> triggers { get => m_Delegates; set => m_Delegates = value; }
+
+        private void Execute(EventTriggerType id, BaseEventData data)
+        {
+            foreach (var e in m_Delegates.ToArray()) if (e.eventID == id) e.callback?.Invoke(data);
+        }
+        public virtual void OnPointerClick(PointerEventData d) => Execute(EventTriggerType.PointerClick, d);
+        public virtual void OnPointerDown(PointerEventData d) => Execute(EventTriggerType.PointerDown, d);
+        public virtual void OnPointerUp(PointerEventData d) => Execute(EventTriggerType.PointerUp, d);
+        public virtual void OnPointerEnter(PointerEventData d) => Execute(EventTriggerType.PointerEnter, d);
+        public virtual void OnPointerExit(PointerEventData d) => Execute(EventTriggerType.PointerExit, d);
+        public virtual void OnDrag(PointerEventData d) => Execute(EventTriggerType.Drag, d);
+        public virtual void OnBeginDrag(PointerEventData d) => Execute(EventTriggerType.BeginDrag, d);
+        public virtual void OnEndDrag(PointerEventData d) => Execute(EventTriggerType.EndDrag, d);
+    }
+}

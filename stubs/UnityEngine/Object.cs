@@ -106,7 +106,7 @@ namespace UnityEngine
 
         private static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map)
         {
-            var go = new GameObject(src.name, src.transform is RectTransform, true);
+            var go = new GameObject(src.name, src.transform is RectTransform, false);
             go.building = true;
             go.placeholder = src.placeholder;
             go.activeSelfFlag = src.activeSelf;
