@@ -132,7 +132,7 @@ namespace UnityEngine
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
 
-    /// <summary>Logs go to standard output (errors and exceptions to standard error).</summary>
+    /// <summary>Every log line goes to standard output.</summary>
     public static class Debug
     {
         public static bool isDebugBuild => false;
@@ -142,10 +142,10 @@ namespace UnityEngine
         public static void LogWarning(object message) { Console.Out.WriteLine("Warning: " + message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
+        public static void LogError(object message) { Console.Out.WriteLine("Error: " + message); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
-        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
+        public static void LogException(Exception exception) { Console.Out.WriteLine("Exception: " + exception); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void Assert(bool condition, object message = null) { if (!condition) LogError("Assertion failed " + message); }
         public static void DrawLine(Vector3 a, Vector3 b, Color c = default(Color), float duration = 0) { }

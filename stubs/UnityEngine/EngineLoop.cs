@@ -77,6 +77,9 @@ namespace UnityEngine
             PlayerPrefs.ClearCache();
             Time.Reset();
             Input.Reset();
+            RenderTexture.active = null;
+            Screen.width = 1920; Screen.height = 1080;
+            SceneManagement.SceneManager.Reset();
             QuitRequested = false;
         }
     }

@@ -19,6 +19,7 @@ namespace UnityEngine.SceneManagement
     {
         private static Scene active = new Scene { name = "Init", buildIndex = 0 };
         public static int sceneCount => 1;
+        internal static void Reset() { active = new Scene { name = "Init", buildIndex = 0 }; }
         public static Scene GetActiveScene() => active;
 
         /// <summary>No scene files here: loading destroys the objects not kept by DontDestroyOnLoad, as a scene change does.</summary>
