@@ -92,6 +92,7 @@ namespace JalsaTia.Scripts
         {
             // 注册协议
             ProtoBufCSRegister.RegisterPBMsg();
+            NetRspDispatcher.Init();
             AutoReconnect.Init();
         }
 
@@ -349,6 +350,11 @@ namespace JalsaTia.Scripts
         /// </summary>
         void OnRsp(uint rspId)
         {
+            // 20001 (ErrMsgInfo) answers the request in flight in place of its own reply.
+            if (rspId == E_NetCSCmd.cmd_logoned_squeeze)
+            {
+                rspId = CurRspId;
+            }
             if(rspId != 20000)
             {
                 Logger.Log($"OnRsp:{rspId},mDictReqBufferInfo.ContainsKey(rspId):{mDictReqBufferInfo.ContainsKey(rspId)},CurRspId:{CurRspId},mQueReqInfo.Count:{mQueReqInfo.Count}");

@@ -1,11 +1,16 @@
 namespace JalsaTia.Scripts
 {
-    public static class NetConfig
+    public static class NetworkConfig
     {
         /// <summary>
         /// 协议出现修改，这个值需要修改，客户端服务端保持一致
         /// </summary>
         public const ushort VERSION_ID = 2;
+
+        /// <summary>
+        /// 本次连接是否已经发过 DISCONNECTED，LoginServer 时清除
+        /// </summary>
+        public static bool HaveSendDisconnetedCSMsg { get; set; }
 
         // TCP部分
         public static ushort TCPIndex { get; private set; }
