@@ -117,7 +117,7 @@ namespace JalsaTia.Scripts
 				SourceManager.Instance.PlayButtonAudio();
 				if (!isJump)
 				{
-					mMenuBaseModel = new MenuCheckControlModel();
+					mMenuBaseModel = new MenuCheckControlModel(false, null);
 				}
 				else
 				{

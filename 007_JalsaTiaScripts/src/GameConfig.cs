@@ -10,5 +10,25 @@ namespace JalsaTia.Scripts
         /// </summary>
         public static string SERVER_IP;
         public static int SERVER_PORT;
+
+        /// <summary>
+        /// 本地程序版本（APPVersionConfig.Version）
+        /// </summary>
+        public static string APKVersion;
+
+        public static string GetAPKVersion()
+        {
+            return APKVersion;
+        }
+
+        /// <summary>
+        /// 本地数据目录（病例图片等），以 / 结尾
+        /// </summary>
+        public static string BaseDataPath;
+
+        /// <summary>
+        /// 售后 SFTP 服务器
+        /// </summary>
+        public static JalsaTia.New.Scripts.AfterSalesUrlConfig AfterSalesUrlConfig;
     }
 }

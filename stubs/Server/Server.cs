@@ -185,7 +185,8 @@ namespace StandIn
         {
             var server = new Server();
             server.Start(args.Length > 0 ? int.Parse(args[0]) : 0);
-            Console.WriteLine($"server stand-in listening on 127.0.0.1:{server.Port}");
+            server.StartHttp(args.Length > 1 ? int.Parse(args[1]) : 0);
+            Console.WriteLine($"server stand-in listening on 127.0.0.1:{server.Port}, HTTP on {server.HttpPort}");
             Thread.Sleep(Timeout.Infinite);
         }
     }
