@@ -149,6 +149,8 @@ namespace TMPro
         [Serializable] public class DropdownEvent : UnityEvent<int> { }
         [SerializeField] private int m_Value;
         [SerializeField] private TMP_Text m_CaptionText;
+        /// <summary>TMP's default dropdown keeps its caption at the child "Label" (made blank in a placeholder prefab).</summary>
+        private void Awake() { if (m_CaptionText == null) m_CaptionText = transform.Find("Label")?.GetComponent<TextMeshProUGUI>(); }
         public List<OptionData> options { get; set; } = new List<OptionData>();
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
         public TMP_Text captionText { get => m_CaptionText; set => m_CaptionText = value; }
