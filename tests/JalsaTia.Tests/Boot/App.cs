@@ -1,0 +1,95 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using JalsaTia.Scripts;
+using Newtonsoft.Json.Linq;
+using StandIn;
+using UnityEngine;
+
+namespace JalsaTia.Tests
+{
+    /// <summary>
+    /// The app booted in process the way the host example boots it, with the server stand-in on free
+    /// loopback ports. The working folder is a copy of ICVision_Data whose settings point at that server.
+    /// </summary>
+    internal sealed class App : IDisposable
+    {
+        public readonly Server Server;
+        public readonly Player Player = new Player(TextWriter.Null);
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "jalsatia-app-" + Guid.NewGuid().ToString("N"));
+        readonly string mOldDir = Directory.GetCurrentDirectory();
+
+        /// <summary>setup runs on the server before the app boots.</summary>
+        public App(Action<Server> setup = null)
+        {
+            Server = new Server();
+            Server.Start(0);
+            Server.StartHttp(0);
+            setup?.Invoke(Server);
+            string assets = Path.Combine(Dir, "ICVision_Data", "StreamingAssets");
+            Directory.CreateDirectory(assets);
+            var config = JObject.Parse(File.ReadAllText(Path.Combine(Root(), "ICVision_Data", "StreamingAssets", "APPVersionConfig.json")));
+            config["ServerPort"] = Server.Port;
+            config["VersionUrl"] = $"http://127.0.0.1:{Server.HttpPort}/version";
+            File.WriteAllText(Path.Combine(assets, "APPVersionConfig.json"), config.ToString());
+            Directory.SetCurrentDirectory(Dir);
+            NetWorkManager.Instance.Dispose();
+            Engine.Reset();
+            Player.Boot();
+        }
+
+        /// <summary>The login records file of the app (persistentDataPath/vrcheck.xml).</summary>
+        public static string Records => Path.Combine(Application.persistentDataPath, "vrcheck.xml");
+
+        static string Root()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "JalsaTia.sln")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            return dir;
+        }
+
+        /// <summary>Runs host commands; false once the app has quit.</summary>
+        public bool Do(params string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                if (!Player.Execute(line))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Runs frames until the active object at path exists (and has the text, if given), at most 10 s.</summary>
+        public bool Shows(string path, string text = null)
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < 10)
+            {
+                string screen = Player.ScreenText();
+                foreach (string line in screen.Split('\n'))
+                {
+                    if ((line.EndsWith("/" + path) || line.Contains("/" + path + " ")) && (text == null || line.Contains("\"" + text + "\"")))
+                    {
+                        return true;
+                    }
+                }
+                Player.Frame();
+            }
+            return false;
+        }
+
+        public void Dispose()
+        {
+            NetWorkManager.Instance.Dispose();
+            Server.Stop();
+            Server.StopHttp();
+            Directory.SetCurrentDirectory(mOldDir);
+            Directory.Delete(Dir, true);
+        }
+    }
+}
