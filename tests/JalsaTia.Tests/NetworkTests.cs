@@ -26,7 +26,6 @@ namespace JalsaTia.Tests
         public void Dispose() => Server.Stop();
     }
 
-    [Collection("EngineLoop")]
     public class NetworkTests : IClassFixture<NetFixture>
     {
         readonly Server mServer;
