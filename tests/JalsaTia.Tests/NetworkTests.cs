@@ -50,6 +50,19 @@ namespace JalsaTia.Tests
             return true;
         }
 
+        /// <summary>Runs frames of step game seconds, 10 ms apart, until done() or gameSeconds have passed.</summary>
+        static bool RunGame(Func<bool> done, float gameSeconds, float step = 0.5f)
+        {
+            for (float t = 0; !done(); t += step)
+            {
+                if (t > gameSeconds) return false;
+                Thread.Sleep(10);
+                var _ = GameSystem.Instance;
+                EngineLoop.RunFrame(step);
+            }
+            return true;
+        }
+
         /// <summary>Records the params of one event name on a pipe while the test runs.</summary>
         static List<object> Listen(Notifier pipe, string name)
         {
@@ -60,6 +73,8 @@ namespace JalsaTia.Tests
 
         void Connect()
         {
+            // An earlier test's drop may have a reconnect under way.
+            if (Net.NetState != NETSTATE.NETSTATE_NONE) RunUntil(() => Net.IsConnected(), 5);
             var connected = Listen(E_NetMsg.sPipe, "CONNECTED");
             Net.LoginServer();
             Assert.True(RunUntil(() => connected.Count > 0 && Net.IsConnected(), 5));
@@ -117,6 +132,24 @@ namespace JalsaTia.Tests
             }
             Assert.True(RunUntil(() => logins.Count > 0, 10));
             Assert.True(Net.IsConnected());
+        }
+
+        [Fact]
+        public void HeartbeatKeepsTheConnectionAndItsLossDropsIt()
+        {
+            Connect();
+            var drops = Listen(E_NetMsg.sPipe, "DISCONNECTED");
+            Assert.False(RunGame(() => drops.Count > 0, 30));
+            Server.Handler beat;
+            lock (mServer) { beat = mServer.Handlers[10000]; mServer.Handlers.Remove(10000); }
+            try
+            {
+                Assert.True(RunGame(() => drops.Count > 0, 15));
+            }
+            finally
+            {
+                lock (mServer) mServer.Handlers[10000] = beat;
+            }
         }
 
         class Recorder : IBridge
