@@ -83,8 +83,14 @@ namespace JalsaTia.Tests
             return false;
         }
 
+        /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>
         public void Dispose()
         {
+            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
+            {
+                PanelEventsCenter.sNotifier.DispatchCmd(close, null);
+            }
+            Engine.Reset();
             NetWorkManager.Instance.Dispose();
             Server.Stop();
             Server.StopHttp();
