@@ -23,10 +23,6 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false, false) { }
-        public GameObject(string name, params Type[] components) : this(name, components.Contains(typeof(RectTransform)), false)
-        {
-            foreach (var t in components) if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
-        }
         internal GameObject(string name, bool rect, bool asset)
         {
             this.name = name;
@@ -49,7 +45,7 @@ namespace UnityEngine
                 return !building && !isAsset;
             }
         }
-        public bool CompareTag(string t) => tag == t;
+        internal bool CompareTag(string t) => tag == t;
 
         public void SetActive(bool value)
         {
@@ -85,8 +81,7 @@ namespace UnityEngine
                 return mTransform;
             }
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && GetComponent(req) == null) AddComponent(req);
+                if (GetComponent(rc.m_Type0) == null) AddComponent(rc.m_Type0);
             if (type.IsDefined(typeof(DisallowMultipleComponent), true) && components.Any(c => c != null && c.GetType() == type))
             {
                 Debug.LogError("Can't add component '" + type.Name + "' to " + name + " because such a component is already added to the game object!");
@@ -131,51 +126,23 @@ namespace UnityEngine
             if (placeholder && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type)) return AddComponent(type);
             return null;
         }
-        public Component GetComponent(string typeName) => components.FirstOrDefault(c => c != null && c.GetType().Name == typeName);
-        public bool TryGetComponent<T>(out T component) { component = (T)(object)components.FirstOrDefault(c => c is T && c != null); return component != null; }
-
-        public T[] GetComponents<T>() => components.Where(c => c is T && c != null).Cast<T>().ToArray();
-        public Component[] GetComponents(Type type) => components.Where(c => type.IsInstanceOfType(c) && c != null).ToArray();
-
-        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            var found = GetComponentsInChildren<T>(includeInactive);
-            if (found.Length > 0) return found[0];
-            if (placeholder && activeInHierarchy | includeInactive) return GetComponent<T>();
-            return default(T);
-        }
-        public Component GetComponentInChildren(Type type) => GetComponentsInChildren<Component>(false).FirstOrDefault(type.IsInstanceOfType);
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        public T[] GetComponentsInChildren<T>()
         {
             var res = new List<T>();
-            Collect(this, includeInactive, res);
+            Collect(this, res);
             return res.ToArray();
         }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { result.Clear(); Collect(this, includeInactive, result); }
-        private static void Collect<T>(GameObject go, bool inactive, List<T> res)
+        private static void Collect<T>(GameObject go, List<T> res)
         {
-            if (!inactive && !go.activeSelfFlag) return;
+            if (!go.activeSelfFlag) return;
             foreach (var c in go.components) if (c is T t && c != null) res.Add(t);
-            foreach (var ch in go.mTransform.children) if (ch != null) Collect(ch.go, inactive, res);
+            foreach (var ch in go.mTransform.children) if (ch != null) Collect(ch.go, res);
         }
         public T GetComponentInParent<T>()
         {
             for (var t = mTransform; t != null; t = t.parentT)
                 foreach (var c in t.go.components) if (c is T r && c != null) return r;
             return default(T);
-        }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var res = new List<T>();
-            for (var t = mTransform; t != null; t = t.parentT) res.AddRange(t.go.components.Where(c => c is T && c != null).Cast<T>());
-            return res.ToArray();
-        }
-
-        public void SendMessage(string method, object value = null)
-        {
-            foreach (var c in components.ToArray()) if (c is MonoBehaviour mb && mb != null) mb.CallMessage(method, value);
         }
 
         /// <summary>Finds an active object by name, or by a path "a/b/c" from an object named a.</summary>
@@ -192,9 +159,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) => EngineLoop.sceneObjects.FirstOrDefault(g => g != null && g.activeInHierarchy && g.tag == tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => EngineLoop.sceneObjects.Where(g => g != null && g.activeInHierarchy && g.tag == tag).ToArray();
 
         internal override void DestroyNow()
         {

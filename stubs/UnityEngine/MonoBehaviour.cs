@@ -11,8 +11,6 @@ namespace UnityEngine
         private static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messageCache = new Dictionary<Type, Dictionary<string, MethodInfo>>();
         internal bool awoken, onEnabled, started;
 
-        public static void print(object message) => Debug.Log(message);
-
         private static MethodInfo FindMessage(Type type, string name)
         {
             lock (messageCache)
@@ -21,19 +19,17 @@ namespace UnityEngine
                 if (map.TryGetValue(name, out var mi)) return mi;
                 for (var t = type; t != null && t != typeof(MonoBehaviour) && mi == null; t = t.BaseType)
                     foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (m.Name == name && m.GetParameters().Length <= 1 && !m.IsGenericMethod && !m.IsAbstract) { mi = m; break; }
+                        if (m.Name == name && m.GetParameters().Length == 0 && !m.IsGenericMethod && !m.IsAbstract) { mi = m; break; }
                 return map[name] = mi;
             }
         }
 
-        internal bool HasMessage(string name) => FindMessage(GetType(), name) != null;
-
         /// <summary>Calls a message method by name; an exception is logged, as Unity does, and the frame goes on.</summary>
-        internal object CallMessage(string name, object arg = null)
+        internal object CallMessage(string name)
         {
             var mi = FindMessage(GetType(), name);
             if (mi == null) return null;
-            try { return mi.Invoke(this, mi.GetParameters().Length == 0 ? null : new[] { arg }); }
+            try { return mi.Invoke(this, null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); return null; }
         }
 
@@ -98,8 +94,6 @@ namespace UnityEngine
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-
     /// <summary>A nested routine that waits one frame at a time while keepWaiting is true.</summary>
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -111,7 +105,7 @@ namespace UnityEngine
 
     public sealed class WaitForSecondsRealtime : CustomYieldInstruction
     {
-        public float waitTime { get; set; }
+        private readonly float waitTime;
         private float until = -1;
         public WaitForSecondsRealtime(float time) { waitTime = time; }
         public override bool keepWaiting
@@ -147,15 +141,7 @@ namespace UnityEngine
         internal float progressValue;
         public bool isDone => done;
         public float progress => done ? 1f : progressValue;
-        public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-        public event Action<AsyncOperation> completed
-        {
-            add { if (done) value(this); else completedHandlers += value; }
-            remove { completedHandlers -= value; }
-        }
-        private Action<AsyncOperation> completedHandlers;
-        internal void Finish() { done = true; EngineLoop.Post(() => completedHandlers?.Invoke(this)); }
+        internal void Finish() { done = true; }
     }
 
     public sealed class Coroutine : YieldInstruction

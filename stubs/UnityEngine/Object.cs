@@ -16,7 +16,6 @@ namespace UnityEngine
         [NonSerialized] private string mName = "";
 
         public virtual string name { get => mName; set => mName = value; }
-        public int GetInstanceID() => id;
 
         private static bool IsNull(Object o) => (object)o == null || o.destroyed;
         public static bool operator ==(Object a, Object b) { bool an = IsNull(a), bn = IsNull(b); return an || bn ? an && bn : ReferenceEquals(a, b); }
@@ -27,17 +26,14 @@ namespace UnityEngine
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
         // ---- Destroy ----
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t)
+        /// <summary>Destroyed at the end of the frame.</summary>
+        public static void Destroy(Object obj)
         {
-            if (IsNull(obj)) return;
-            if (t > 0) { EngineLoop.DelayedDestroy(obj, t); return; }
-            if (obj.destroyPending) return;
+            if (IsNull(obj) || obj.destroyPending) return;
             obj.destroyPending = true;
             EngineLoop.pendingDestroy.Add(obj);
         }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) obj.DestroyNow(); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyImmediate(obj); }
+        internal static void DestroyImmediate(Object obj) { if (!IsNull(obj)) obj.DestroyNow(); }
         internal virtual void DestroyNow() { destroyed = true; }
 
         public static void DontDestroyOnLoad(Object target)
@@ -48,14 +44,12 @@ namespace UnityEngine
 
         // ---- Find ----
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-        public static T FindObjectOfType<T>(bool includeInactive) where T : Object => FindObjectsOfType<T>(includeInactive).FirstOrDefault();
-        public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType<T>(false);
-        public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object
+        public static T[] FindObjectsOfType<T>() where T : Object
         {
             var res = new List<T>();
             foreach (var go in EngineLoop.sceneObjects.ToArray())
             {
-                if (go == null || (!includeInactive && !go.activeInHierarchy)) continue;
+                if (go == null || !go.activeInHierarchy) continue;
                 if (go is T t) res.Add(t);
                 foreach (var c in go.components) if (c is T tc && c != null) res.Add(tc);
             }
@@ -63,18 +57,10 @@ namespace UnityEngine
         }
 
         // ---- Instantiate ----
-        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, false, null);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-            => (T)Clone(original, parent, worldPositionStays, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => Instantiate(original, position, rotation, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-            => (T)Clone(original, parent, false, tr => { tr.position = position; tr.rotation = rotation; });
-        public static Object Instantiate(Object original) => Clone(original, null, false, null);
-        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null);
+        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent);
 
-        private static Object Clone(Object original, Transform parent, bool worldStays, Action<Transform> place)
+        private static Object Clone(Object original, Transform parent)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
@@ -93,12 +79,7 @@ namespace UnityEngine
                 if (pair.Key is Component sc && !(sc is Transform)) CopyFields(sc, (Component)pair.Value, map);
             var src = srcGo.transform;
             root.transform.CopyFrom(src);
-            if (parent != null)
-            {
-                if (worldStays) { root.transform.SetParent(parent, false); root.transform.position = src.position; root.transform.rotation = src.rotation; }
-                else root.transform.SetParent(parent, false);
-            }
-            place?.Invoke(root.transform);
+            if (parent != null) root.transform.SetParent(parent, false);
             foreach (var go in map.Keys.OfType<GameObject>()) ((GameObject)map[go]).building = false;
             if (root.activeInHierarchy) root.Activate();
             return map[original];

@@ -18,7 +18,6 @@ namespace UnityEngine
         internal static void Clear() { cache.Clear(); }
 
         public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
-        public static Object Load(string path) => Load(path, typeof(GameObject));
 
         /// <summary>A GameObject is a blank placeholder prefab named after the path's last part; art is a blank placeholder; a TextAsset is the file under Resources or null.</summary>
         public static Object Load(string path, Type type)
@@ -33,10 +32,9 @@ namespace UnityEngine
                 if (file == null) return null;
                 asset = new TextAsset(File.ReadAllBytes(file));
             }
-            else if (type == typeof(GameObject) || type == typeof(Object)) asset = new GameObject(last, true, true) { placeholder = true };
+            else if (type == typeof(GameObject)) asset = new GameObject(last, true, true) { placeholder = true };
             else if (type == typeof(Texture) || type == typeof(Texture2D)) asset = new Texture2D(4, 4);
-            else if (type == typeof(Sprite)) asset = Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), new Vector2(0.5f, 0.5f));
-            else if (type == typeof(Material)) asset = new Material((Shader)null);
+            else if (type == typeof(Sprite)) asset = new Sprite(new Texture2D(4, 4));
             else if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && !typeof(Component).IsAssignableFrom(type)
                      && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
                 asset = (Object)Activator.CreateInstance(type, true);
@@ -45,29 +43,11 @@ namespace UnityEngine
             cache[key] = asset;
             return asset;
         }
-
-        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            var r = new ResourceRequest { asset = Load(path, type) };
-            r.Finish();
-            return r;
-        }
-        public static void UnloadAsset(Object asset) { }
-        public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Finish(); return op; }
-    }
-
-    public class ResourceRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
     }
 
     public class TextAsset : Object
     {
         private readonly byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = System.Text.Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text
         {
@@ -77,7 +57,6 @@ namespace UnityEngine
             }
         }
         public byte[] bytes => data;
-        public override string ToString() => text;
     }
 
     /// <summary>Kept in a JSON file under persistentDataPath, written at every change.</summary>
@@ -106,7 +85,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") => S.strings.TryGetValue(key, out var v) ? v : defaultValue;
         public static bool HasKey(string key) => S.ints.ContainsKey(key) || S.floats.ContainsKey(key) || S.strings.ContainsKey(key);
         public static void DeleteKey(string key) { S.ints.Remove(key); S.floats.Remove(key); S.strings.Remove(key); Save(); }
-        public static void DeleteAll() { store = new Store(); Save(); }
         public static void Save() { File.WriteAllText(FilePath, JsonConvert.SerializeObject(S, Formatting.Indented)); }
     }
 
@@ -143,12 +121,7 @@ namespace UnityEngine
             ObjectCreationHandling = ObjectCreationHandling.Replace,
         };
 
-        public static string ToJson(object obj) => ToJson(obj, false);
-        public static string ToJson(object obj, bool prettyPrint)
-            => obj == null ? "" : JsonConvert.SerializeObject(obj, prettyPrint ? Formatting.Indented : Formatting.None, settings);
-        public static T FromJson<T>(string json) => (T)FromJson(json, typeof(T));
-        public static object FromJson(string json, Type type)
-            => string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject(json, type, settings);
-        public static void FromJsonOverwrite(string json, object objectToOverwrite) => JsonConvert.PopulateObject(json, objectToOverwrite, settings);
+        public static string ToJson(object obj) => obj == null ? "" : JsonConvert.SerializeObject(obj, settings);
+        public static T FromJson<T>(string json) => string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json, settings);
     }
 }
