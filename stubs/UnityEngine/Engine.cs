@@ -70,15 +70,21 @@ namespace UnityEngine
                 return p.Replace('\\', '/');
             }
         }
+        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
         /// <summary>Asks the frame loop to end (EngineLoop.QuitRequested).</summary>
         public static void Quit() { EngineLoop.QuitRequested = true; }
         /// <summary>No browser here: the URL is written to the log.</summary>
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
     }
 
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+
     public static class SystemInfo
     {
         public static int systemMemorySize => 16384;
+        public static string deviceModel => "PC";
+        public static string deviceName => Environment.MachineName;
+        public static string operatingSystem => Environment.OSVersion.ToString();
     }
 
     public static class Screen

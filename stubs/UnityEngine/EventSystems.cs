@@ -50,6 +50,9 @@ namespace UnityEngine.EventSystems
             }
         }
 
+        public GameObject currentSelectedGameObject { get; private set; }
+        public void SetSelectedGameObject(GameObject selected) { currentSelectedGameObject = selected; }
+
         /// <summary>The active raycast-target graphics under the pointer, topmost (last drawn) first.</summary>
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
         {

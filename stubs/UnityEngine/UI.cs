@@ -57,6 +57,8 @@ namespace UnityEngine.UI
         [SerializeField] private bool m_Interactable = true;
         public bool interactable { get => m_Interactable; set => m_Interactable = value; }
         public virtual bool IsInteractable() => m_Interactable;
+        /// <summary>Makes this the EventSystem's selected object.</summary>
+        public virtual void Select() { EventSystem.current.SetSelectedGameObject(gameObject); }
         public virtual void OnPointerDown(PointerEventData eventData) { }
         public virtual void OnPointerUp(PointerEventData eventData) { }
         public virtual void OnPointerExit(PointerEventData eventData) { }

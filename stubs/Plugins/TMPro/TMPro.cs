@@ -52,17 +52,11 @@ namespace TMPro
         [Serializable] public class DropdownEvent : UnityEvent<int> { }
         [SerializeField] private int m_Value;
         [SerializeField] private TMP_Text m_CaptionText;
+        /// <summary>TMP's default dropdown keeps its caption at the child "Label" (made blank in a placeholder prefab).</summary>
+        private void Awake() { if (m_CaptionText == null) m_CaptionText = transform.Find("Label")?.GetComponent<TextMeshProUGUI>(); }
         public List<OptionData> options { get; set; } = new List<OptionData>();
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
-        /// <summary>Shows the chosen option's text: the child "Label" (which a placeholder prefab makes on first lookup).</summary>
-        public TMP_Text captionText
-        {
-            get
-            {
-                if (m_CaptionText == null) m_CaptionText = transform.Find("Label")?.GetComponent<TextMeshProUGUI>();
-                return m_CaptionText;
-            }
-        }
+        public TMP_Text captionText { get => m_CaptionText; set => m_CaptionText = value; }
         /// <summary>The chosen option, kept within the options; setting a new one fires onValueChanged.</summary>
         public int value
         {
@@ -78,7 +72,7 @@ namespace TMPro
         }
         public void RefreshShownValue()
         {
-            if (captionText != null) captionText.text = m_Value < options.Count ? options[m_Value].text : "";
+            if (m_CaptionText != null) m_CaptionText.text = m_Value < options.Count ? options[m_Value].text : "";
         }
         public void AddOptions(List<string> o) { options.AddRange(o.Select(s => new OptionData(s))); RefreshShownValue(); }
         public void ClearOptions() { options.Clear(); m_Value = 0; RefreshShownValue(); }
