@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: EventSystems interfaces, PointerEventData, EventTrigger, and EventSystem.RaycastAll over the UI rectangles (the host sends the pointer events).
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.EventSystems
 {
@@ -35,6 +36,23 @@ namespace UnityEngine.EventSystems
         public Vector2 delta { get; set; }
         public int clickCount { get; set; } = 1;
         public InputButton button { get; set; }
+        public GameObject pointerPress { get; set; }
+    }
+
+    /// <summary>Sends an event to the handlers on an object (the host's pointer clicks).</summary>
+    public static class ExecuteEvents
+    {
+        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+        public static EventFunction<IPointerClickHandler> pointerClickHandler => (h, d) => h.OnPointerClick((PointerEventData)d);
+
+        /// <summary>Calls functor on each enabled handler T of an active target; false when it has none.</summary>
+        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        {
+            if (target == null || !target.activeInHierarchy) return false;
+            var handlers = target.GetComponents<T>().Where(h => !(h is Behaviour b) || b.isActiveAndEnabled).ToArray();
+            foreach (var h in handlers) functor(h, eventData);
+            return handlers.Length > 0;
+        }
     }
 
     public class EventSystem : UIBehaviour

@@ -126,6 +126,9 @@ namespace UnityEngine
             if (placeholder && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type)) return AddComponent(type);
             return null;
         }
+        /// <summary>The components of type T that the object has (never adds one).</summary>
+        public T[] GetComponents<T>() => components.Where(c => c is T && c != null).Cast<T>().ToArray();
+
         public T[] GetComponentsInChildren<T>()
         {
             var res = new List<T>();

@@ -156,6 +156,10 @@ namespace UnityEngine.UI
         [SerializeField] private string m_Text = "";
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        public bool isFocused { get; private set; }
+        public void ActivateInputField() { isFocused = true; }
+        /// <summary>Leaving a focused field ends the edit (onEndEdit).</summary>
+        public void DeactivateInputField() { if (!isFocused) return; isFocused = false; onEndEdit.Invoke(m_Text); }
         public string text
         {
             get => m_Text;
@@ -167,6 +171,15 @@ namespace UnityEngine.UI
                 onValueChanged.Invoke(value);
             }
         }
+    }
+
+    /// <summary>The legacy dropdown, as the host example selects options in it.</summary>
+    public class Dropdown : Selectable
+    {
+        [Serializable] public class DropdownEvent : UnityEvent<int> { }
+        [SerializeField] private int m_Value;
+        public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
+        public int value { get => m_Value; set { if (value == m_Value) return; m_Value = value; onValueChanged.Invoke(value); } }
     }
 
     public class CanvasScaler : UIBehaviour

@@ -29,6 +29,10 @@ namespace TMPro
         [SerializeField] private string m_Text = "";
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        public bool isFocused { get; private set; }
+        public void ActivateInputField() { isFocused = true; }
+        /// <summary>Leaving a focused field ends the edit (onEndEdit).</summary>
+        public void DeactivateInputField() { if (!isFocused) return; isFocused = false; onEndEdit.Invoke(m_Text); }
         public string text
         {
             get => m_Text;
