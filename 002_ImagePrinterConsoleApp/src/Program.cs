@@ -77,6 +77,11 @@ namespace ImagePrinterConsoleApp
                 using (Image image = Image.FromFile(imagePath))
                 {
                     RectangleF printableArea = e.PageSettings.PrintableArea;
+                    // Mono leaves PrintableArea empty (it has no hard margins): use the whole page.
+                    if (printableArea.IsEmpty)
+                    {
+                        printableArea = e.PageBounds;
+                    }
 
                     // Ceiling rounds each edge value up to whole units, so the area can grow by
                     // under one unit per side.
