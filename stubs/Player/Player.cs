@@ -183,9 +183,15 @@ namespace StandIn
             }
         }
 
-        /// <summary>Focuses the input field, sets its text and leaves it, firing its events.</summary>
+        /// <summary>Sets a date picker's date (yyyy-MM-dd), or focuses the input field, sets its text and leaves it, firing its events.</summary>
         static void TypeText(GameObject go, string text)
         {
+            var date = go.GetComponents<SpringGUI.DatePicker>().FirstOrDefault();
+            if (date != null)
+            {
+                date.DateTime = DateTime.Parse(text, CultureInfo.InvariantCulture);
+                return;
+            }
             var tmp = go.GetComponent<TMP_InputField>();
             if (tmp != null)
             {
