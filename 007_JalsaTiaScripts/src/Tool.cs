@@ -14,5 +14,21 @@ namespace JalsaTia.Scripts
         {
             return DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
         }
+
+        /// <summary>
+        /// 本地时间转成秒数（GetDateTime 的反向）
+        /// </summary>
+        public static long GetSecondByDateTime(DateTime time)
+        {
+            return new DateTimeOffset(time).ToUnixTimeSeconds();
+        }
+
+        /// <summary>
+        /// 手机号码：1 开头的 11 位数字
+        /// </summary>
+        public static bool CheckPhoneIsAble(string phone)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(phone, "^1[3-9][0-9]{9}$");
+        }
     }
 }
