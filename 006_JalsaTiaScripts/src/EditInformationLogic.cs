@@ -57,6 +57,7 @@ namespace JalsaTia.Scripts
             // After a successful update the panel is destroyed and the personal center is told to
             // refresh, so it shows the saved values.
             UIPanelManager.DestroyPanel(mView);
+            UserManager.Instance.ChangeUserInfo(ea.param as IxriTro.Account.UserInfoUp);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_PERSONAL_CENTER_VIEW_REFRESH", null);
         }
 

@@ -57,6 +57,7 @@ namespace JalsaTia.Scripts
         void OnClose(ref EventArguments e)
         {
             UIPanelManager.DestroyPanel(mView);
+            PanelEventsCenter.sNotifier.DispatchCmd(PersonalCenterConfig.PANEL_PERSONAL_CENTER_PAGE_CLOSE, null);
         }
     }
 }

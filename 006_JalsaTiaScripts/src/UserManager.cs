@@ -54,6 +54,16 @@ namespace JalsaTia.Scripts
             Telphone = telphone;
         }
 
+        /// <summary>
+        /// 个人资料修改成功（TCP_USER_INFO_UPDATE_COMPLETE，参数 UserInfoUp）
+        /// </summary>
+        public void ChangeUserInfo(UserInfoUp info)
+        {
+            RealName = info.RealName;
+            Sex = info.Sex;
+            Birthday = info.Birthday;
+        }
+
         public void SetPolarizedtype(int type)
         {
             Polarizedtype = type;

@@ -41,7 +41,7 @@ namespace JalsaTia.Tests
         /// <summary>The login records file of the app (persistentDataPath/vrcheck.xml).</summary>
         public static string Records => Path.Combine(Application.persistentDataPath, "vrcheck.xml");
 
-        static string Root()
+        internal static string Root()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "JalsaTia.sln")))
@@ -87,6 +87,10 @@ namespace JalsaTia.Tests
         public void Dispose()
         {
             foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
+            {
+                PanelEventsCenter.sNotifier.DispatchCmd(close, null);
+            }
+            foreach (string close in new[] { "PANEL_EDIT_INFORMATION_CLOSE", "PANEL_EDIT_PASSWORD_VIEW_CLOSE", "PANEL_EDIT_PHONE_FIRST_VIEW_CLOSE", PanelEvent.PanelEditPhoneSecondClose })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
