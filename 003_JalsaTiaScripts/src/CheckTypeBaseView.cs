@@ -1,6 +1,5 @@
 using IxriTro;
 using IxriTro.Check;
-using Scripts_Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using Logger = Scripts_Common.Logger;
