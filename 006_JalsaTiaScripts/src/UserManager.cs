@@ -49,6 +49,24 @@ namespace JalsaTia.Scripts
             Polarizedtype = UserPermission.Polarizedtype;
         }
 
+        /// <summary>
+        /// 各账号类型（按 Peopletype 索引，与 GameConst.ACCOUNT_TYPE_NAME 同长）是否开放：检查账号总是开放
+        /// </summary>
+        public bool[] GetPermission()
+        {
+            var p = UserPermission ?? new userPermission();
+            return new bool[] { true, p.IsAmblyopia == 1, p.IsBinocular == 1, p.IsLxHome == 1, p.IsLxProfessional == 1, p.IsSensory == 1 };
+        }
+
+        /// <summary>
+        /// 检查项是否开放：视知觉类检查（判别能力到精细能力、视觉感知）需要感知权限，其余都开放
+        /// </summary>
+        public bool IsOpenByCheckType(int checkType)
+        {
+            bool sensory = (checkType >= 17 && checkType <= 23) || checkType == 27;
+            return !sensory || (UserPermission != null && UserPermission.IsSensory == 1);
+        }
+
         public void ChangeTelphone(string telphone)
         {
             Telphone = telphone;
