@@ -1,5 +1,3 @@
-using Common;
-using Config;
 using Google.Protobuf;
 using IxriTro.Account;
 using SpringGUI;

@@ -8,7 +8,6 @@ using System.Threading;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using XCharts.Runtime;
 
 namespace JalsaTia.Scripts
 {

@@ -30,5 +30,13 @@ namespace JalsaTia.Scripts
         {
             return System.Text.RegularExpressions.Regex.IsMatch(phone, "^1[3-9][0-9]{9}$");
         }
+
+        /// <summary>
+        /// 秒数转成本地时间的字符串
+        /// </summary>
+        public static string GetDateStr(long seconds, string format)
+        {
+            return GetDateTime(seconds).ToString(format);
+        }
     }
 }
