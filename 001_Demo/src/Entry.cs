@@ -30,6 +30,7 @@ public class Entry
         SQSingleton<TipsControler>.Instance.Init();
         FoundationConfig.Init();
         UserManager.Instance.Init();
+        SubCheck.Instance.Init();
         NetWorkManager.Instance.Init();
 
         PanelEventsCenter.sNotifier.DispatchCmd(LoginConfig.PANEL_LOGIN_VIEW_OPEN, null);

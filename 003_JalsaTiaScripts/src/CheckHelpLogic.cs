@@ -1,4 +1,3 @@
-using IntegratedValues;
 
 namespace JalsaTia.Scripts
 {

@@ -1,8 +1,6 @@
 using DG.Tweening;
 using IxriTro;
 using IxriTro.Check;
-using Scripts_Protocol;
-using stDevelop;
 
 namespace JalsaTia.Scripts
 {

@@ -83,13 +83,13 @@ namespace JalsaTia.Scripts
                 // through to false.
                 case SubCheckEnum.CHECK_TYPE.VergenceSensitivityCheck://聚散灵敏度检查
                 case SubCheckEnum.CHECK_TYPE.StereopsisDetection://立体视检查
-                case SubCheckEnum.CHECK_TYPE.BlendCheck://融合检查
-                case SubCheckEnum.CHECK_TYPE.CheckSensitive:// 对比敏感度检查
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckLeft://调节灵敏度检查（左眼）
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckRight://调节灵敏度检查（右眼）
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckDual://调节灵敏度检查（双眼）
+                case SubCheckEnum.CHECK_TYPE.BlendDetection://融合检查
+                case SubCheckEnum.CHECK_TYPE.ContratSensitivityCheck:// 对比敏感度检查
+                case SubCheckEnum.CHECK_TYPE.AdjustLeftEyeCheck://调节灵敏度检查（左眼）
+                case SubCheckEnum.CHECK_TYPE.AdjustRightEyeCheck://调节灵敏度检查（右眼）
+                case SubCheckEnum.CHECK_TYPE.AdjustBothEyeCheck://调节灵敏度检查（双眼）
                 case SubCheckEnum.CHECK_TYPE.EyePosition:// 眼位检查
-                case SubCheckEnum.CHECK_TYPE.TVPSCheck://视觉综测试
+                case SubCheckEnum.CHECK_TYPE.VisualPerceptionCheck://视觉综测试
                 case SubCheckEnum.CHECK_TYPE.TitmusCheck://titmus检查
                     return true;
             }
@@ -105,9 +105,9 @@ namespace JalsaTia.Scripts
         {
             switch (Id)
             {
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckLeft://调节灵敏度检查（左眼）
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckRight://调节灵敏度检查（右眼）
-                case SubCheckEnum.CHECK_TYPE.AdjustCkeckDual://调节灵敏度检查（双眼）
+                case SubCheckEnum.CHECK_TYPE.AdjustLeftEyeCheck://调节灵敏度检查（左眼）
+                case SubCheckEnum.CHECK_TYPE.AdjustRightEyeCheck://调节灵敏度检查（右眼）
+                case SubCheckEnum.CHECK_TYPE.AdjustBothEyeCheck://调节灵敏度检查（双眼）
                     return true;
             }
             return false;
@@ -177,7 +177,7 @@ namespace JalsaTia.Scripts
         {
             switch (Id)
             {
-                case SubCheckEnum.CHECK_TYPE.BlendCheck:// 视觉综测检查
+                case SubCheckEnum.CHECK_TYPE.BlendDetection:// 视觉综测检查
                     return true;
             }
             return false;
@@ -204,7 +204,7 @@ namespace JalsaTia.Scripts
         {
             switch (Id)
             {
-                case SubCheckEnum.CHECK_TYPE.TVPSCheck://视觉综测试
+                case SubCheckEnum.CHECK_TYPE.VisualPerceptionCheck://视觉综测试
                     return true;
             }
             return false;
@@ -231,7 +231,7 @@ namespace JalsaTia.Scripts
         {
             switch (Id)
             {
-                case SubCheckEnum.CHECK_TYPE.CheckSensitive:// 对比敏感度检查
+                case SubCheckEnum.CHECK_TYPE.ContratSensitivityCheck:// 对比敏感度检查
                     return true;
             }
             return false;

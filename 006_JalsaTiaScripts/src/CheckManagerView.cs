@@ -714,8 +714,8 @@ namespace JalsaTia.Scripts
             CheckItemView startData = mCheckItemViewGoDic[start];
             CheckItemView endData = mCheckItemViewGoDic[end];
 
-            CheckItem startCheckItem = endData.GetCheckItem();
-            CheckItem endCheckItem = startData.GetCheckItem();
+            CheckItem startCheckItem = startData.GetCheckItem();
+            CheckItem endCheckItem = endData.GetCheckItem();
             int startSort = startData.GetCheckItem().Sort;
             int endSort = endData.GetCheckItem().Sort;
 

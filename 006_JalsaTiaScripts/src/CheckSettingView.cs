@@ -548,7 +548,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         void InitDpValue()
         {
-            if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_BLEND)
+            if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.BlendDetection)
             {
                 // The stored value is inverted relative to the dropdown index: stored 0 selects
                 // index 1, and any other value selects index 0. OnSureClick applies the same
@@ -570,7 +570,7 @@ namespace JalsaTia.Scripts
                 // Updates the slider, the label and mSensitivity together.
                 OnBlendSensitivitySliderChange(mSensitivity);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_WORTH)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.SimultaneousVision)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MWorth.Worthdistance);
                 Logger.Log($"_CheckItem.OurPeopleCheckArg.MWorth.Worthdistance=={_CheckItem.OurPeopleCheckArg.MWorth.Worthdistance},{BitUtil.GetBit(umm, 1)}");
@@ -580,7 +580,7 @@ namespace JalsaTia.Scripts
                 SimultaneousVision3.isOn = BitUtil.GetBit(umm, 3);
                 SimultaneousVision4.isOn = BitUtil.GetBit(umm, 1);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_EYEPO)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.EyePosition)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MEyepo.Eyepostype);
                 // If both stored bits are clear, the listener turns the left toggle back on once
@@ -588,7 +588,7 @@ namespace JalsaTia.Scripts
                 EyePosition_left.isOn = BitUtil.GetBit(umm, 1);
                 EyePosition_right.isOn = BitUtil.GetBit(umm, 2);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_TITMUS)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.TitmusCheck)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MTitmus.Titmus);
                 // This option is written last, so the fallback in OnTimusValue cannot override its
@@ -597,7 +597,7 @@ namespace JalsaTia.Scripts
                 dongwu.isOn = BitUtil.GetBit(umm, 2);
                 yuanhuan.isOn = BitUtil.GetBit(umm, 3);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_STEREOPSIS)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.StereopsisDetection)
             {
                 _eyeSizeDp.value = _CheckItem.OurPeopleCheckArg.MStereopsis.Picsize;
                 // Picsizetype 0 selects the E toggle and 1 selects the graphic toggle. Any other
@@ -609,7 +609,7 @@ namespace JalsaTia.Scripts
                 StereopsisDetection_40Tg.isOn = BitUtil.GetBit(umm, 1);
                 StereopsisDetection_3Tg.isOn = BitUtil.GetBit(umm, 2);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_VISUAL)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VisualPerceptionCheck)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MVisual.Steredistance);
                 // Bits 1 to 7 map in order to the seven toggles.
@@ -621,7 +621,7 @@ namespace JalsaTia.Scripts
                 TVPSCheck_SixTg.isOn = BitUtil.GetBit(umm, 6);
                 TVPSCheck_SevenTg.isOn = BitUtil.GetBit(umm, 7);
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_VERGENCE)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VergenceSensitivityCheck)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MVergence.Steredistance);
                 VergenceSensitivityCheck_left.isOn = BitUtil.GetBit(umm, 1);
@@ -644,7 +644,7 @@ namespace JalsaTia.Scripts
                 VergenceSensitivityCheck_left.onValueChanged.AddListener((value) => { OnVergenceSensitivityTg(0, value); });
                 VergenceSensitivityCheck_right.onValueChanged.AddListener((value) => { OnVergenceSensitivityTg(1, value); });
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_CONSTRAST_SENSITIVITY)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.ContratSensitivityCheck)
             {
                 // Each flag is on only when the stored value is exactly 1. If all three are 0, the
                 // left toggle's listener turns it back on.
@@ -652,7 +652,7 @@ namespace JalsaTia.Scripts
                 ContratSensitivity_rightTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isright == 1 ? true : false;
                 ContratSensitivity_doubleTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isboth == 1 ? true : false;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_LEFT)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustLeftEyeCheck)
             {
                 // Setting the type fires OnRyeTypeChanged, which swaps the size list. The size
                 // index must therefore be assigned after the type, or it would index the wrong
@@ -672,7 +672,7 @@ namespace JalsaTia.Scripts
                 _positiveGlass.value = _CheckItem.OurPeopleCheckArg.MAdjustleft.Posmirror;
                 _negativeGlass.value = _CheckItem.OurPeopleCheckArg.MAdjustleft.Negmirror;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_RIGHT)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustRightEyeCheck)
             {
                 _eyeTypeDp.value = _CheckItem.OurPeopleCheckArg.MAdjustright.Picsizetype;
                 if (_CheckItem.OurPeopleCheckArg.MAdjustright.Picsizetype == 0)
@@ -687,7 +687,7 @@ namespace JalsaTia.Scripts
                 _positiveGlass.value = _CheckItem.OurPeopleCheckArg.MAdjustright.Posmirror;
                 _negativeGlass.value = _CheckItem.OurPeopleCheckArg.MAdjustright.Negmirror;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_BOTH)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustBothEyeCheck)
             {
                 _eyeTypeDp.value = _CheckItem.OurPeopleCheckArg.MAdjustboth.Picsizetype;
                 if (_CheckItem.OurPeopleCheckArg.MAdjustboth.Picsizetype == 0)
@@ -803,7 +803,7 @@ namespace JalsaTia.Scripts
                 People = _CheckItem.OurPeopleCheckArg.People
             };
 
-            if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_BLEND)
+            if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.BlendDetection)
             {
                 req.MBlendDetection = new BlendDetectionArg();
                 // Stored back in tenths and rounded so float error does not truncate. For example,
@@ -826,7 +826,7 @@ namespace JalsaTia.Scripts
                 req.MBlendDetection.Fusiondistance = umm.ToString();
                 req.MBlendDetection.Pictype = blend_picTypeDp.value;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_WORTH)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.SimultaneousVision)
             {
                 req.MWorth = new CheckArgWorthExamination();
                 uint umm = 0;
@@ -837,7 +837,7 @@ namespace JalsaTia.Scripts
                 umm = BitUtil.SetBit(umm, 3, SimultaneousVision3.isOn);
                 req.MWorth.Worthdistance = umm.ToString();
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_EYEPO)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.EyePosition)
             {
                 req.MEyepo = new CheckArgEyeposExamination();
 
@@ -847,7 +847,7 @@ namespace JalsaTia.Scripts
                 Logger.Log("EyePosition.ToString==" + umm.ToString());
                 req.MEyepo.Eyepostype = umm.ToString();
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_TITMUS)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.TitmusCheck)
             {
                 req.MTitmus = new CheckArgTitmusExamination();
                 uint umm = 0;
@@ -856,7 +856,7 @@ namespace JalsaTia.Scripts
                 umm = BitUtil.SetBit(umm, 3, yuanhuan.isOn);
                 req.MTitmus.Titmus = umm.ToString();
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_STEREOPSIS)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.StereopsisDetection)
             {
                 req.MStereopsis = new StereopsisDetectionArg();
                 // Written as 0 when the E toggle is on and 1 otherwise, matching how InitDpValue
@@ -868,7 +868,7 @@ namespace JalsaTia.Scripts
                 umm = BitUtil.SetBit(umm, 2, StereopsisDetection_3Tg.isOn);
                 req.MStereopsis.Steredistance = umm.ToString();
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_VISUAL)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VisualPerceptionCheck)
             {
                 req.MVisual = new StereopsisDetectionArg();
                 uint umm = 0;
@@ -881,7 +881,7 @@ namespace JalsaTia.Scripts
                 umm = BitUtil.SetBit(umm, 7, TVPSCheck_SevenTg.isOn);
                 req.MVisual.Steredistance = umm.ToString();
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_VERGENCE)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VergenceSensitivityCheck)
             {
                 req.MVergence = new StereopsisDetectionArg();
                 uint umm = 0;
@@ -901,14 +901,14 @@ namespace JalsaTia.Scripts
                 }
                 Logger.Log($"req.MVergence.Picsizetype==={req.MVergence.Picsizetype},req.MVergence.Picsize=={req.MVergence.Picsize}");
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_CONSTRAST_SENSITIVITY)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.ContratSensitivityCheck)
             {
                 req.MContrat = new ContratSensitivityArg();
                 req.MContrat.Isleft = ContratSensitivity_leftTg.isOn ? 1 : 0;
                 req.MContrat.Isright = ContratSensitivity_rightTg.isOn ? 1 : 0;
                 req.MContrat.Isboth = ContratSensitivity_doubleTg.isOn ? 1 : 0;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_LEFT)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustLeftEyeCheck)
             {
                 req.MAdjustleft = new AdjustEyeCheckArg();
                 req.MAdjustleft.Picsizetype = _eyeTypeDp.value;
@@ -928,7 +928,7 @@ namespace JalsaTia.Scripts
                 req.MAdjustleft.Posmirror = _positiveGlass.value;
                 req.MAdjustleft.Negmirror = _negativeGlass.value;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_RIGHT)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustRightEyeCheck)
             {
                 req.MAdjustright = new AdjustEyeCheckArg();
                 req.MAdjustright.Picsizetype = _eyeTypeDp.value;
@@ -945,7 +945,7 @@ namespace JalsaTia.Scripts
                 req.MAdjustright.Posmirror = _positiveGlass.value;
                 req.MAdjustright.Negmirror = _negativeGlass.value;
             }
-            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.CHECK_TYPE_ADJUST_BOTH)
+            else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustBothEyeCheck)
             {
                 req.MAdjustboth = new AdjustEyeCheckArg();
                 

@@ -30,5 +30,13 @@ namespace JalsaTia.Scripts
         /// 售后 SFTP 服务器
         /// </summary>
         public static JalsaTia.New.Scripts.AfterSalesUrlConfig AfterSalesUrlConfig;
+
+        /// <summary>
+        /// 屏幕 DPI（检查前的设备日志、AimingScreen 绑定 PPI 时上报）
+        /// </summary>
+        public static float GetDPI()
+        {
+            return UnityEngine.Screen.dpi;
+        }
     }
 }

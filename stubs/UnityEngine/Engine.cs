@@ -91,6 +91,7 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1920;
         public static int height { get; set; } = 1080;
+        public static float dpi { get; set; } = 96;
     }
 
     /// <summary>Every log line goes to standard output.</summary>
