@@ -82,8 +82,8 @@ namespace JalsaTia.Scripts
             var accountDro = new List<TMP_Dropdown.OptionData>();
             bool[] permission = SQSingleton<UserManager>.Instance.GetPermission();
             // Only types whose permission flag is set are offered, so a dropdown position can
-            // differ from the position in ACCOUNT_TYPE_NAME; accountType keeps the dropdown
-            // position as it stands.
+            // differ from the position in ACCOUNT_TYPE_NAME; accountType takes the chosen option's
+            // position there.
             for (int i =0;i<GameConst.ACCOUNT_TYPE_NAME.Length;i++)
             {
                 if (permission[i] == true)
@@ -229,7 +229,7 @@ namespace JalsaTia.Scripts
 
         void OnFindAccountTypeChanged(int arg0)
         {
-            accountType=accountTypeDp.value;
+            accountType = System.Array.IndexOf(GameConst.ACCOUNT_TYPE_NAME, accountTypeDp.options[accountTypeDp.value].text);
             curPageNum = 1;
             RefreshView();
         }

@@ -24,12 +24,14 @@ namespace JalsaTia.Scripts
         {
             base.Init();
             PanelEventsCenter.sNotifier.Regist(PanelEvent.PANEL_MOVE_USER_OPEN, OnOpen);
+            PanelEventsCenter.sNotifier.Regist(PanelEvent.PANEL_MOVE_USER_ClOSE, OnMoveClose);
         }
 
         public override void Remove()
         {
             base.Remove();
             PanelEventsCenter.sNotifier.Remove(PanelEvent.PANEL_MOVE_USER_OPEN, OnOpen);
+            PanelEventsCenter.sNotifier.Remove(PanelEvent.PANEL_MOVE_USER_ClOSE, OnMoveClose);
         }
 
 
@@ -68,6 +70,14 @@ namespace JalsaTia.Scripts
             // mCheckId is the account the records will be moved onto; it is later sent as the
             // People id of the bind request.
             mMoveUserView.mCheckId = checkId;
+        }
+
+        /// <summary>
+        /// The view's own close, sent after it opens the second panel on top of it.
+        /// </summary>
+        void OnMoveClose(ref EventArguments e)
+        {
+            UIPanelManager.DestroyPanel(mView);
         }
 
         void OnClose(ref EventArguments e)

@@ -131,14 +131,14 @@ namespace JalsaTia.Scripts
         void SendUserListReq()
         {
             Logger.Log("发送=================================================》");
-            // The request sends the dropdown position plus one, so position 0 asks for type 1.
+            // The request sends the type of the chosen option (1 or 2).
             IxriTro.Account.UserListReq userListReq = new IxriTro.Account.UserListReq
             {
                 Userid = SQSingleton<UserManager>.Instance.UserID,
                 Curpage = curPageNum,
                 Pagecon = PAGE_CONTENT,
                 Name = nameInput.text,
-                Type = accountType+1,
+                Type = System.Array.IndexOf(GameConst.ACCOUNT_TYPE_NAME, accountTypeDp.options[accountTypeDp.value].text),
                 Telphone = telphoneInput.text,
                 Account = accountInput.text
             };

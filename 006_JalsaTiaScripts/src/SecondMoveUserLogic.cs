@@ -30,12 +30,14 @@ namespace JalsaTia.Scripts
         {
             base.Init();
             PanelEventsCenter.sNotifier.Regist(PanelEvent.PANEL_SECOND_MOVE_USER_OPEN, OnOpen);
+            PanelEventsCenter.sNotifier.Regist(PanelEventsCenter.PANEL_SECOND_MOVE_USER_CLOSE, OnClose);
         }
 
         public override void Remove()
         {
             base.Remove();
             PanelEventsCenter.sNotifier.Remove(PanelEvent.PANEL_SECOND_MOVE_USER_OPEN, OnOpen);
+            PanelEventsCenter.sNotifier.Remove(PanelEventsCenter.PANEL_SECOND_MOVE_USER_CLOSE, OnClose);
         }
 
 

@@ -288,9 +288,8 @@ namespace JalsaTia.Scripts
 
         private void OnFindAccountTypeChanged(int arg0)
         {
-            // The dropdown index is sent as the account type filter; see the note in Init on when
-            // the index and the type differ.
-            accountType = accountTypeDp.value;
+            // The chosen option's type is sent as the account type filter (see the note in Init).
+            accountType = Array.IndexOf(GameConst.ACCOUNT_TYPE_NAME, accountTypeDp.options[accountTypeDp.value].text);
             // A new type can have fewer pages, so the list goes back to page 1 and the page
             // control is rebuilt.
             curPageNum = 1;
