@@ -11,7 +11,7 @@ namespace JalsaTia.Scripts
 /// they are stacked, at 270 and then 90 degrees. The patient resizes one target until both look
 /// equal, and confirms each orientation.
 /// </summary>
-public class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
+public partial class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
 {
     #region 属性定义
     public static BVFTrainSystem_Anisomorphism Instance;
@@ -59,6 +59,7 @@ public class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
         Frist = GameObjectTool.FindChildObj(Root, "Frist").gameObject;
         Two = GameObjectTool.FindChildObj(Root, "Two").gameObject;
         result = GameObjectTool.FindChildObj(Root, "result").gameObject;
+        if (result.GetComponent<AnisomorphismResult>() == null) result.AddComponent<AnisomorphismResult>();
         Frist_Left = GameObjectTool.FindChildObj(Root, "Frist/left").GetComponent<RectTransform>();
         Frist_Right = GameObjectTool.FindChildObj(Root, "Frist/right").GetComponent<RectTransform>();
         Two_Up = GameObjectTool.FindChildObj(Root, "Two/up").GetComponent<RectTransform>();

@@ -49,9 +49,8 @@ namespace JalsaTia.Scripts
 
         public void OnShow()
         {
-            // This is integer arithmetic, so the halving truncates: left 7, right 0, up 2, down 0
-            // gives (7 + 2) / 2 = 4, not 4.5.
-            float temp = (Mathf.Abs(AnisomorphismModel.LEFTANUM - AnisomorphismModel.RIGHTNUM) + Mathf.Abs(AnisomorphismModel.UPNUM - AnisomorphismModel.DOWNNUM)) / 2;
+            // Left 7, right 0, up 2, down 0 gives (7 + 2) / 2 = 4.5.
+            float temp = (Mathf.Abs(AnisomorphismModel.LEFTANUM - AnisomorphismModel.RIGHTNUM) + Mathf.Abs(AnisomorphismModel.UPNUM - AnisomorphismModel.DOWNNUM)) / 2f;
             // A difference above 5 is reported as abnormal; 5 itself counts as normal.
             string zc = temp > 5 ? "不正常" : "正常";
             offsetTx.text = $"{temp}%({zc})";
@@ -67,7 +66,7 @@ namespace JalsaTia.Scripts
             if (gameObject.activeSelf)
                 gameObject.SetActive(false);
             BVFTrainSystem_Anisomorphism.Instance.GameOver();
-            GameObjectTool.SetActiveSelf(BVFTrainSystem_Anisomorphism.Instance?.GetGameObject, false);
+            GameObjectTool.SetActiveSelf(BVFTrainSystem_Anisomorphism.Instance?.Root, false);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Proto;
 using IxriTro.WinCheckup;
 using System;
 using UnityEngine;
@@ -151,6 +150,18 @@ namespace JalsaTia.Scripts
                 imageRed.material = SQSingleton<UserManager>.Instance.Polarizedtype == 0 ? DoubleMaterial : SingleMaterial;
                 imageBlue.material = SQSingleton<UserManager>.Instance.Polarizedtype == 0 ? SingleMaterial : DoubleMaterial;
             }
+        }
+
+        public override void InitEvent()
+        {
+            base.InitEvent();
+            markBtn.onClick.AddListener(() => OnMarkBtnClick(markBtn));
+            pauseBtn.onClick.AddListener(PauseBtnClick);
+            mNextBtn.onClick.AddListener(OnNextClick);
+            mResetSigleBtn.onClick.AddListener(OnChangeRestetSingleBtn);
+            openHint.onClick.AddListener(SetHintPage);
+            closeBtn.onClick.AddListener(SetHintPage);
+            hintClose.onClick.AddListener(SetHintPage);
         }
 
         /// <summary>

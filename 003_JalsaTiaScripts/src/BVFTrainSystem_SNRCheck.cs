@@ -198,6 +198,22 @@ namespace JalsaTia.Scripts
             InitData();
         }
 
+        public override void InitEvent()
+        {
+            base.InitEvent();
+            InfoBtn.onClick.AddListener(OnInfoBtnClick);
+            CloseInfoBtn.onClick.AddListener(OnCloseInfoBtnClick);
+            PauseBtn.onClick.AddListener(OnPauseBtnClick);
+            NextBtn.onClick.AddListener(OnNext);
+            SureBtn.onClick.AddListener(OnSureClick);
+            UpBtn.onClick.AddListener(OnUpBtnClick);
+            DownBtn.onClick.AddListener(OnDownBtnClick);
+            LeftBtn.onClick.AddListener(OnLeftBtnClick);
+            RightBtn.onClick.AddListener(OnRightBtnClick);
+            MinPointTog.onValueChanged.AddListener(OnPointSizeTogChange);
+            MaxPointTog.onValueChanged.AddListener(OnPointSizeTogChange);
+        }
+
         /// <summary>
         /// Lists are created once and reused, so repeated calls do not spawn more dots. ResetUI
         /// must run before RefreshPoints so that mPointSize is already set when the pool is chosen.

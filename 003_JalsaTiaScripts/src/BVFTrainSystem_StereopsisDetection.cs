@@ -254,6 +254,23 @@ namespace JalsaTia.Scripts
             GetCanvasSacle();
         }
 
+        public override void InitEvent()
+        {
+            base.InitEvent();
+            upBtn.onClick.AddListener(OnUpClick);
+            downBtn.onClick.AddListener(OnDownClick);
+            leftBtn.onClick.AddListener(OnLeftClick);
+            rightBtn.onClick.AddListener(OnRightClick);
+            mOneBt.onClick.AddListener(OnOneClick);
+            mTwoBt.onClick.AddListener(OnTwoClick);
+            mThreeBt.onClick.AddListener(OnThreeClick);
+            mFourBt.onClick.AddListener(OnFourClick);
+            openHint.onClick.AddListener(SetHintPage);
+            closeBtn.onClick.AddListener(SetHintPage);
+            hintClose.onClick.AddListener(SetHintPage);
+            finishButton.onClick.AddListener(OnComplete);
+        }
+
         private void RestartData()
         {
             rightNum = 0;

@@ -80,6 +80,7 @@ namespace JalsaTia.Scripts
 
         private int mGreenAch;
         private int mRedAch;
+        private int mRedAch_1;
 
         private int mAnswerIndex;//当前题目的被选择的答案
      
@@ -225,6 +226,7 @@ namespace JalsaTia.Scripts
 
         private void ShowResult()
         {
+            mIsOver = true;
             mResultText.text=mColorVision;
             GameObjectTool.SetActiveSelf(mResult,true);
         }
@@ -493,15 +495,11 @@ namespace JalsaTia.Scripts
                     }
                     else if (mGreenIndex_1 == list[index])
                     {
-                        // This overwrites the image id 5 with a button position. SaveAnswer sets
-                        // it back to 5 before the next shuffle. Judge compares the button number
-                        // with mRedIndex_1, not with this field.
-                        mGreenIndex_1 = i;
                         Debug.Log("mGreenAch" + mGreenAch + "mGreenIndex_1" + i);
                     }
                     else if (mRedIndex_1 == list[index])
                     {
-                        mRedIndex_1 = i;
+                        mRedAch_1 = i;
                         Debug.Log("mRedAch" + mRedAch + "mRedIndex_1" + i);
                     }
                     if (i== 1)
@@ -609,7 +607,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         void Judge(int i)
         {
-            if (IsPause) { return; }
+            if (IsPause || mIsOver) { return; }
             mAnswerIndex = i;
             if (mCurAnswer == i)
             {
@@ -625,10 +623,7 @@ namespace JalsaTia.Scripts
                 }
                 else if (mIsAch)
                 {
-                    // mRedIndex_1 is compared here but is reset to 3 in SaveAnswer. A button-3
-                    // pick is red even when image 3 is not on it, and a pick on the second red
-                    // image counts as green unless it is on button 3.
-                    if( i==mRedAch||i==mRedIndex_1)
+                    if( i==mRedAch||i==mRedAch_1)
                     {
                         mRedAchCount++;
                     }
@@ -657,9 +652,8 @@ namespace JalsaTia.Scripts
         /// </summary>
         void JudgeLevel()
         {
-            // Moves between stages and fixes the result. After a result is shown, the stage flags
-            // stay as they are, so the buttons keep scoring until the confirm button ends the
-            // check.
+            // Moves between stages and fixes the result. After a result is shown, Judge ignores
+            // the buttons until the confirm button ends the check.
             if (mIsCheck)
             {
                 // Screening is judged after exactly three answers. At least 2 correct moves the

@@ -136,5 +136,6 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 p) => p;
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public sealed class Canvas : Behaviour { }
 }

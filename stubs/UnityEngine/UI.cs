@@ -13,7 +13,9 @@ namespace UnityEngine.UI
         [SerializeField] private Material m_Material;
         [SerializeField] private bool m_RaycastTarget = true;
         public virtual Color color { get => m_Color; set => m_Color = value; }
-        public virtual Material material { get => m_Material; set => m_Material = value; }
+        /// <summary>The canvas material that a graphic without its own material draws with, shared by all.</summary>
+        public static Material defaultGraphicMaterial { get; } = new Material();
+        public virtual Material material { get => m_Material != null ? m_Material : defaultGraphicMaterial; set => m_Material = value; }
         public bool raycastTarget { get => m_RaycastTarget; set => m_RaycastTarget = value; }
         public RectTransform rectTransform => transform as RectTransform;
         public Canvas canvas => GetComponentInParent<Canvas>();
