@@ -54,6 +54,7 @@ namespace StandIn
             RegisterChecks();
             RegisterPatients();
             RegisterPolarizing();
+            RegisterRecords();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>
