@@ -70,7 +70,7 @@ namespace JalsaTia.Scripts
         public static void SetParentAndReset(this GameObject child, GameObject parent)
         {
             Transform t = child.transform;
-            t.SetParent(parent.transform, false);
+            t.SetParent(parent?.transform, false);
             t.localPosition = Vector3.zero;
             t.localRotation = Quaternion.identity;
             t.localScale = Vector3.one;

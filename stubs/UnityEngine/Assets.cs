@@ -36,12 +36,19 @@ namespace UnityEngine
             using (var bmp = new System.Drawing.Bitmap(Math.Max(1, width), Math.Max(1, height), System.Drawing.Imaging.PixelFormat.Format32bppArgb))
             using (var ms = new MemoryStream())
             {
+                // whole rows at once (SetPixel is too slow for a page of 2480x3508)
+                var data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, bmp.PixelFormat);
+                var row = new int[width];
                 for (int y = 0; y < height; y++)
+                {
                     for (int x = 0; x < width; x++)
                     {
                         var p = pixels[y * width + x];
-                        bmp.SetPixel(x, height - 1 - y, System.Drawing.Color.FromArgb(B(p.a), B(p.r), B(p.g), B(p.b)));
+                        row[x] = System.Drawing.Color.FromArgb(B(p.a), B(p.r), B(p.g), B(p.b)).ToArgb();
                     }
+                    System.Runtime.InteropServices.Marshal.Copy(row, 0, data.Scan0 + (height - 1 - y) * data.Stride, width);
+                }
+                bmp.UnlockBits(data);
                 bmp.Save(ms, fmt);
                 return ms.ToArray();
             }
@@ -75,7 +82,13 @@ namespace UnityEngine
     public class RenderTexture : Texture
     {
         public static RenderTexture active { get; set; }
+        /// <summary>The placeholder camera rendering into it: the texture has the size of the rect the camera sits in (the screen's when none).</summary>
+        private readonly Camera camera;
         internal RenderTexture() : this(Screen.width, Screen.height, 24) { }
+        internal RenderTexture(Camera camera) : this() { this.camera = camera; }
+        private Vector2 View => camera != null && camera.transform.parent is RectTransform r ? r.sizeDelta : Vector2.zero;
+        public override int width => View.x > 0 ? (int)View.x : base.width;
+        public override int height => View.y > 0 ? (int)View.y : base.height;
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
     }
 
@@ -125,13 +138,13 @@ namespace UnityEngine
         public void SetPositions(Vector3[] ps) { for (int i = 0; i < ps.Length && i < points.Length; i++) points[i] = ps[i]; }
     }
 
-    /// <summary>Renders nothing; screen and world coordinates are the same plane. A camera in a placeholder prefab renders into a blank texture of the screen's size.</summary>
+    /// <summary>Renders nothing; screen and world coordinates are the same plane. A camera in a placeholder prefab renders into a blank texture of the size of the rect it sits in.</summary>
     public sealed class Camera : Behaviour
     {
         public static Camera main => Array.Find(FindObjectsOfType<Camera>(), c => c.enabled && c.gameObject.CompareTag("MainCamera")) ?? Array.Find(FindObjectsOfType<Camera>(), c => c.enabled);
         public RenderTexture targetTexture { get; set; }
         public float nearClipPlane { get; set; } = 0.3f;
-        private Camera() { if (go != null && go.placeholder) targetTexture = new RenderTexture(); }
+        private Camera() { if (go != null && go.placeholder) targetTexture = new RenderTexture(this); }
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
         public Vector3 WorldToScreenPoint(Vector3 p) => p;
     }
