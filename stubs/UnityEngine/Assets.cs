@@ -44,7 +44,7 @@ namespace UnityEngine
                     for (int x = 0; x < width; x++)
                     {
                         var p = pixels[y * width + x];
-                        row[x] = System.Drawing.Color.FromArgb(B(p.a), B(p.r), B(p.g), B(p.b)).ToArgb();
+                        row[x] = B(p.a) << 24 | B(p.r) << 16 | B(p.g) << 8 | B(p.b);
                     }
                     System.Runtime.InteropServices.Marshal.Copy(row, 0, data.Scan0 + (height - 1 - y) * data.Stride, width);
                 }
@@ -53,7 +53,7 @@ namespace UnityEngine
                 return ms.ToArray();
             }
         }
-        private static int B(float f) => (int)Math.Round(Mathf.Clamp(f, 0, 1) * 255);
+        private static int B(float f) => f <= 0 ? 0 : f >= 1 ? 255 : (int)(f * 255 + 0.5f);
         public byte[] EncodeToPNG() => Encode(System.Drawing.Imaging.ImageFormat.Png);
         public byte[] EncodeToJPG() => Encode(System.Drawing.Imaging.ImageFormat.Jpeg);
 
@@ -63,15 +63,22 @@ namespace UnityEngine
             try
             {
                 using (var ms = new MemoryStream(data))
-                using (var bmp = new System.Drawing.Bitmap(ms))
+                using (var image = new System.Drawing.Bitmap(ms))
+                using (var bmp = image.Clone(new System.Drawing.Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                 {
                     Resize(bmp.Width, bmp.Height);
+                    var bits = bmp.LockBits(new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, bmp.PixelFormat);
+                    var row = new int[width];
                     for (int y = 0; y < height; y++)
+                    {
+                        System.Runtime.InteropServices.Marshal.Copy(bits.Scan0 + (height - 1 - y) * bits.Stride, row, 0, width);
                         for (int x = 0; x < width; x++)
                         {
-                            var c = bmp.GetPixel(x, height - 1 - y);
-                            pixels[y * width + x] = new Color(c.R / 255f, c.G / 255f, c.B / 255f, c.A / 255f);
+                            int c = row[x];
+                            pixels[y * width + x] = new Color((c >> 16 & 255) / 255f, (c >> 8 & 255) / 255f, (c & 255) / 255f, (c >> 24 & 255) / 255f);
                         }
+                    }
+                    bmp.UnlockBits(bits);
                 }
                 return true;
             }

@@ -1,0 +1,252 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using IxriTro.Account;
+using IxriTro.Check;
+using IxriTro.WinCheckup;
+using JalsaTia.Scripts;
+using StandIn;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace JalsaTia.Tests
+{
+    /// <summary>Issue 17: a patient's check records, the record detail, saving and printing the report.</summary>
+    [Collection("EngineLoop")]
+    public class RecordsTests
+    {
+        const string Content = "PANEL_CHECK_RECORD_INFO_VIEW/Scroll View/Viewport/Content/";
+
+        /// <summary>A patient of the seeded clinician with a record of these results, created days ago.</summary>
+        static void Record(Server s, int checkid, int daysAgo, params CheckUpReq[] results)
+        {
+            if (s.FindPatient("9001") == null)
+                s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "9001", Realname = "孙检查", Sex = "男" } });
+            var r = new Server.CheckRecord { Checkid = checkid, Userid = 1, Peopleid = "9001", Createtime = (int)DateTimeOffset.Now.AddDays(-daysAgo).ToUnixTimeSeconds() };
+            r.Results.AddRange(results);
+            s.CheckRecords.Add(r);
+        }
+
+        static CheckUpReq Stereo => new CheckUpReq { Checktype = 4, MStereopsis = new StereopsisDetection { Stereoscopic = 40 } };
+        static CheckUpReq Color => new CheckUpReq { Checktype = 8, MColor = new ColorVisionCheck { ColorVision = "红绿色弱" } };
+        static CheckUpReq Contrast => new CheckUpReq { Checktype = 7, MContrat = new ContratSensitivityCheck { ContrastSensitivityLeft = "12,24,36", ContrastSensitivityRight = "无", ContrastSensitivityBoth = "5,6,7" } };
+
+        /// <summary>Logs in and opens the patient's check records from the patient list.</summary>
+        static void OpenRecords(App app)
+        {
+            app.Shows("loginBtn");
+            app.Do("type user/Input doctor", "type key/Input 123456", "click loginBtn");
+            Assert.True(app.Shows("recordBt"));
+            app.Do("click recordBt");
+            app.Shows("PANEL_CHECK_RECORD_VIEW/PageSetView");
+        }
+
+        static string Text(string path) => StandIn.Player.Find(path).GetComponent<TextMeshProUGUI>().text;
+
+        /// <summary>The shown rows of the record list: number and date.</summary>
+        static string[] Rows() => StandIn.Player.Find("PANEL_CHECK_RECORD_VIEW/Body/Scroll View/Viewport/Content").transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => t.Find("Number").GetComponent<TextMeshProUGUI>().text + " " + t.Find("Time").GetComponent<TextMeshProUGUI>().text).ToArray();
+
+        static Transform Row(int i) => StandIn.Player.Find("PANEL_CHECK_RECORD_VIEW/Body/Scroll View/Viewport/Content").transform.GetChild(i);
+
+        static string Date(int daysAgo) => DateTime.Now.AddDays(-daysAgo).ToString("yyyy年MM月dd日");
+
+        /// <summary>Runs frames until done holds, at most 30 s.</summary>
+        static void Until(App app, Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < 30)
+                app.Player.Frame();
+            Assert.True(done());
+        }
+
+        static bool Shown(string path) => UnityEngine.Object.FindObjectsOfType<Transform>().Any(t => t.name == path.Split('/').Last() && t.gameObject.activeInHierarchy);
+
+        [Fact]
+        public void ListShowsNewestFirstAndTheDateRangeFilters()
+        {
+            using (var app = new App(s => { Record(s, 1, 3, Stereo); Record(s, 2, 0, Stereo, Color); }))
+            {
+                OpenRecords(app);
+                // both pickers start at today
+                Assert.Single(Rows());
+                app.Do("type Title/DatePickerStart " + DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
+                var rows = Rows();
+                Assert.Equal(2, rows.Length);
+                Assert.StartsWith("1 " + Date(0), rows[0]);
+                Assert.StartsWith("2 " + Date(3), rows[1]);
+                // a row opens to its check types
+                Row(0).Find("bg").GetComponent<Button>().onClick.Invoke();
+                Assert.Equal(new[] { "立体视检查", "色觉检查" }, Row(0).Find("CkeckItems").Cast<Transform>().Where(t => t.gameObject.activeSelf)
+                    .Select(t => t.Find("Label").GetComponent<TextMeshProUGUI>().text));
+                app.Do("type Title/DatePickerEnd " + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
+                Assert.Equal(new[] { "1 " + Date(3) }, Rows().Select(r => r.Substring(0, 13)));
+            }
+        }
+
+        [Fact]
+        public void RecordShowsTheSectionsOfTheChecksRun()
+        {
+            using (var app = new App(s => Record(s, 1, 0, Stereo, Color, Contrast)))
+            {
+                OpenRecords(app);
+                Row(0).Find("Operate").GetComponent<Button>().onClick.Invoke();
+                Assert.True(app.Shows(Content + "Basic/tx_name", "孙检查"));
+                Assert.Equal("男", Text(Content + "Basic/tx_sex"));
+                Assert.Equal("40\"", Text(Content + "RDSCheck_40cm/tx_rds"));
+                Assert.Equal("红绿色弱", Text(Content + "Colorvision/tx_colorvision"));
+                var chart = StandIn.Player.Find(Content + "ContrastSensitivity/LineChart").GetComponent<XCharts.LineChart>();
+                Assert.Equal(new[] { "左眼", "双眼" }, chart.series.list.Select(x => x.name));
+                Assert.Equal(new double[] { 12, 24, 36 }, chart.series.list[0].data);
+                Assert.Equal(new double[] { 5, 6, 7 }, chart.series.list[1].data);
+                Assert.Equal(new[] { "A", "B", "C" }, chart.xAxes[0].data);
+                foreach (var notRun in new[] { "Worth4", "Eyepos", "Blend", "XinZaoBi", "BuDengXiang", "ZhuShi", "SaoShi", "GenSui", "Read", "Adjust", "RDSCheck_3m", "TVPSCheck", "Amblyopia" })
+                    Assert.False(Shown(notRun), notRun);
+            }
+        }
+
+        [Fact]
+        public void PreviewJoinsTheChosenTypesOfSeveralRecordsAndRefusesATypeTwice()
+        {
+            var older = new CheckUpReq { Checktype = 4, MStereopsis = new StereopsisDetection { Stereoscopic = 80 } };
+            using (var app = new App(s => { Record(s, 1, 0, Stereo, Color); Record(s, 2, 0, older); }))
+            {
+                OpenRecords(app);
+                app.Do("click PreviewBt");
+                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "请先选择检查项！！"));
+                app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
+                Toggle Tag(int row, int i) => Row(row).Find("CkeckItems").GetChild(i).GetComponent<Toggle>();
+                Tag(0, 0).isOn = true;
+                Tag(1, 0).isOn = true;
+                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "该检查类型已选择！"));
+                Assert.False(Tag(1, 0).isOn);
+                app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
+                // the newer record (2) is the first row
+                Tag(1, 1).isOn = true;
+                app.Do("click PreviewBt");
+                Assert.True(app.Shows(Content + "RDSCheck_40cm/tx_rds", "80\""));
+                Assert.Equal("红绿色弱", Text(Content + "Colorvision/tx_colorvision"));
+            }
+        }
+
+        /// <summary>Opens the record and presses one of its report buttons.</summary>
+        static void Report(App app, string button)
+        {
+            OpenRecords(app);
+            Row(0).Find("Operate").GetComponent<Button>().onClick.Invoke();
+            Assert.True(app.Shows(Content + "RDSCheck_40cm/tx_rds", "40\""));
+            app.Do("click " + button);
+        }
+
+        static Size PngSize(string file)
+        {
+            using (var image = System.Drawing.Image.FromFile(file)) return image.Size;
+        }
+
+        [Fact]
+        public void SaveWritesTheA4PageAndTheTipNamesItsFolder()
+        {
+            using (var app = new App(s => Record(s, 1, 0, Stereo, Color)))
+            {
+                Report(app, "SaveBtn");
+                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText"));
+                string tip = Text("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText");
+                Assert.StartsWith("检查记录已经保存到地址：" + app.Dir, tip);
+                var pages = Directory.GetFiles(tip.Substring("检查记录已经保存到地址：".Length), "Check_Record_*.png");
+                Assert.Equal(new Size(2480, 3508), PngSize(Assert.Single(pages)));
+            }
+        }
+
+        /// <summary>The page's layout puts the 40 cm stereo row below the A4 page: the report has two pages.</summary>
+        static void TwoPages()
+        {
+            Resources.Load<GameObject>("UI/CheckRecord/CheckScreenShort").transform.Find("Bg/Scroll View/Viewport/Content/NearStereoscopic")
+                .GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -3300);
+        }
+
+        [Fact]
+        public void OnePagePrintSendsEachPageToThePrinter()
+        {
+            using (var app = new App(s => Record(s, 1, 0, Stereo, Color)))
+            {
+                TwoPages();
+                Report(app, "OnePagePrintBtn");
+                Until(app, () => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"));
+                var printed = Directory.GetFiles(Path.Combine(Application.persistentDataPath, "Printer"));
+                Assert.Equal(2, printed.Length);
+                Assert.All(printed, f => Assert.Equal(new Size(2480, 3508), PngSize(f)));
+            }
+        }
+
+        static string Sh(string file, string arguments)
+        {
+            var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var process = Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>The arguments of the PrintImagesTool run this process started, once it runs.</summary>
+        static string[] PrintToolArguments()
+        {
+            for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+                foreach (var dir in Directory.GetDirectories("/proc").Where(d => char.IsDigit(Path.GetFileName(d)[0])))
+                {
+                    try
+                    {
+                        var args = File.ReadAllText(dir + "/cmdline").Split('\0');
+                        int tool = Array.FindIndex(args, a => a.EndsWith("PrintImagesTool/PrintImagesTool.exe"));
+                        if (tool >= 0 && File.ReadAllText(dir + "/stat").Split(' ')[3] == Process.GetCurrentProcess().Id.ToString())
+                            return args.Skip(tool + 1).Where(a => a != "").ToArray();
+                    }
+                    catch (IOException) { }
+                }
+            return new string[0];
+        }
+
+        [Fact]
+        public void PrintStartsThePrintToolWithEveryPageAndTheQueueGetsThem()
+        {
+            string pdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            var before = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir) : new string[0];
+            // a display of our own for the tool's print dialog
+            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            string display = Environment.GetEnvironmentVariable("DISPLAY");
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
+            try
+            {
+                using (var app = new App(s => Record(s, 1, 0, Stereo, Color)))
+                {
+                    TwoPages();
+                    // the build's PrintImagesTool in the app's data folder
+                    string tool = Path.Combine(app.Dir, "ICVision_Data/StreamingAssets/PrintImagesTool");
+                    Directory.CreateDirectory(tool);
+                    foreach (var f in Directory.GetFiles(Path.Combine(App.Root(), "ICVision_Data/StreamingAssets/PrintImagesTool")))
+                        File.Copy(f, Path.Combine(tool, Path.GetFileName(f)));
+                    Report(app, "PrintBtn");
+                    Until(app, () => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"));
+                    var pages = Directory.GetFiles(Directory.GetDirectories(app.Dir, "*ReportScreenshot").Single()).OrderBy(f => f).ToArray();
+                    Assert.Equal(2, pages.Length);
+                    Assert.Equal(pages, PrintToolArguments());
+                    Sh("xdotool", "search --sync --onlyvisible --name ^Print$ windowfocus key Return");
+                    string pdf = null;
+                    for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                        pdf = Directory.Exists(pdfDir) && Sh("lpstat", "-o").Trim() == "" ? Directory.GetFiles(pdfDir).Except(before).FirstOrDefault() : null;
+                    Assert.Matches(@"Pages:\s+2\n", Sh("pdfinfo", "'" + pdf + "'"));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DISPLAY", display);
+                xvfb.Kill();
+            }
+        }
+    }
+}
