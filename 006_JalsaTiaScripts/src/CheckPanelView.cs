@@ -42,6 +42,8 @@ namespace JalsaTia.Scripts
             // Assumes SetParams was given a NextCheckArgSuc; null here throws.
             var checktypeInt = mCurCheckArg.Checktype;
             mCurrentCheckType = (SubCheckEnum.CHECK_TYPE)checktypeInt;
+            // The run's next check opens on the panel still shown: hide the check before it.
+            mCheckTypeBaseView?.HidePanel();
             // The factory may return null; the calls below and in Update are null-conditional for
             // that reason.
             mCheckTypeBaseView = SQSingleton<CheckViewFactory>.Instance.Create(mCurCheckArg);

@@ -141,7 +141,7 @@ namespace StandIn
         }
 
         /// <summary>The patient's check arguments, the defaults when none are kept yet.</summary>
-        PeopleCheckArg Args(EmptyReturn people)
+        public PeopleCheckArg Args(EmptyReturn people)
         {
             if (!CheckArgs.TryGetValue(people.Peopleid, out var a))
             {

@@ -90,6 +90,10 @@ namespace JalsaTia.Tests
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_HELP_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_SETTING_VIEW_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_MANAGER_VIEW_CLOSE", null);
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
             Server.Stop();
