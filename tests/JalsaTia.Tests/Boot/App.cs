@@ -90,6 +90,10 @@ namespace JalsaTia.Tests
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_HELP_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_SETTING_VIEW_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_MANAGER_VIEW_CLOSE", null);
             foreach (string close in new[] { "PANEL_EDIT_INFORMATION_CLOSE", "PANEL_EDIT_PASSWORD_VIEW_CLOSE", "PANEL_EDIT_PHONE_FIRST_VIEW_CLOSE", PanelEvent.PanelEditPhoneSecondClose })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
