@@ -86,6 +86,8 @@ namespace JalsaTia.Tests
         /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>
         public void Dispose()
         {
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_INFO_VIEW_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_VIEW_CLOSE", null);
             foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);

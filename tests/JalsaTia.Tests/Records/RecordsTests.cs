@@ -66,23 +66,40 @@ namespace JalsaTia.Tests
 
         static bool Shown(string path) => UnityEngine.Object.FindObjectsOfType<Transform>().Any(t => t.name == path.Split('/').Last() && t.gameObject.activeInHierarchy);
 
-        [Fact]
-        public void ListShowsNewestFirstAndTheDateRangeFilters()
+        const string Tip = "PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText";
+        const string Sure = "PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton";
+
+        /// <summary>Answers the simultaneous-vision check of the run and waits for the end-of-run prompt.</summary>
+        static void FinishRun(App app)
         {
-            using (var app = new App(s => { Record(s, 1, 3, Stereo); Record(s, 2, 0, Stereo, Color); }))
+            Assert.True(app.Shows("Toggles/TwoToggle"));
+            app.Do("click Toggles/TwoToggle", "click SureButton");
+            Assert.True(app.Shows(Tip, "所有检查已经完成，是否查看检查记录?"));
+        }
+
+        [Fact]
+        public void ListShowsTheRunsNewestFirstAndTheDateRangeFilters()
+        {
+            using (var app = new App(CheckRun.Setup))
             {
-                OpenRecords(app);
-                // both pickers start at today
-                Assert.Single(Rows());
+                CheckRun.Start(app, 1);
+                FinishRun(app);
+                app.Do("click " + Sure);
+                Assert.True(CheckRun.Until(app, () => Rows().Length == 1));
+                app.Do("click checkBt");
+                app.Shows("StartCheckBtn");
+                // the button's cooldown coroutine stopped when the check tab was hidden: it takes no click
+                StandIn.Player.Find("StartCheckBtn").GetComponent<Button>().onClick.Invoke();
+                FinishRun(app);
+                // the first run three days back
+                app.Server.CheckRecords[0].Createtime -= 3 * 86400;
+                app.Do("click " + Sure, "wait 0.5");
+                Assert.Equal(new[] { "1 " + Date(0) }, Rows().Select(r => r.Substring(0, 13)));
                 app.Do("type Title/DatePickerStart " + DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
-                var rows = Rows();
-                Assert.Equal(2, rows.Length);
-                Assert.StartsWith("1 " + Date(0), rows[0]);
-                Assert.StartsWith("2 " + Date(3), rows[1]);
+                Assert.Equal(new[] { "1 " + Date(0), "2 " + Date(3) }, Rows().Select(r => r.Substring(0, 13)));
                 // a row opens to its check types
-                Row(0).Find("bg").GetComponent<Button>().onClick.Invoke();
-                Assert.Equal(new[] { "立体视检查", "色觉检查" }, Row(0).Find("CkeckItems").Cast<Transform>().Where(t => t.gameObject.activeSelf)
-                    .Select(t => t.Find("Label").GetComponent<TextMeshProUGUI>().text));
+                Row(1).Find("bg").GetComponent<Button>().onClick.Invoke();
+                Assert.Equal("worth4点检查", Row(1).Find("CkeckItems").GetChild(0).Find("Label").GetComponent<TextMeshProUGUI>().text);
                 app.Do("type Title/DatePickerEnd " + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
                 Assert.Equal(new[] { "1 " + Date(3) }, Rows().Select(r => r.Substring(0, 13)));
             }
