@@ -420,10 +420,10 @@ namespace JalsaTia.Scripts
             };
             for (int i = 0; i < mCheckItemTagViewList.Count; i++)
             {
-                if (mCheckItemTagViewList[i].IsSelect)
+                if (mCheckItemTagViewList[i].IsSelect && !mCheckItemTagViewList[i].IsFree())
                 {
-                    // Only tags still marked selected are sent; each tag supplies its own check id
-                    // and type.
+                    // Only shown tags still marked selected are sent (a hidden pooled tag keeps its
+                    // flag); each tag supplies its own check id and type.
                     checkTypeIdReq.Mycheck.Add(mCheckItemTagViewList[i].GetCureCheckTypeIdItem());
                 }
             }

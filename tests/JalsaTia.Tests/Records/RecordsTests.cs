@@ -136,7 +136,6 @@ namespace JalsaTia.Tests
                 app.Do("click PreviewBt");
                 Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "请先选择检查项！！"));
                 app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
-                Toggle Tag(int row, int i) => Row(row).Find("CkeckItems").GetChild(i).GetComponent<Toggle>();
                 Tag(0, 0).isOn = true;
                 Tag(1, 0).isOn = true;
                 Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "该检查类型已选择！"));
@@ -147,6 +146,25 @@ namespace JalsaTia.Tests
                 app.Do("click PreviewBt");
                 Assert.True(app.Shows(Content + "RDSCheck_40cm/tx_rds", "80\""));
                 Assert.Equal("红绿色弱", Text(Content + "Colorvision/tx_colorvision"));
+            }
+        }
+
+        static Toggle Tag(int row, int i) => Row(row).Find("CkeckItems").GetChild(i).GetComponent<Toggle>();
+
+        [Fact]
+        public void PreviewLeavesOutTypesChosenInRowsNoLongerShown()
+        {
+            var newer = new CheckUpReq { Checktype = 4, MStereopsis = new StereopsisDetection { Stereoscopic = 80 } };
+            using (var app = new App(s => { Record(s, 1, 3, Stereo, Color); Record(s, 2, 0, newer); }))
+            {
+                OpenRecords(app);
+                app.Do("type Title/DatePickerStart " + DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
+                Tag(1, 1).isOn = true;
+                app.Do("type Title/DatePickerStart " + DateTime.Now.ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
+                Tag(0, 0).isOn = true;
+                app.Do("click PreviewBt");
+                Assert.True(app.Shows(Content + "RDSCheck_40cm/tx_rds", "80\""));
+                Assert.False(Shown("Colorvision"));
             }
         }
 
