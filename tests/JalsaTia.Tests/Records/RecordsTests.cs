@@ -108,7 +108,11 @@ namespace JalsaTia.Tests
         [Fact]
         public void RecordShowsTheSectionsOfTheChecksRun()
         {
-            using (var app = new App(s => Record(s, 1, 0, Stereo, Color, Contrast)))
+            string points = "[\"1\",\"2\",\"3\",\"4\"]";
+            var gaze = new CheckUpReq { Checktype = 9, MGaze = new GazeCheck { Result = "[1,2,10,20,30,40]" } };
+            var pursuit = new CheckUpReq { Checktype = 11, MFollow = new FollowTheInspectionCheck { Horizontalresult = points, Verticalresult = points, Left = points, Right = points, Result = "1" } };
+            var reading = new CheckUpReq { Checktype = 12, MReading = new ReadingAbilityCheck { Eyemovement = points, Eyemovement2 = points, Eyemovementnum = 1 } };
+            using (var app = new App(s => Record(s, 1, 0, Stereo, Color, Contrast, gaze, pursuit, reading)))
             {
                 OpenRecords(app);
                 Row(0).Find("Operate").GetComponent<Button>().onClick.Invoke();
@@ -121,7 +125,11 @@ namespace JalsaTia.Tests
                 Assert.Equal(new double[] { 12, 24, 36 }, chart.series.list[0].data);
                 Assert.Equal(new double[] { 5, 6, 7 }, chart.series.list[1].data);
                 Assert.Equal(new[] { "A", "B", "C" }, chart.xAxes[0].data);
-                foreach (var notRun in new[] { "Worth4", "Eyepos", "Blend", "XinZaoBi", "BuDengXiang", "ZhuShi", "SaoShi", "GenSui", "Read", "Adjust", "RDSCheck_3m", "TVPSCheck", "Amblyopia" })
+                // the gaze rings' shares and their pair sums, the pursuit grade, the reading traces
+                Assert.Equal(new[] { "10%", "20%", "30%", "40%", "30%", "70%" }, Enumerable.Range(0, 6).Select(i => Text(Content + "ZhuShi/tx_zhushi_result_" + i)));
+                Assert.Equal("3+", Text(Content + "GenSui/tx_gensui_result"));
+                Assert.Equal(new[] { 2, 2 }, StandIn.Player.Find(Content + "Read").GetComponentsInChildren<LineRenderer>().Where(l => l.positionCount > 0).Select(l => l.positionCount));
+                foreach (var notRun in new[] { "Worth4", "Eyepos", "Blend", "XinZaoBi", "BuDengXiang", "SaoShi", "Adjust", "RDSCheck_3m", "TVPSCheck", "Amblyopia" })
                     Assert.False(Shown(notRun), notRun);
             }
         }
