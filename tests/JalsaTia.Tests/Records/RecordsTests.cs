@@ -106,6 +106,19 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void ListPagesByTen()
+        {
+            using (var app = new App(s => { for (int i = 1; i <= 11; i++) Record(s, i, 0, Stereo); }))
+            {
+                OpenRecords(app);
+                Assert.True(CheckRun.Until(app, () => Rows().Length == 10));
+                app.Do("click PANEL_CHECK_RECORD_VIEW/PageSetView/Container/Item/NextPageBt");
+                Assert.True(CheckRun.Until(app, () => Rows().Length == 1));
+                Assert.StartsWith("11 ", Rows()[0]);
+            }
+        }
+
+        [Fact]
         public void RecordShowsTheSectionsOfTheChecksRun()
         {
             string points = "[\"1\",\"2\",\"3\",\"4\"]";
