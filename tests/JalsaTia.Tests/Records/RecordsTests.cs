@@ -72,8 +72,8 @@ namespace JalsaTia.Tests
         /// <summary>Answers the simultaneous-vision check of the run and waits for the end-of-run prompt.</summary>
         static void FinishRun(App app)
         {
-            Assert.True(app.Shows("Toggles/TwoToggle"));
-            app.Do("click Toggles/TwoToggle", "click SureButton");
+            Assert.True(app.Shows("Toggles/ThreeToggle"));
+            app.Do("click Toggles/ThreeToggle", "click SureButton");
             Assert.True(app.Shows(Tip, "所有检查已经完成，是否查看检查记录?"));
         }
 
@@ -100,6 +100,9 @@ namespace JalsaTia.Tests
                 // a row opens to its check types
                 Row(1).Find("bg").GetComponent<Button>().onClick.Invoke();
                 Assert.Equal("worth4点检查", Row(1).Find("CkeckItems").GetChild(0).Find("Label").GetComponent<TextMeshProUGUI>().text);
+                // the record shows the run's answer (ThreeToggle: the right eye suppressed)
+                Row(0).Find("Operate").GetComponent<Button>().onClick.Invoke();
+                Assert.True(app.Shows(Content + "Worth4/tx_worth4", "右眼被抑制"));
                 app.Do("type Title/DatePickerEnd " + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), "click PANEL_CHECK_RECORD_VIEW/Title/FindBt", "wait 0.5");
                 Assert.Equal(new[] { "1 " + Date(3) }, Rows().Select(r => r.Substring(0, 13)));
             }
