@@ -24,9 +24,9 @@ namespace JalsaTia.Tests
         /// <summary>A patient of the seeded clinician with a record of these results, created days ago.</summary>
         static void Record(Server s, int checkid, int daysAgo, params CheckUpReq[] results)
         {
-            if (s.FindPatient("9001") == null)
-                s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "9001", Realname = "孙检查", Sex = "男" } });
-            var r = new Server.CheckRecord { Checkid = checkid, Userid = 1, Peopleid = "9001", Createtime = (int)DateTimeOffset.Now.AddDays(-daysAgo).ToUnixTimeSeconds() };
+            if (s.FindPatient(CheckRun.PeopleId) == null)
+                s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = CheckRun.PeopleId, Realname = "孙检查", Sex = "男" } });
+            var r = new Server.CheckRecord { Checkid = checkid, Userid = 1, Peopleid = CheckRun.PeopleId, Createtime = (int)DateTimeOffset.Now.AddDays(-daysAgo).ToUnixTimeSeconds() };
             r.Results.AddRange(results);
             s.CheckRecords.Add(r);
         }
@@ -64,7 +64,8 @@ namespace JalsaTia.Tests
             Assert.True(done());
         }
 
-        static bool Shown(string path) => UnityEngine.Object.FindObjectsOfType<Transform>().Any(t => t.name == path.Split('/').Last() && t.gameObject.activeInHierarchy);
+        /// <summary>An active object of this name.</summary>
+        static bool Shown(string name) => UnityEngine.Object.FindObjectsOfType<Transform>().Any(t => t.name == name && t.gameObject.activeInHierarchy);
 
         const string Tip = "PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText";
         const string Sure = "PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton";
@@ -153,19 +154,19 @@ namespace JalsaTia.Tests
         [Fact]
         public void PreviewJoinsTheChosenTypesOfSeveralRecordsAndRefusesATypeTwice()
         {
-            var older = new CheckUpReq { Checktype = 4, MStereopsis = new StereopsisDetection { Stereoscopic = 80 } };
-            using (var app = new App(s => { Record(s, 1, 0, Stereo, Color); Record(s, 2, 0, older); }))
+            var other = new CheckUpReq { Checktype = 4, MStereopsis = new StereopsisDetection { Stereoscopic = 80 } };
+            using (var app = new App(s => { Record(s, 1, 0, Stereo, Color); Record(s, 2, 0, other); }))
             {
+                // the later record (2) is the first row: its stereo, then record 1's stereo and colour
                 OpenRecords(app);
                 app.Do("click PreviewBt");
-                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "请先选择检查项！！"));
-                app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
+                Assert.True(app.Shows(Tip, "请先选择检查项！！"));
+                app.Do("click " + Sure);
                 Tag(0, 0).isOn = true;
                 Tag(1, 0).isOn = true;
-                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "该检查类型已选择！"));
+                Assert.True(app.Shows(Tip, "该检查类型已选择！"));
                 Assert.False(Tag(1, 0).isOn);
-                app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
-                // the newer record (2) is the first row
+                app.Do("click " + Sure);
                 Tag(1, 1).isOn = true;
                 app.Do("click PreviewBt");
                 Assert.True(app.Shows(Content + "RDSCheck_40cm/tx_rds", "80\""));
@@ -212,8 +213,8 @@ namespace JalsaTia.Tests
             using (var app = new App(s => Record(s, 1, 0, Stereo, Color)))
             {
                 Report(app, "SaveBtn");
-                Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText"));
-                string tip = Text("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText");
+                Assert.True(app.Shows(Tip));
+                string tip = Text(Tip);
                 Assert.StartsWith("检查记录已经保存到地址：" + app.Dir, tip);
                 var pages = Directory.GetFiles(tip.Substring("检查记录已经保存到地址：".Length), "Check_Record_*.png");
                 Assert.Equal(new Size(2480, 3508), PngSize(Assert.Single(pages)));
