@@ -31,6 +31,11 @@ public class Entry
         FoundationConfig.Init();
         UserManager.Instance.Init();
         NetWorkManager.Instance.Init();
+        // 蓝牙眼镜：协议解析表（ProtoManager 第一次取到时 Init）、收发、平台、外设（它的 Init 也启动 BInput）
+        RegisterResp.RegisterAll();
+        _ = TSingleton<SocketHelper>.Instance;
+        _ = TSingleton<PlatformProxy>.Instance;
+        SQSingleton<Peripheral>.Instance.Init();
 
         PanelEventsCenter.sNotifier.DispatchCmd(LoginConfig.PANEL_LOGIN_VIEW_OPEN, null);
     }

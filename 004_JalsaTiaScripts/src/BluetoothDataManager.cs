@@ -1,3 +1,4 @@
+using Q;
 using System;
 using UnityEngine;
 

@@ -1,3 +1,4 @@
+using Q;
 using System;
 using Google.Protobuf;
 using UnityEngine;
@@ -33,10 +34,10 @@ namespace JalsaTia.Scripts
                     (mRecvDataCache[mRecvDataCache.Length - 2] == 13)));
 
                 // 包至少包含四个字节的长度和结尾的 /r/n
-                if (packLen > 0 && packLen < 6)
+                if (packLen < 6)
                 {
-                    // Lengths 1 to 5 cannot fit header and terminator, so the whole buffer is
-                    // discarded.
+                    // Lengths below 6, 0 or less included, cannot fit header and terminator, so
+                    // the whole buffer is discarded.
                     Logger.LogError("一个错误的包");
                     Bluetooth_Event.sNotifier.DispatchCmd(Bluetooth_Event.BLUETOOTH_RECEIVE_BAD_DATA, mRecvDataCache);
                     Reset();

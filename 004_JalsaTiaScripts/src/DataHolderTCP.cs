@@ -1,3 +1,5 @@
+using Q;
+
 namespace JalsaTia.Scripts
 {
 /// <summary>

@@ -1,11 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Serialize;
 using System;
-using Scripts;
-using FoundCode;
-using GlobalScripts.EventSystemCenter;
 using System.Linq;
 using UnityEngine.UI;
 
@@ -131,6 +127,9 @@ namespace JalsaTia.Scripts
                         break;
                     case 25008:
                         backCmd = 15008;
+                        break;
+                    case 25010:
+                        backCmd = 15010;
                         break;
                     case 25011:
                         backCmd = 15011;
@@ -744,7 +743,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         void OnHeart(Resp resp)
         {
-            var model = resp.model as Model_cmd_req_bt_heart;
+            var model = resp.model as Model_cmd_resp_bt_heart;
             mNoRespHeartTimes = 0;
             Logger.Log("RESP_cmd_bt_heart");
             ResponseHeart();
@@ -752,7 +751,7 @@ namespace JalsaTia.Scripts
         void OnConnectedConfirmed(Resp resp)
         {
             Logger.Log("OnConnectedConfirmed");
-            var model = resp.model as Model_cmd_req_bt_connected_confirmed;
+            var model = resp.model as Model_cmd_resp_bt_connected_confirmed;
             mNoRespHeartTimes = 0;
             ConnectedConfirm();
         }
@@ -774,7 +773,7 @@ namespace JalsaTia.Scripts
                             {
                                 Logger.Log("OnConnectedConfirmed ChangeBluetoothLightState succ");
                                 SourceManager.Instance.PlayConnectSuceed();
-                                PanelEventsCenter.sNotifier.DispatchCmd("BLUETOOTH_CONNECTED_CONFIRM_SUCC", null);
+                                PanelEventsCenter.sNotifier.DispatchCmd("BLUETOOTH_CONNECTED_CONFIRM_SUCC", TSingleton<BluetoothDataManager>.Instance.ConnectedDeviceID);
                             }
                         });
                     }

@@ -152,7 +152,6 @@ namespace JalsaTia.Scripts
             try
             {
                 mBLE.Disconnect(deviceId);
-                Reset();
             }
             catch(Exception e)
             {

@@ -1,3 +1,5 @@
+using Q;
+
 namespace JalsaTia.Scripts
 {
 public class REQ_cmd_req_bt_set_b_input : BluetoothRequest

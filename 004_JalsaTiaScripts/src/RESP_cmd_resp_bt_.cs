@@ -1,3 +1,5 @@
+using Q;
+
 namespace JalsaTia.Scripts
 {
 public class RESP_cmd_resp_bt_ : Resp

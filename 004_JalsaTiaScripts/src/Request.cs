@@ -1,3 +1,4 @@
+using Q;
 using Newtonsoft.Json;
 
 namespace JalsaTia.Scripts
@@ -53,7 +54,7 @@ public abstract class Request
     {
         writer.WriteInt16(GetProtocol());
         writer.WriteInt16(GetSubProtocol());
-        writer.WriteInt16(NetConfig.VERSION_ID);
+        writer.WriteInt16(NetworkConfig.VERSION_ID);
     }
 
     /// <summary>

@@ -90,6 +90,13 @@ namespace JalsaTia.Tests
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
+            // the glasses: drop the link (ends Peripheral's timers); the next boot registers the listeners again
+            if (BluetoothDataManager.Instance.HadConnectedDevice())
+            {
+                BluetoothDataManager.Instance.DeviceDisconnected(BluetoothDataManager.Instance.ConnectedDeviceID);
+            }
+            SQSingleton<InnerNetBridge>.Instance.ClearAll();
+            SimulatedGlasses.Restore();
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
             Server.Stop();

@@ -1,0 +1,18 @@
+using Q;
+
+namespace JalsaTia.Scripts
+{
+public class RESP_cmd_resp_bt_connected_confirmed : Resp
+{
+    public override ushort GetProtocol()
+    {
+        return NetProtocols.cmd_resp_bt_connected_confirmed;
+    }
+
+    public override void Deserialize(DataStream reader)
+    {
+        base.Deserialize(reader);
+        model = new Model_cmd_resp_bt_connected_confirmed().GetData(reader);
+    }
+}
+}

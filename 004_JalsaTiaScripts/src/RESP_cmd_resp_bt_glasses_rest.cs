@@ -1,0 +1,18 @@
+using Q;
+
+namespace JalsaTia.Scripts
+{
+public class RESP_cmd_resp_bt_glasses_rest : Resp
+{
+    public override ushort GetProtocol()
+    {
+        return NetProtocols.cmd_resp_bt_glasses_rest;
+    }
+
+    public override void Deserialize(DataStream reader)
+    {
+        base.Deserialize(reader);
+        model = new Model_cmd_resp_bt_glasses_rest().GetData(reader);
+    }
+}
+}

@@ -1,0 +1,18 @@
+using Q;
+
+namespace JalsaTia.Scripts
+{
+public class RESP_cmd_resp_bt_set_bluetoothname : Resp
+{
+    public override ushort GetProtocol()
+    {
+        return NetProtocols.cmd_resp_bt_set_bluetoothname;
+    }
+
+    public override void Deserialize(DataStream reader)
+    {
+        base.Deserialize(reader);
+        model = new Model_cmd_resp_bt_set_bluetoothname().GetData(reader);
+    }
+}
+}
