@@ -30,6 +30,7 @@ public class Entry
         SQSingleton<TipsControler>.Instance.Init();
         FoundationConfig.Init();
         UserManager.Instance.Init();
+        SubCheck.Instance.Init();
         NetWorkManager.Instance.Init();
         // 蓝牙眼镜：协议解析表（ProtoManager 第一次取到时 Init）、收发、平台、外设（它的 Init 也启动 BInput）
         RegisterResp.RegisterAll();
