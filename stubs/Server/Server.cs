@@ -52,6 +52,7 @@ namespace StandIn
             On<LoginReq>(10001, Login);
             RegisterChecks();
             RegisterPatients();
+            RegisterAiming();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>

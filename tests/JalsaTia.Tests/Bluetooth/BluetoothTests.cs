@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using IxriTro.Check;
+using IxriTro.WinCheckArg;
 using JalsaTia.Scripts;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace JalsaTia.Tests
@@ -96,6 +99,46 @@ namespace JalsaTia.Tests
                 app.Do("click " + Tip + "group/SureButton");
                 Assert.True(Run(() => Sent("25006 2 1"), 5));
                 Assert.True(BluetoothDataManager.Instance.HadConnectedDevice());
+            }
+        }
+
+        static void LogIn(App app)
+        {
+            Assert.True(app.Shows("loginBtn"));
+            app.Do("type user/Input doctor", "type key/Input 123456", "click loginBtn");
+            Assert.True(app.Shows("PANEL_MENU_VIEW/Menu/UserManagementToggle"));
+        }
+
+        static Slider PpiSlider(string name) => StandIn.Player.Find("PANEL_AIMINGSCREEN_VIEW/PPI/" + name).GetComponent<Slider>();
+
+        [Fact]
+        public void ScreenCalibrationKeepsThePpiBinding()
+        {
+            using (var app = new App())
+            {
+                LogIn(app);
+                bool done = false;
+                var arg = new NextCheckArgSuc { MAdjust = new AdjustEyeCheckArg() };
+                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_AIMINGSCREEN_OPEN", new AimingScreenParame { CheckArg = arg, Callback = () => done = true });
+                Assert.True(app.Shows("PPI/BtGo/SureButton"));
+                PpiSlider("leftSD").value = 0.75f;
+                PpiSlider("downSd").value = 0.625f;
+                app.Do("click PPI/BtGo/SureButton");
+                Assert.True(app.Shows(Tip + "ContentText", "请确认您已经进行了屏幕校准！"));
+                app.Do("click " + Tip + "group/SureButton");
+                // PPI 275 is level 12 of 14: the E threshold it supports is 20/15
+                Assert.True(app.Shows(Tip + "ContentText", "您当前设备的PPI(单位像素密度值)能支持的E字母阈值为20/15,如您有更高的要求，请更换PPI更大的设备"));
+                Assert.Equal(("300", "250"), (arg.MAdjust.Horizontal, arg.MAdjust.Vertical));
+                app.Do("click " + Tip + "group/SureButton", "click Screen/Btns/LeftButton", "click Screen/Btns/RightButton");
+                Assert.True(app.Shows(Tip + "ContentText", "屏幕校准已完成"));
+                app.Do("click " + Tip + "group/SureButton");
+                Assert.True(done);
+                Assert.Equal((int)VisionModeSpecialScreenEnum.ReverseLeftRight, PlayerPrefsTool.GetSpecialScreen());
+
+                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_AIMINGSCREEN_OPEN", new AimingScreenParame { CheckArg = arg });
+                Assert.True(app.Shows("PPI/BtGo/SureButton"));
+                app.Do("wait 0.5");
+                Assert.Equal((0.75f, 0.625f), (PpiSlider("leftSD").value, PpiSlider("downSd").value));
             }
         }
 
