@@ -44,6 +44,27 @@ namespace StandIn
             new GameObject("Init").AddComponent<Init>();
         }
 
+        /// <summary>The gaze demo's scene (001 Demo, start option `demo`): a ball that BallControl steers to the gaze, a target on the canvas, an exit button.</summary>
+        public void Demo()
+        {
+            var canvas = new GameObject("Canvas");
+            canvas.AddComponent<Canvas>();
+            canvas.transform.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+            new GameObject("Main Camera").AddComponent<Camera>();
+            var target = new GameObject("Target");
+            target.AddComponent<RectTransform>();
+            target.transform.SetParent(canvas.transform, false);
+            var ball = new GameObject("Ball");
+            ball.AddComponent<Rigidbody2D>();
+            ball.transform.position = canvas.transform.position;
+            var control = new GameObject("BallControl").AddComponent<Demo.BallControl>();
+            control.mBall = ball.transform;
+            control.mTarget = target.transform;
+            var exit = new GameObject("Exit");
+            exit.AddComponent<Button>().onClick.AddListener(control.Exit);
+            exit.transform.SetParent(canvas.transform, false);
+        }
+
         /// <summary>Runs one frame, paced to real time so network replies arrive between frames.</summary>
         public void Frame()
         {
@@ -226,7 +247,7 @@ namespace StandIn
             dd.value = n;
         }
 
-        /// <summary>Plays the boot scene, one command a line from standard input, until the input ends or the app quits.</summary>
+        /// <summary>Plays the boot scene (or with `demo` the gaze demo's), one command a line from standard input, until the input ends or the app quits.</summary>
         static void Main(string[] args)
         {
             var lines = new BlockingCollection<string>();
@@ -240,7 +261,14 @@ namespace StandIn
                 lines.CompleteAdding();
             }) { IsBackground = true }.Start();
             var player = new Player(Console.Out);
-            player.Boot();
+            if (args.Length > 0 && args[0] == "demo")
+            {
+                player.Demo();
+            }
+            else
+            {
+                player.Boot();
+            }
             while (!EngineLoop.QuitRequested)
             {
                 player.Frame();

@@ -15,12 +15,13 @@ namespace UnityEngine
         /// <summary>Set by Application.Quit(); the host ends its loop.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        /// <summary>Runs one frame: Time, pending Start, Update, coroutines, LateUpdate, end of frame, destroys; then clears one-frame input.</summary>
+        /// <summary>Runs one frame: Time, pending Start, physics, Update, coroutines, LateUpdate, end of frame, destroys; then clears one-frame input.</summary>
         public static void RunFrame(float deltaTime)
         {
             Time.Advance(deltaTime);
             var snapshot = behaviours.ToArray();
             foreach (var b in snapshot) if (!b.started && b.isActiveAndEnabled) b.RunStart();
+            Rigidbody2D.Simulate(Time.deltaTime);
             foreach (var b in snapshot) if (b.started && b.isActiveAndEnabled) b.CallMessage("Update");
             foreach (var c in coroutines.ToArray()) if (c.Ready(false)) c.Step(false);
             foreach (var b in snapshot) if (b.started && b.isActiveAndEnabled) b.CallMessage("LateUpdate");

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: 2D physics as plain rectangles (Physics2D.Raycast tests BoxCollider2D rects); bodies keep their values and do not move.
+// Stand-in for the Unity engine: 2D physics as plain rectangles (Physics2D.Raycast tests BoxCollider2D rects); bodies move by their velocity, nothing collides.
 namespace UnityEngine
 {
     public struct Ray { }
@@ -31,8 +31,17 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component
     {
+        private static readonly System.Collections.Generic.List<Rigidbody2D> bodies = new System.Collections.Generic.List<Rigidbody2D>();
+        private Rigidbody2D() { bodies.Add(this); }
         public Vector2 velocity { get; set; }
         public void AddTorque(float torque) { }
+
+        /// <summary>The physics step: each body in an active object moves by its velocity.</summary>
+        internal static void Simulate(float deltaTime)
+        {
+            bodies.RemoveAll(b => b.destroyed);
+            foreach (var b in bodies) if (b.go.activeInHierarchy) b.transform.position += (Vector3)(b.velocity * deltaTime);
+        }
     }
 
     public struct RaycastHit2D
