@@ -5,15 +5,13 @@ using UnityEngine.UI;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
-using GlobalFunction;
+using static JalsaTia.Scripts.GlobalFunction;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using UnityEngine.Events;
-using Scripts_Remote_Controller;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 using TMPro;
-using UnityEngine.Windows;
 
 
 namespace JalsaTia.Scripts
