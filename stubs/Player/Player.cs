@@ -49,14 +49,12 @@ namespace StandIn
         {
             var canvas = new GameObject("Canvas");
             canvas.AddComponent<Canvas>();
-            canvas.transform.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
             new GameObject("Main Camera").AddComponent<Camera>();
             var target = new GameObject("Target");
             target.AddComponent<RectTransform>();
             target.transform.SetParent(canvas.transform, false);
             var ball = new GameObject("Ball");
             ball.AddComponent<Rigidbody2D>();
-            ball.transform.position = canvas.transform.position;
             var control = new GameObject("BallControl").AddComponent<Demo.BallControl>();
             control.mBall = ball.transform;
             control.mTarget = target.transform;
