@@ -50,6 +50,8 @@ namespace StandIn
             }
             On<HeartBeatReq>(10000, HeartBeat);
             On<LoginReq>(10001, Login);
+            RegisterChecks();
+            RegisterPatients();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>
