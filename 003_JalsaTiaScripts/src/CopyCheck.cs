@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using IxriTro.WinCheckup;
-using Zenmetia.VrLog;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,4 @@
 using JalsaTia;
-using JalsaTia.Common;
-using JalsaTia.Constant;
 using JalsaTia.Scripts;
 using System.Collections.Generic;
 using System.Linq;

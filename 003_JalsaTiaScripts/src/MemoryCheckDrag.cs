@@ -1,5 +1,4 @@
 using DG.Tweening;
-using JalsaTia.Scripts.Config;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
