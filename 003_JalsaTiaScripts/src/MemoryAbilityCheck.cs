@@ -65,9 +65,14 @@ namespace JalsaTia.Scripts
             mRan = 0;
             curLevel = 1;
             AllScore = 450;
-            vlevelList1 = new List<Vector3>();
-            vlevelList2 = new List<Vector3>();
-            vlevelList3 = new List<Vector3>();
+            // 正确位置只在第一次记下：重置时棋子已被摆到 pos 上或拖动过
+            if (vlevelList1 == null)
+            {
+                vlevelList1 = new List<Vector3>();
+                vlevelList2 = new List<Vector3>();
+                vlevelList3 = new List<Vector3>();
+                SavaVectoPos();
+            }
 
             tempList1 = new List<Vector3>();
             tempList2 = new List<Vector3>();
@@ -76,7 +81,6 @@ namespace JalsaTia.Scripts
             magnitude1 = new List<float>();
             magnitude2 = new List<float>();
             magnitude3 = new List<float>();
-            SavaVectoPos();
             CheckConfig.MemoryAbilityCheckDrag = true;
             GameObjectTool.SetActiveSelf(level1, curLevel == 1);
             GameObjectTool.SetActiveSelf(level2, curLevel == 2);

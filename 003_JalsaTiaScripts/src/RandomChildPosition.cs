@@ -30,10 +30,11 @@ namespace JalsaTia.Scripts
 
         public void Init(int randSeed, int sprintAngle, int _shibiao, bool isKongJianScene)
         {
-            // The original child layout is captured only once; RandomPosition empties
-            // childPositions, so later calls reuse an empty list.
+            // RandomPosition empties childPositions, so every Init captures the layout again;
+            // imageList is rebuilt with it, so child 0 stays the one differing image.
             if (childPositions.Count <= 0)
             {
+                imageList.Clear();
                 foreach (Transform item in transform)
                 {
                     childPositions.Add(item.localPosition);

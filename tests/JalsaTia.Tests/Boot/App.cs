@@ -32,6 +32,13 @@ namespace JalsaTia.Tests
             config["ServerPort"] = Server.Port;
             config["VersionUrl"] = $"http://127.0.0.1:{Server.HttpPort}/version";
             File.WriteAllText(Path.Combine(assets, "APPVersionConfig.json"), config.ToString());
+            string resources = Path.Combine(Root(), "ICVision_Data", "Resources");
+            foreach (string file in Directory.Exists(resources) ? Directory.GetFiles(resources, "*", SearchOption.AllDirectories) : new string[0])
+            {
+                string to = Path.Combine(Dir, "ICVision_Data", "Resources", file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
             Directory.SetCurrentDirectory(Dir);
             NetWorkManager.Instance.Dispose();
             Engine.Reset();
