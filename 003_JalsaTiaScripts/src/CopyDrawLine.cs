@@ -4,7 +4,8 @@ using UnityEngine;
 namespace JalsaTia.Scripts
 {
     /// <summary>
-    /// 视线轨迹线：points 记下线上的点（第一个是起点），OnDraw 接上一点并交给同一物体上的 LineRenderer 画出。
+    /// Draws a gaze trail on the LineRenderer of its object: the caller adds the start point to
+    /// points, and each OnDraw appends the next point and redraws the line through all of them.
     /// </summary>
     public class CopyDrawLine : MonoBehaviour
     {
