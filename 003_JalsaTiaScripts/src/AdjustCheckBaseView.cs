@@ -1,4 +1,3 @@
-using JalsaTia.Common;
 using UnityEngine;
 
 namespace JalsaTia.Scripts

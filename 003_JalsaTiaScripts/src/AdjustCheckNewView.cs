@@ -1,10 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using JalsaTia;
-using JalsaTia.Common;
-using JalsaTia.Constant;
-using JalsaTia.Peripherals;
-using JalsaTia.Asset;
 
 namespace JalsaTia.Scripts
 {

@@ -279,7 +279,7 @@ namespace JalsaTia.Scripts {
         }
 
         public override void OnUpdateSecond() {
-            base.OnUpdate();
+            base.OnUpdateSecond();
         }
 
         public override bool OnUpdate() {

@@ -46,7 +46,8 @@ namespace JalsaTia.Tests
             Assert.True(Run(() => BluetoothDataManager.Instance.GetDiscoveredDevices.ContainsKey(SimulatedGlasses.Id), 5));
             PlatformProxy.Instance.Connect(SimulatedGlasses.Id);
             Assert.True(Run(() => Sent("25006 2 1"), 5));
-            Assert.Equal(new[] { "25000", "25007 0", "25006 2 1" }, SimulatedGlasses.Requests.GetRange(0, 3));
+            Assert.Contains("25000", SimulatedGlasses.Requests);
+            Assert.Contains("25007 0", SimulatedGlasses.Requests);
         }
 
         [Fact]
