@@ -157,12 +157,11 @@ namespace JalsaTia.Scripts
         }
 
         /// <summary>
-        /// 蓝牙连接成功,请求后台确认
+        /// 蓝牙连接成功；确认由眼镜连上后发来的 15000 触发（Peripheral.OnConnectedConfirmed），这里不再确认第二次
         /// </summary>
         /// <param name="ea"></param>
         private void OnConnectedSucc(ref EventArguments ea)
         {
-            Peripheral.Instance.ConnectedConfirm();
         }
 
         /// <summary>

@@ -37,6 +37,8 @@ namespace StandIn
         {
             var canvas = new GameObject("Canvas");
             canvas.AddComponent<Canvas>();
+            // the UI canvas scales its 1920 x 1080 layout to the screen
+            canvas.AddComponent<CanvasScaler>().referenceResolution = new Vector2(1920, 1080);
             var camera = new GameObject("Camera");
             camera.AddComponent<Camera>();
             camera.transform.SetParent(canvas.transform, false);

@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using IxriTro.Account;
 using System.Threading;
 using IxriTro.Check;
 using IxriTro.WinCheckArg;
 using JalsaTia.Scripts;
+using StandIn;
+using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -50,22 +56,82 @@ namespace JalsaTia.Tests
             Assert.Contains("25007 0", SimulatedGlasses.Requests);
         }
 
-        [Fact]
-        public void RemoteKeyReachesRegisteredInput()
+        const string PeopleId = "9001";
+
+        /// <summary>Behind the credit gate: check credit for the seeded account and one patient (as issue 12's runs).</summary>
+        static void Setup(Server s)
         {
-            using (var app = Boot())
+            s.SetOverCount("doctor", 10);
+            s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = PeopleId, Realname = "孙检查" } });
+        }
+
+        /// <summary>Logs in and starts a run of one check type from the patient's check tab.</summary>
+        static void Start(App app, int type)
+        {
+            LogIn(app);
+            Assert.True(app.Shows("checkBt"));
+            app.Do("click checkBt");
+            Assert.True(app.Shows("StartCheckBtn"));
+            GameObject tile = UnityEngine.Object.FindObjectsOfType<TextMeshProUGUI>().First(t => t.name == "Title" && t.text == CheckManagerConst.CHECK_TYPE_NAME[type]).transform.parent.gameObject;
+            ExecuteEvents.Execute(tile, new PointerEventData(EventSystem.current) { pointerPress = tile }, ExecuteEvents.pointerClickHandler);
+            app.Do("click StartCheckBtn");
+        }
+
+        /// <summary>The connect screen lists the glasses; picking them connects, and once they are confirmed the check starts: reset, then turns = the first lens turns.</summary>
+        static void ConnectFromScreen(App app, int turns)
+        {
+            Assert.True(app.Shows("NameText", SimulatedGlasses.Name));
+            app.Do("click ConnectedButton");
+            Assert.True(Run(() => Check() != null && Sent("25002") && Turns().Count == turns, 1, 0.002f));
+            Run(() => false, 0.02f, 0.002f);
+        }
+
+        /// <summary>The check screen in the check panel.</summary>
+        static TypeBaseView Check()
+        {
+            var views = (Dictionary<string, BasePanelAdapter>)typeof(UIPanelManager).GetField("sViews", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return views.TryGetValue(CheckPanelView.PanelName, out var panel) ? typeof(CheckPanelView).GetField("mCheckTypeBaseView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel) as TypeBaseView : null;
+        }
+
+        /// <summary>The results uploaded for the patient.</summary>
+        static List<CheckUpReq> Results(App app)
+        {
+            lock (app.Server) return app.Server.CheckRecords.Where(r => r.Peopleid == PeopleId).SelectMany(r => r.Results).ToList();
+        }
+
+        static List<string> Turns() => SimulatedGlasses.Requests.FindAll(r => r.StartsWith("25003"));
+
+        /// <summary>Presses the remote key (257-260) of an E direction (1 left, 2 right, 3 up, 4 down); done once the app has acked it and the check takes answers again.</summary>
+        static void Answer(int dir)
+        {
+            int acks = SimulatedGlasses.Requests.Count(r => r == "25004");
+            SimulatedGlasses.Press((ushort)(256 + dir));
+            Assert.True(Run(() => SimulatedGlasses.Requests.Count(r => r == "25004") > acks, 0.1f, 0.002f));
+            Assert.True(Run(() => TypeBaseView.IsOpenSpeech, 0.1f, 0.002f));
+        }
+
+        [Fact]
+        public void AccommodationCheckConnectsThenTurnsTheLensOnRightAnswers()
+        {
+            using (var app = new App(Setup))
             {
-                Connect();
-                var got = new List<ushort>();
-                ushort[] codes = { 34, 35, 36, 37, 257, 258, 259, 260 };
-                SQSingleton<BInput>.Instance.Regist(c => got.Add(BInputConfig.GetOrientation(c)), codes);
-                SimulatedGlasses.Press(258);
-                Assert.True(Run(() => got.Count > 0, 2));
-                SimulatedGlasses.Press(36);
-                Assert.True(Run(() => got.Count > 1, 2));
-                Assert.Equal(new ushort[] { 2, 3 }, got);
-                Assert.Contains("25004", SimulatedGlasses.Requests);
-                SQSingleton<BInput>.Instance.UnRegist(codes);
+                Start(app, 13);
+                ConnectFromScreen(app, 1);
+                foreach (string frame in new[] { "25000", "25007 0", "25006 2 1", "25001", "25002" })
+                {
+                    Assert.Contains(frame, SimulatedGlasses.Requests);
+                }
+                // after the reset the wheel turns to the positive lens (4 -> 5: left, one slot)
+                Assert.Equal(new[] { "25003 1 1" }, Turns());
+                TypeBaseView check = Check();
+                Answer(check.CurESignDir);
+                Answer(check.CurESignDir % 4 + 1);
+                Assert.Equal(new[] { "25003 1 1", "25003 2 1" }, Turns());
+                Answer(check.CurESignDir);
+                Assert.True(Run(() => Results(app).Count > 0, 2, 0.002f));
+                Assert.Equal(new[] { "25003 1 1", "25003 2 1", "25003 1 1" }, Turns());
+                var eye = Results(app).Single().MEye;
+                Assert.Equal((1, 1, 1), (eye.Poscorrectnum, eye.Negcorrectnum, eye.Examperiod));
             }
         }
 
