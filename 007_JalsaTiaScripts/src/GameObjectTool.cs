@@ -54,11 +54,12 @@ namespace JalsaTia.Scripts
         }
 
         /// <summary>
-        /// Calls SetActive only when the state changes, so OnEnable/OnDisable run only then.
+        /// Calls SetActive only when the state changes, so OnEnable/OnDisable run only then. A null
+        /// object (a view's target not made yet, as VergenceSensitivityCheckView passes) is skipped.
         /// </summary>
         public static void SetActiveSelf(this GameObject go, bool active)
         {
-            if (go.activeSelf != active)
+            if (go != null && go.activeSelf != active)
             {
                 go.SetActive(active);
             }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using IxriTro.Account;
 using System.Threading;
+using IxriTro.Account;
 using IxriTro.Check;
 using IxriTro.WinCheckArg;
 using JalsaTia.Scripts;
@@ -77,12 +77,12 @@ namespace JalsaTia.Tests
             app.Do("click StartCheckBtn");
         }
 
-        /// <summary>The connect screen lists the glasses; picking them connects, and once they are confirmed the check starts: reset, then turns = the first lens turns.</summary>
-        static void ConnectFromScreen(App app, int turns)
+        /// <summary>The connect screen lists the glasses; picking them connects, and once they are confirmed the check starts.</summary>
+        static void ConnectFromScreen(App app, Func<bool> started)
         {
             Assert.True(app.Shows("NameText", SimulatedGlasses.Name));
             app.Do("click ConnectedButton");
-            Assert.True(Run(() => Check() != null && Sent("25002") && Turns().Count == turns, 1, 0.002f));
+            Assert.True(Run(() => Check() != null && started(), 1, 0.002f));
             Run(() => false, 0.02f, 0.002f);
         }
 
@@ -116,7 +116,7 @@ namespace JalsaTia.Tests
             using (var app = new App(Setup))
             {
                 Start(app, 13);
-                ConnectFromScreen(app, 1);
+                ConnectFromScreen(app, () => Turns().Count == 1);
                 foreach (string frame in new[] { "25000", "25007 0", "25006 2 1", "25001", "25002" })
                 {
                     Assert.Contains(frame, SimulatedGlasses.Requests);
@@ -132,6 +132,46 @@ namespace JalsaTia.Tests
                 Assert.Equal(new[] { "25003 1 1", "25003 2 1", "25003 1 1" }, Turns());
                 var eye = Results(app).Single().MEye;
                 Assert.Equal((1, 1, 1), (eye.Poscorrectnum, eye.Negcorrectnum, eye.Examperiod));
+            }
+        }
+
+        [Fact]
+        public void VergenceCheckInLensAndLetterModes()
+        {
+            using (var app = new App(Setup))
+            {
+                // lens mode (Steredistance 2, the default): each confirmed clear image turns the lens, two make a point
+                Start(app, 16);
+                ConnectFromScreen(app, () => Turns().Count == 1);
+                app.Do("click Game1/startBtn");
+                Answer(2);
+                Answer(2);
+                app.Do("click Game1/finishBtn");
+                Assert.True(Run(() => Results(app).Count > 0, 1, 0.002f));
+                Assert.Equal(new[] { "25003 2 1", "25003 2 1", "25003 1 1", "25003 2 1" }, Turns());
+                Assert.Equal(1, Results(app).Single().MVergence.Result);
+            }
+            using (var app = new App(s =>
+            {
+                Setup(s);
+                s.CheckArgs[PeopleId] = new PeopleCheckArg { MVergence = new StereopsisDetectionArg { Steredistance = "1" } };
+                // the check time of the letter mode's countdown (the server stand-in sends 0)
+                var next = s.Handlers[10101];
+                s.Handlers[10101] = (session, body) => { var r = next(session, body); ((NextCheckArgSuc)r.msg).Time = 2; return r; };
+            }))
+            {
+                // letter mode: arrow keys name the direction of the red and blue E; right answers alternate apart and crossed
+                Start(app, 16);
+                ConnectFromScreen(app, () => true);
+                string[] keys = { null, "LeftArrow", "RightArrow", "UpArrow", "DownArrow" };
+                TypeBaseView check = Check();
+                app.Do("key " + keys[check.CurESignDir]);
+                app.Do("key " + keys[check.CurESignDir % 4 + 1]);
+                app.Do("key " + keys[check.CurESignDir]);
+                Assert.True(Run(() => Results(app).Count > 0, 3));
+                var result = Results(app).Single().MVergence;
+                Assert.Equal(1, result.Result);
+                Assert.Matches(@"^\d+\.\d\d\|\d+\.\d\d$", result.Reactiontime);
             }
         }
 
