@@ -54,6 +54,7 @@ namespace StandIn
             RegisterPatients();
             RegisterAiming();
             RegisterPolarizing();
+            RegisterPersonal();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>
