@@ -31,6 +31,8 @@ namespace StandIn
         /// <summary>The run in progress by Peopleid: its record, the check types in order, the next one.</summary>
         readonly Dictionary<string, (CheckRecord record, List<int> types, int next)> mRuns = new Dictionary<string, (CheckRecord, List<int>, int)>();
         int mNextTemplateId = 1, mNextCheckId = 1;
+        /// <summary>The time limit of a check in seconds (NextCheckArgSuc.Time), the same for every check type.</summary>
+        public int CheckTime = 60;
 
         /// <summary>Gives an account check credit; the next log-in carries it. Only a test's own code calls this.</summary>
         public void SetOverCount(string account, int n)
@@ -116,6 +118,7 @@ namespace StandIn
                 int type = run.types[run.next];
                 rsp.Checktype = type;
                 rsp.Sort = run.next;
+                rsp.Time = CheckTime;
                 rsp.MWorth = a.MWorth;
                 rsp.MEyepo = a.MEyepo;
                 rsp.MBlendDetection = a.MBlendDetection;
