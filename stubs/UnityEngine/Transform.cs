@@ -49,7 +49,12 @@ namespace UnityEngine
         public Transform parent { get => parentT; set => SetParent(value); }
         public Transform root { get { var t = this; while (t.parentT != null) t = t.parentT; return t; } }
         public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
+        /// <summary>Inside a placeholder prefab (or its instance) the missing children up to index are created blank, named Child0, Child1..., as Find creates them.</summary>
+        public Transform GetChild(int index)
+        {
+            while (go.placeholder && children.Count <= index) Find("Child" + children.Count);
+            return children[index];
+        }
         public IEnumerator GetEnumerator() => new List<Transform>(children).GetEnumerator();
         internal bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
