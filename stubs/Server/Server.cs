@@ -53,6 +53,7 @@ namespace StandIn
             RegisterChecks();
             RegisterPatients();
             RegisterPolarizing();
+            RegisterTvps();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>
