@@ -52,6 +52,7 @@ namespace StandIn
             On<LoginReq>(10001, Login);
             RegisterChecks();
             RegisterPatients();
+            RegisterAiming();
             RegisterPolarizing();
             RegisterTvps();
         }
