@@ -106,6 +106,7 @@ public partial class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
         downReduceBt.onClick.AddListener(OnDownReduceBt);
         fristConfirm.onClick.AddListener(OnFristConfirm);
         twoConfirm.onClick.AddListener(OnTwoConfirm);
+        mlight.onClick.AddListener(OnLight);
         close.onClick.AddListener(OnClose);
         // Two starts hidden, so only the first stage is visible when the screen opens.
         if(Two.activeSelf) Two.SetActive(false);

@@ -13,11 +13,11 @@ namespace JalsaTia.Scripts
         public bool IsPause { get; set; }
 
         private Vector3 mMoveDirection;
-        /// <summary>
-        /// Units a second: the large dots move as fast as the small ones cross their 60-unit cell.
-        /// </summary>
         private float mSpeed = 60f;
 
+        /// <summary>
+        /// A large dot moves 90 units a second, a small one 60 (one cell of the 10x10 grid).
+        /// </summary>
         public void SetIsMax(bool isMax)
         {
             mSpeed = isMax ? 90f : 60f;
