@@ -52,6 +52,9 @@ namespace StandIn
             On<LoginReq>(10001, Login);
             RegisterChecks();
             RegisterPatients();
+            RegisterAiming();
+            RegisterPolarizing();
+            RegisterTvps();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>

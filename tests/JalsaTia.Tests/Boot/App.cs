@@ -32,6 +32,13 @@ namespace JalsaTia.Tests
             config["ServerPort"] = Server.Port;
             config["VersionUrl"] = $"http://127.0.0.1:{Server.HttpPort}/version";
             File.WriteAllText(Path.Combine(assets, "APPVersionConfig.json"), config.ToString());
+            string resources = Path.Combine(Root(), "ICVision_Data", "Resources");
+            foreach (string file in Directory.Exists(resources) ? Directory.GetFiles(resources, "*", SearchOption.AllDirectories) : new string[0])
+            {
+                string to = Path.Combine(Dir, "ICVision_Data", "Resources", file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
             Directory.SetCurrentDirectory(Dir);
             NetWorkManager.Instance.Dispose();
             Engine.Reset();
@@ -90,8 +97,20 @@ namespace JalsaTia.Tests
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
+            // the glasses: drop the link (ends Peripheral's timers); the next boot registers the listeners again
+            if (BluetoothDataManager.Instance.HadConnectedDevice())
+            {
+                BluetoothDataManager.Instance.DeviceDisconnected(BluetoothDataManager.Instance.ConnectedDeviceID);
+            }
+            SQSingleton<InnerNetBridge>.Instance.ClearAll();
+            SimulatedGlasses.Restore();
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
+            // the reply dispatcher registers on the Bridge again at the next boot of this process; the
+            // heartbeat's handler is registered once, with the connection manager
+            var heartBeat = Bridge.Instance.mMap2[20000];
+            Bridge.Instance.mMap2.Clear();
+            Bridge.Instance.mMap2[20000] = heartBeat;
             Server.Stop();
             Server.StopHttp();
             Directory.SetCurrentDirectory(mOldDir);
