@@ -138,8 +138,6 @@ namespace JalsaTia.Scripts
             // and mIsE that it sets.
             base.Init();
             InitData();
-            GetSprite();
-            GetSprite1();
             normal = GameObjectTool.FindChildObj(Root, "showQuestion/normal");
             threeGo = GameObjectTool.FindChildObj(Root, "showQuestion/3d");
             threeGo_3m = GameObjectTool.FindChildObj(Root, "showQuestion/3d_3m");
@@ -154,6 +152,9 @@ namespace JalsaTia.Scripts
                 GameObjectTool.SetNativeSizeSelf(ImageRed);
                 GameObjectTool.SetNativeSizeSelf(ImageBlue);
             }
+            // The shape chart at 3 m sets the images' sprites, so the images are found first.
+            GetSprite();
+            GetSprite1();
 
             // Cached for GetPixelsToShow. RestartData and OnResetButton read them again after
             // replacing the sprites.
