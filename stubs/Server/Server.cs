@@ -55,6 +55,7 @@ namespace StandIn
             RegisterAiming();
             RegisterPolarizing();
             RegisterPersonal();
+            RegisterTvps();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>

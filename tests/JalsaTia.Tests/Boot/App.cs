@@ -93,7 +93,7 @@ namespace JalsaTia.Tests
         /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>
         public void Dispose()
         {
-            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
+            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE, "PANEL_CHECK_CLOSE" })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
@@ -116,6 +116,11 @@ namespace JalsaTia.Tests
             }
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
+            // the reply dispatcher registers on the Bridge again at the next boot of this process; the
+            // heartbeat's handler is registered once, with the connection manager
+            var heartBeat = Bridge.Instance.mMap2[20000];
+            Bridge.Instance.mMap2.Clear();
+            Bridge.Instance.mMap2[20000] = heartBeat;
             Server.Stop();
             Server.StopHttp();
             Directory.SetCurrentDirectory(mOldDir);
