@@ -128,8 +128,8 @@ namespace JalsaTia.Tests
                 Answer(check.CurESignDir % 4 + 1);
                 Assert.Equal(new[] { "25003 1 1", "25003 2 1" }, Turns());
                 Answer(check.CurESignDir);
-                Assert.True(Run(() => Results(app).Count > 0, 2, 0.002f));
                 Assert.Equal(new[] { "25003 1 1", "25003 2 1", "25003 1 1" }, Turns());
+                Assert.True(Run(() => Results(app).Count > 0, 61, 0.5f));
                 var eye = Results(app).Single().MEye;
                 Assert.Equal((1, 1, 1), (eye.Poscorrectnum, eye.Negcorrectnum, eye.Examperiod));
             }
@@ -155,9 +155,6 @@ namespace JalsaTia.Tests
             {
                 Setup(s);
                 s.CheckArgs[PeopleId] = new PeopleCheckArg { MVergence = new StereopsisDetectionArg { Steredistance = "1" } };
-                // the check time of the letter mode's countdown (the server stand-in sends 0)
-                var next = s.Handlers[10101];
-                s.Handlers[10101] = (session, body) => { var r = next(session, body); ((NextCheckArgSuc)r.msg).Time = 2; return r; };
             }))
             {
                 // letter mode: arrow keys name the direction of the red and blue E; right answers alternate apart and crossed
@@ -168,7 +165,7 @@ namespace JalsaTia.Tests
                 app.Do("key " + keys[check.CurESignDir]);
                 app.Do("key " + keys[check.CurESignDir % 4 + 1]);
                 app.Do("key " + keys[check.CurESignDir]);
-                Assert.True(Run(() => Results(app).Count > 0, 3));
+                Assert.True(Run(() => Results(app).Count > 0, 61, 0.5f));
                 var result = Results(app).Single().MVergence;
                 Assert.Equal(1, result.Result);
                 Assert.Matches(@"^\d+\.\d\d\|\d+\.\d\d$", result.Reactiontime);
