@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using IxriTro.Check;
@@ -46,9 +45,9 @@ namespace JalsaTia.Tests
                 Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "您的偏振校准无效，请重新校准。"));
                 app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
                 foreach (string tap in new[] { "right", "left", "right", "left" }) app.Do("click PANEL_POLARIZING_VIEW/" + tap + "Btn");
-                app.Do("wait 0.5");
+                Assert.True(CheckRun.Until(app, () => app.Server.Accounts["doctor"].MUserpemission.Polarizedtype == 1));
+                Assert.Equal(1, UserManager.Instance.Polarizedtype);
                 Assert.DoesNotContain("PANEL_POLARIZING_VIEW", app.Player.ScreenText());
-                Assert.Equal((1, 1), (UserManager.Instance.Polarizedtype, app.Server.Accounts["doctor"].MUserpemission.Polarizedtype));
             }
         }
 
