@@ -23,6 +23,8 @@ namespace JalsaTia.Tests
 
         static bool IsOn(int type) => CheckRun.Tile(type).GetComponent<Toggle>().isOn;
 
+        static float TabX(string template) => CheckRun.Titled(template).GetComponent<RectTransform>().anchoredPosition.x;
+
         static float X(int type) => CheckRun.Tile(type).GetComponent<RectTransform>().anchoredPosition.x;
 
         /// <summary>Reopens the check tab and waits for its template list.</summary>
@@ -97,6 +99,18 @@ namespace JalsaTia.Tests
                 app.Do("click SaveBtn");
                 Assert.True(Reload(app, "立体", "常规", () => IsOn(1) && !IsOn(2) && IsOn(3)));
 
+                // drag a template tab onto the other (by its background, prefab art that the blank tab lacks): the bar keeps the exchanged order
+                CheckRun.Titled("立体").AddComponent<Image>();
+                var bar = CheckRun.Titled("常规").transform.parent.GetComponent<SwapPanel>();
+                bar.OnBeginDrag(new PointerEventData(EventSystem.current) { position = CheckRun.Titled("立体").transform.position });
+                bar.OnEndDrag(new PointerEventData(EventSystem.current) { position = CheckRun.Titled("常规").transform.position });
+                app.Do("wait 0.5");
+                Reopen(app, "立体");
+                CheckRun.Wait(app, 0.5);
+                Assert.Equal((67f, 67f + 135), (TabX("立体"), TabX("常规")));
+
+                CheckRun.Click(CheckRun.Titled("常规"));
+                CheckRun.Until(app, () => IsOn(1));
                 app.Do("click DeleteBtn", "click " + Sure);
                 Reopen(app, "立体");
                 Assert.True(CheckRun.Until(app, () => CheckRun.Titled("常规") == null));
