@@ -36,6 +36,7 @@ namespace JalsaTia.Scripts
             { E_NetCSCmd.cmd_userchecktemplate_suc, "TCP_CHECK_TEMP_LIST_COMPLETE" },
             { E_NetCSCmd.cmd_userchecktemplateid_suc, "TCP_CHECK_TEMP_INFO_COMPLETE" },
             { E_NetCSCmd.cmd_peoplerechargerecord_suc, "TCP_PEOPLE_RECHARGE_RECORD_COMPLETE" },
+            { E_NetCSCmd.cmd_peopletgtrainrecord_suc, "TCP_PEOPLE_TG_TRAIN_RECORD_COMPLETE" },
             { E_NetCSCmd.cmd_rspeopletraininfo_suc, "TCP_RS_PEOPLE_TRAININFO_COMPLETE" },
             { E_NetCSCmd.cmd_homepeopletraindel_suc, "TCP_RS_PEOPLE_TRAIN_DEL_COMPLETE" },
             { E_NetCSCmd.cmd_rspeopletrainchange_suc, "TCP_RS_PEOPLE_TRAIN_CHANGE_COMPLETE" },

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using TMPro;
-using VRClass;
 using IxriTro.Record;
 using IxriTro.Account;
 

@@ -188,15 +188,12 @@ namespace JalsaTia.Scripts
 
                     //训练类型下拉列表
                     List<TMP_Dropdown.OptionData> kindDpLis = new List<TMP_Dropdown.OptionData>();
-                    // Eight entries are added here but _trainKindSys has seven, so the selected
-                    // index is bounded by that array.
                     kindDpLis.Add(new TMP_Dropdown.OptionData("重叠训练"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("平面融像训练"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("立体视训练（双眼）"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("注视训练（双眼）"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("扫视训练（双眼）"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("跟随训练（双眼）"));
-                    kindDpLis.Add(new TMP_Dropdown.OptionData("视知觉训练（双眼）"));
                     kindDpLis.Add(new TMP_Dropdown.OptionData("对比敏感度训练（双眼）"));
                     _trainKindDp.options = kindDpLis;
                     _trainKindDp.value = 0;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using IxriTro.Account;
 using IxriTro.Record;
-using VRClass;
 
 namespace JalsaTia.Scripts
 {

@@ -5,7 +5,6 @@ using IxriTro.Record;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using VRClass;
 
 namespace JalsaTia.Scripts
 {

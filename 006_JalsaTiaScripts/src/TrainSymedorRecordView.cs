@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Common.CLog;
 using IxriTro.Account;
 using IxriTro.Record;
-using Settings;
 using SpringGUI;
 using TMPro;
 using UnityEngine;
@@ -157,12 +155,11 @@ namespace JalsaTia.Scripts
 			LuoYanOD.SetText(e.Lrighteye);
 			jiaozhengOs.SetText(e.Jlefteye);
 			JIAOzhengOD.SetText(e.Jrighteye);
-			// Lds and Ldc fill the DS label pair, while Rds and Rdc fill the DCX pair.
-			quguangDS_R.SetText(e.Lds);
-			quguangDS_L.SetText(e.Ldc);
+			quguangDS_R.SetText(e.Rds);
+			quguangDS_L.SetText(e.Lds);
 			quguangLeft.SetText(e.Lquguang); ;
-			quguangDCX_R.SetText(e.Rds);
-			quguangDCX_L.SetText(e.Rdc);
+			quguangDCX_R.SetText(e.Rdc);
+			quguangDCX_L.SetText(e.Ldc);
 			quguangRight.SetText(e.Rquguang);
 		}
 

@@ -343,14 +343,11 @@ namespace JalsaTia.Scripts
             LuoYanOD.SetText(e.Lrighteye);
             jiaozhengOs.SetText(e.Jlefteye);
             JIAOzhengOD.SetText(e.Jrighteye);
-            // The left-side refraction fields take the values whose names begin with L, and the
-            // fields named _R and _L do not follow those letters. Check the prefab before
-            // reassigning them.
-            quguangDS_R.SetText(e.Lds);
-            quguangDS_L.SetText(e.Ldc);
+            quguangDS_R.SetText(e.Rds);
+            quguangDS_L.SetText(e.Lds);
             quguangLeft.SetText(e.Lquguang);
-            quguangDCX_R.SetText(e.Rds);
-            quguangDCX_L.SetText(e.Rdc);
+            quguangDCX_R.SetText(e.Rdc);
+            quguangDCX_L.SetText(e.Ldc);
             quguangRight.SetText(e.Rquguang);
         }
 

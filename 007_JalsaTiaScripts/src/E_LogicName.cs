@@ -27,6 +27,7 @@ namespace JalsaTia.Scripts
         TrainingVideoLearn,
         DETAIL_RECORDJSFKINFO,
         TRAIN_RECORD_JSFKZ,
+        TRAIN_RECORD_TG,
         Recharge,
         RechargeRecord,
         PersonalCenter,

@@ -14,5 +14,21 @@ namespace JalsaTia.Scripts
         {
             return DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
         }
+
+        /// <summary>
+        /// 本地时间转成秒数（GetDateTime 的反向）
+        /// </summary>
+        public static long GetSecondByDateTime(DateTime time)
+        {
+            return new DateTimeOffset(time).ToUnixTimeSeconds();
+        }
+
+        /// <summary>
+        /// 秒数转成本地时间的文字，format 同 DateTime.ToString
+        /// </summary>
+        public static string GetDateStr(long seconds, string format)
+        {
+            return GetDateTime(seconds).ToString(format);
+        }
     }
 }

@@ -58,7 +58,9 @@ namespace TMPro
         [SerializeField] private TMP_Text m_CaptionText;
         /// <summary>TMP's default dropdown keeps its caption at the child "Label" (made blank in a placeholder prefab).</summary>
         private void Awake() { if (m_CaptionText == null) m_CaptionText = transform.Find("Label")?.GetComponent<TextMeshProUGUI>(); }
-        public List<OptionData> options { get; set; } = new List<OptionData>();
+        private List<OptionData> m_Options = new List<OptionData>();
+        /// <summary>Setting the options shows the chosen one's text, as TMP does.</summary>
+        public List<OptionData> options { get => m_Options; set { m_Options = value; RefreshShownValue(); } }
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
         public TMP_Text captionText { get => m_CaptionText; set => m_CaptionText = value; }
         /// <summary>The chosen option, kept within the options; setting a new one fires onValueChanged.</summary>
