@@ -24,7 +24,15 @@ namespace JalsaTia.Scripts
         }
 
         /// <summary>
-        /// 秒数转成本地时间的文字，format 同 DateTime.ToString
+        /// 手机号码：1 开头的 11 位数字
+        /// </summary>
+        public static bool CheckPhoneIsAble(string phone)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(phone, "^1[3-9][0-9]{9}$");
+        }
+
+        /// <summary>
+        /// 秒数转成本地时间的字符串
         /// </summary>
         public static string GetDateStr(long seconds, string format)
         {

@@ -1,5 +1,6 @@
-// Stand-in for the backend server (continued): training plans, training records and recharges of the
-// patients, by people id, from the state kept here (records seeded from seed.json's "trainRecords").
+// Server stand-in, training (issue 18): the patients' training plans (kept with the patients, Patients.cs),
+// their training records and recharges by people id (records seeded from seed.json's "trainRecords", by
+// account); requests 10241, 10281, 10311-10351, 10451 (10291 is answered in Patients.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,13 +14,6 @@ namespace StandIn
 {
     public partial class Server
     {
-        /// <summary>A patient's home-training plan: its items (one a training type) and its lock.</summary>
-        public class TrainPlan
-        {
-            public readonly List<RsTrainInfoList> Items = new List<RsTrainInfoList>();
-            public int Isclock;
-        }
-
         /// <summary>A recharge card the server accepts once: its password and what the history lists for it.</summary>
         public class RechargeCard
         {
@@ -27,7 +21,6 @@ namespace StandIn
             public int Count;
         }
 
-        public readonly Dictionary<string, TrainPlan> Plans = new Dictionary<string, TrainPlan>();
         /// <summary>Training records (newest first on the screens) of home (type 3), pro (type 4) and TG accounts.</summary>
         public readonly Dictionary<string, List<SymedorHomeTrainInfoList>> HomeRecords = new Dictionary<string, List<SymedorHomeTrainInfoList>>();
         public readonly Dictionary<string, List<SymedorProTrainInfoList>> ProRecords = new Dictionary<string, List<SymedorProTrainInfoList>>();
@@ -42,35 +35,28 @@ namespace StandIn
             JObject seed;
             using (var r = new StreamReader(typeof(Server).Assembly.GetManifestResourceStream("seed.json")))
                 seed = JObject.Parse(r.ReadToEnd());
-            foreach (var t in seed["trainRecords"]?["home"] ?? new JArray())
-                Add(HomeRecords, JsonParser.Default.Parse<SymedorHomeTrainInfoList>(t.ToString()), x => x.People.Peopleid);
-            foreach (var t in seed["trainRecords"]?["pro"] ?? new JArray())
-                Add(ProRecords, JsonParser.Default.Parse<SymedorProTrainInfoList>(t.ToString()), x => x.People.Peopleid);
-            foreach (var t in seed["trainRecords"]?["tg"] ?? new JArray())
-                Add(TgRecords, JsonParser.Default.Parse<TrainTgRecordList>(t.ToString()), x => x.Peopleid);
+            foreach (var a in (JObject)seed["trainRecords"] ?? new JObject())
+            {
+                string id = Patients.First(p => p.Account == a.Key).People.Peopleid;
+                foreach (var t in a.Value["home"] ?? new JArray())
+                    AddRecord(HomeRecords, id, JsonParser.Default.Parse<SymedorHomeTrainInfoList>(t.ToString()));
+                foreach (var t in a.Value["pro"] ?? new JArray())
+                    AddRecord(ProRecords, id, JsonParser.Default.Parse<SymedorProTrainInfoList>(t.ToString()));
+                foreach (var t in a.Value["tg"] ?? new JArray())
+                    AddRecord(TgRecords, id, JsonParser.Default.Parse<TrainTgRecordList>(t.ToString()));
+            }
 
-            On<CheckListReq>(10291, TrainInfo);
-            On<HomeTrainDelReq>(10311, (s, req) =>
+            On<HomeTrainDelReq>(10311, (s, req) => OnPlan(req.People, 20311, p => p.Plans.RemoveAll(i => i.MTraininfo.Traintype == req.MTraininfo.Traintype)));
+            On<RsTrainInfoList>(10321, (s, req) => OnPlan(req.People, 20321, p =>
             {
-                Plan(req.People).Items.RemoveAll(i => i.MTraininfo.Traintype == req.MTraininfo.Traintype);
-                return (20311, req.People);
-            });
-            On<RsTrainInfoList>(10321, (s, req) =>
-            {
-                var items = Plan(req.People).Items;
-                int at = items.FindIndex(i => i.MTraininfo.Traintype == req.MTraininfo.Traintype);
-                if (at < 0) items.Add(req);
-                else items[at] = req;
-                return (20321, req.People);
-            });
-            On<RsTrainClockReq>(10331, (s, req) =>
-            {
-                Plan(req.People).Isclock = req.IsLock;
-                return (20331, req.People);
-            });
+                int at = p.Plans.FindIndex(i => i.MTraininfo.Traintype == req.MTraininfo.Traintype);
+                if (at < 0) p.Plans.Add(req);
+                else p.Plans[at] = req;
+            }));
+            On<RsTrainClockReq>(10331, (s, req) => OnPlan(req.People, 20331, p => p.Isclock = req.IsLock));
             On<EmptyReturn>(10351, (s, req) =>
             {
-                var szj = Plan(req).Items.FirstOrDefault(i => i.MTraininfo.Traintype == 23)?.MRsSZJTrainInfo;
+                var szj = FindPatient(req.Peopleid)?.Plans.FirstOrDefault(i => i.MTraininfo.Traintype == 23)?.MRsSZJTrainInfo;
                 var rsp = new RsSZJTrainInfoReq { People = req };
                 if (szj != null) rsp.MszjList.AddRange(szj.MszjList);
                 rsp.Totalszjnum = rsp.MszjList.Count;
@@ -80,27 +66,25 @@ namespace StandIn
             On<CheckListReq>(10281, (s, req) =>
             {
                 var rsp = new TrainTgRecordSuc();
-                rsp.Totalnum = Page(Get(TgRecords, req.People), req.Mchecklistreq, r => r.Creattime, rsp.MList);
+                rsp.Totalnum = RecordPage(RecordsOf(TgRecords, req.People), req.Mchecklistreq, r => r.Creattime, rsp.MList);
                 return (20281, rsp);
             });
             On<CheckListReq>(10241, (s, req) =>
             {
                 var rsp = new RghRecordSuc();
-                rsp.Totalnum = Page(Get(Recharges, req.People), req.Mchecklistreq, r => r.Createtime, rsp.MRghRecordList);
+                rsp.Totalnum = RecordPage(RecordsOf(Recharges, req.People), req.Mchecklistreq, r => r.Createtime, rsp.MRghRecordList);
                 return (20241, rsp);
             });
             On<RechargeReq>(10451, Recharge);
         }
 
-        /// <summary>Amblyopia and binocular accounts (types 1, 2) get their plan (20292); others an empty reply (20291).</summary>
-        (ushort, IMessage) TrainInfo(Session s, CheckListReq req)
+        /// <summary>Changes the plan of the patient that people names and answers replyId; an unknown patient gets 20001.</summary>
+        (ushort, IMessage) OnPlan(EmptyReturn people, ushort replyId, Action<Patient> change)
         {
-            if (req.People.Peopletype != 1 && req.People.Peopletype != 2)
-                return (20291, req.People);
-            var plan = Plan(req.People);
-            var rsp = new RsTrainInfoSuc { Totalnum = plan.Items.Count, Isclock = plan.Isclock };
-            rsp.MList.AddRange(plan.Items.Select(i => i.Clone()));
-            return (20292, rsp);
+            var p = FindPatient(people.Peopleid);
+            if (p == null) return (20001, new ErrMsgInfo { Msg = "用户不存在" });
+            change(p);
+            return (replyId, people);
         }
 
         /// <summary>Home accounts (type 3) get their records as 20342, the others as 20341.</summary>
@@ -109,11 +93,11 @@ namespace StandIn
             if (req.People.Peopletype == 3)
             {
                 var home = new SymedorHomeTrainInfoSuc();
-                home.Totalnum = Page(Get(HomeRecords, req.People), req.Mchecklistreq, r => r.MSymedorTrainInfo.Createtime, home.MList);
+                home.Totalnum = RecordPage(RecordsOf(HomeRecords, req.People), req.Mchecklistreq, r => r.MSymedorTrainInfo.Createtime, home.MList);
                 return (20342, home);
             }
             var pro = new SymedorProTrainInfoSuc();
-            pro.Totalnum = Page(Get(ProRecords, req.People), req.Mchecklistreq, r => r.MSymedorTrainInfo.Createtime, pro.MList);
+            pro.Totalnum = RecordPage(RecordsOf(ProRecords, req.People), req.Mchecklistreq, r => r.MSymedorTrainInfo.Createtime, pro.MList);
             return (20341, pro);
         }
 
@@ -127,31 +111,30 @@ namespace StandIn
                 return (20451, rsp);
             }
             RechargeCards.Remove(req.Rhgid);
-            Add(Recharges, new RghRecordList
+            AddRecord(Recharges, req.People.Peopleid, new RghRecordList
             {
                 Createtime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
                 Count = card.Count.ToString(),
                 Ordercode = req.Rhgid,
                 Ctype = card.Ctype
-            }, r => req.People.Peopleid);
+            });
+            var p = FindPatient(req.People.Peopleid);
+            if (p != null)
+            {
+                p.Residuetimes += card.Count;
+                p.Totaltimes += card.Count;
+            }
             return (20451, rsp);
         }
 
-        TrainPlan Plan(EmptyReturn people)
+        static void AddRecord<T>(Dictionary<string, List<T>> all, string peopleid, T item)
         {
-            if (!Plans.TryGetValue(people.Peopleid, out var plan))
-                Plans[people.Peopleid] = plan = new TrainPlan();
-            return plan;
-        }
-
-        static void Add<T>(Dictionary<string, List<T>> all, T item, Func<T, string> id)
-        {
-            if (!all.TryGetValue(id(item), out var list))
-                all[id(item)] = list = new List<T>();
+            if (!all.TryGetValue(peopleid, out var list))
+                all[peopleid] = list = new List<T>();
             list.Add(item);
         }
 
-        static List<T> Get<T>(Dictionary<string, List<T>> all, EmptyReturn people)
+        static List<T> RecordsOf<T>(Dictionary<string, List<T>> all, EmptyReturn people)
         {
             return all.TryGetValue(people.Peopleid, out var list) ? list : new List<T>();
         }
@@ -160,7 +143,7 @@ namespace StandIn
         /// Puts the asked page of the items dated within the range (the end day included; no range: all) into
         /// page, newest first, and returns how many are in the range.
         /// </summary>
-        static int Page<T>(List<T> all, List req, Func<T, int> time, ICollection<T> page)
+        static int RecordPage<T>(List<T> all, List req, Func<T, int> time, ICollection<T> page)
         {
             req = req ?? new List();
             var found = all.Where(r => req.Starttime == 0 && req.Endtime == 0

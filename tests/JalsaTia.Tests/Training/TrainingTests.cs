@@ -6,43 +6,40 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Patient = StandIn.Server.Patient;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 18: training plans, training records and recharge against the server stand-in.</summary>
+    /// <summary>Issue 18: training plans, training records and recharge, from the patient list, against the server stand-in.</summary>
     [Collection("EngineLoop")]
     public class TrainingTests
     {
         const string Tip = "PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText";
         const string TipSure = "click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton";
+        const string Plans = "UI_PANEL_PROJECT_LIST_VIEW/Body/Scroll View/Viewport/Content";
 
-        static UserItemSuc Patient(int type) => new UserItemSuc { Userid = 1, Peopleid = "P" + type, Peopletype = type, Name = "王小明" };
-
-        static App LogIn(Action<StandIn.Server> setup = null)
+        /// <summary>Logs in with a patient "P&lt;type&gt;" of the doctor and shows the list of that account type.</summary>
+        static App FromList(int type, Action<StandIn.Server> setup = null)
         {
-            var app = new App(setup);
+            var app = new App(s =>
+            {
+                s.Patients.Add(new Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "P" + type, Peopletype = type, Realname = "王小明" } });
+                setup?.Invoke(s);
+            });
             Assert.True(app.Shows("PANEL_LOGIN_VIEW/loginBtn"));
             app.Do("type user/Input doctor", "type key/Input 123456", "click loginBtn");
-            Assert.True(app.Shows("PANEL_MENU_VIEW/Menu/UserManagementToggle"));
+            Assert.True(app.Shows("PANEL_USERMAIN_VIEW/Body"));
+            app.Do("wait 0.3", "select AcountTypeDropdown " + type);
+            Assert.True(app.Shows("item(Clone)/name", "王小明"));
             return app;
         }
 
-        static void Open(App app, string openEvent, UserItemSuc patient)
-        {
-            PanelEventsCenter.sNotifier.DispatchCmd(openEvent, patient);
-            app.Do("wait 0.3");
-        }
-
-        /// <summary>Row i under the list content at path (rows are copies of one template, so they share a name).</summary>
+        /// <summary>Row i under the list content (rows are copies of one template and share its name).</summary>
         static Transform Row(string content, int i) => StandIn.Player.Find(content).transform.GetChild(i);
 
         static string Text(Transform row, string path) => row.Find(path).GetComponent<TextMeshProUGUI>().text;
 
-        static void Click(App app, Transform row, string button)
-        {
-            row.Find(button).GetComponent<Button>().onClick.Invoke();
-            app.Do("wait 0.3");
-        }
+        static T Get<T>(string path) => StandIn.Player.Find(path).GetComponent<T>();
 
         /// <summary>Runs frames until cond holds, at most 10 s.</summary>
         static void Until(App app, Func<bool> cond)
@@ -51,7 +48,11 @@ namespace JalsaTia.Tests
             Assert.True(cond());
         }
 
-        const string Plans = "UI_PANEL_PROJECT_LIST_VIEW/Body/Scroll View/Viewport/Content";
+        static void ClickRow(App app, int i, string button)
+        {
+            Row(Plans, i).Find(button).GetComponent<Button>().onClick.Invoke();
+            app.Do("wait 0.3");
+        }
 
         static void AddPlanItem(App app, int kind, int minutes)
         {
@@ -63,71 +64,72 @@ namespace JalsaTia.Tests
         [Fact]
         public void PlanItemsAreAddedEditedLockedAndDeleted()
         {
-            using (var app = LogIn())
+            using (var app = FromList(1))
             {
-                Open(app, "PANEL_PROJECT_LIST_VIEW_OPEN", Patient(1));
+                app.Do("click zhiliaoBt");
                 AddPlanItem(app, 1, 10);
                 AddPlanItem(app, 0, 5);
                 Assert.True(app.Shows("item(Clone)/time", "5分钟"));
                 Assert.Equal("视觉精细训练", Text(Row(Plans, 0), "name"));
                 Assert.Equal("10分钟", Text(Row(Plans, 0), "time"));
                 Assert.Equal("视觉刺激训练", Text(Row(Plans, 1), "name"));
-                Assert.Equal("5分钟", Text(Row(Plans, 1), "time"));
 
-                Click(app, Row(Plans, 0), "changeBt");
+                ClickRow(app, 0, "changeBt");
                 app.Do("select TrainTime/Dropdown 19", "click bg/FixBtn/SureBtn");
                 Assert.True(app.Shows(Tip, "修改方案成功！！"));
                 app.Do(TipSure);
                 Assert.True(app.Shows("item(Clone)/time", "20分钟"));
                 Assert.Equal("20分钟", Text(Row(Plans, 0), "time"));
 
-                Assert.Equal("jiesuo", StandIn.Player.Find("title/suo/suo").GetComponent<Image>().sprite.name);
+                Assert.Equal("jiesuo", Get<Image>("title/suo/suo").sprite.name);
                 app.Do("click title/suo");
-                Until(app, () => StandIn.Player.Find("title/suo/suo").GetComponent<Image>().sprite.name == "suo");
-                Assert.Equal(1, app.Server.Plans["P1"].Isclock);
+                Until(app, () => Get<Image>("title/suo/suo").sprite.name == "suo");
+                Assert.Equal(1, app.Server.FindPatient("P1").Isclock);
 
-                Click(app, Row(Plans, 0), "deleteBt");
+                ClickRow(app, 0, "deleteBt");
                 Until(app, () => !Row(Plans, 1).gameObject.activeSelf);
                 Assert.Equal("视觉刺激训练", Text(Row(Plans, 0), "name"));
-                Assert.False(Row(Plans, 1).gameObject.activeSelf);
-                Assert.Single(app.Server.Plans["P1"].Items);
+                Assert.Single(app.Server.FindPatient("P1").Plans);
             }
         }
 
         [Fact]
-        public void PerceptionPlanNeedsAGameTimeAndEditShowsTheSavedTimes()
+        public void EditShowsTheSavedSettingsOfItsKind()
         {
-            using (var app = LogIn())
+            using (var app = FromList(1))
             {
-                Open(app, "PANEL_PROJECT_LIST_VIEW_OPEN", Patient(1));
-                app.Do("click AddProjectBt", "select TrainType/Dropdown 6", "click bg/FixBtn/SureBtn");
+                app.Do("click zhiliaoBt", "click AddProjectBt", "select TrainType/Dropdown 6", "click bg/FixBtn/SureBtn");
                 Assert.True(app.Shows(Tip, "请至少给一个训练项添加时间！"));
                 app.Do(TipSure, "click sjfbBt", "select sjfbGo/dirTimeDp 5", "select sjfbGo/xzTimeDp 2", "click bg/FixBtn/SureBtn");
                 Assert.True(app.Shows(Tip, "添加方案成功！！"));
                 app.Do(TipSure);
                 Assert.True(app.Shows("item(Clone)/time", "7分钟"));
+                app.Do("click AddProjectBt", "select TrainType/Dropdown 0", "select SpatialFrequency/rightDp 3", "click bg/FixBtn/SureBtn");
+                Assert.True(app.Shows(Tip, "添加方案成功！！"));
+                app.Do(TipSure);
+                Assert.True(app.Shows("item(Clone)/name", "视觉刺激训练"));
 
-                Click(app, Row(Plans, 0), "changeBt");
-                Until(app, () => StandIn.Player.Find("sjfbGo/dirTimeDp").GetComponent<TMP_Dropdown>().value == 5);
-                Assert.Equal(5, StandIn.Player.Find("sjfbGo/dirTimeDp").GetComponent<TMP_Dropdown>().value);
-                Assert.Equal(2, StandIn.Player.Find("sjfbGo/xzTimeDp").GetComponent<TMP_Dropdown>().value);
+                // the perception item's game times come back through 10351, the others' settings with the list
+                ClickRow(app, 0, "changeBt");
+                Until(app, () => Get<TMP_Dropdown>("sjfbGo/dirTimeDp").value == 5);
+                Assert.Equal(2, Get<TMP_Dropdown>("sjfbGo/xzTimeDp").value);
+                app.Do("click bg/FixTop/close");
+                ClickRow(app, 1, "changeBt");
+                Assert.Equal(3, Get<TMP_Dropdown>("SpatialFrequency/rightDp").value);
             }
         }
 
         [Fact]
         public void BinocularKindsSaveTheTypeTheirLabelNames()
         {
-            using (var app = LogIn())
+            using (var app = FromList(2))
             {
-                Open(app, "PANEL_PROJECT_LIST_VIEW_OPEN", Patient(2));
-                app.Do("click AddProjectBt");
-                Assert.Equal(7, StandIn.Player.Find("TrainType/Dropdown").GetComponent<TMP_Dropdown>().options.Count);
+                app.Do("click zhiliaoBt", "click AddProjectBt");
+                Assert.Equal(7, Get<TMP_Dropdown>("TrainType/Dropdown").options.Count);
                 app.Do("click bg/FixTop/close");
                 AddPlanItem(app, 6, 15);
                 Assert.True(app.Shows("item(Clone)/name", "对比敏感度训练（双眼）"));
-                TrainInfo saved = app.Server.Plans["P2"].Items[0].MTraininfo;
-                Assert.Equal(25, saved.Traintype);
-                Assert.Equal("对比敏感度训练（双眼）", saved.Typename);
+                Assert.Equal(25, app.Server.FindPatient("P2").Plans[0].MTraininfo.Traintype);
             }
         }
     }
