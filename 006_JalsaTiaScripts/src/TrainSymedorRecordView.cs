@@ -173,6 +173,8 @@ namespace JalsaTia.Scripts
 			curPageNum = 1;
 
 			SendTrainListReq();
+			// 患者信息（RefreshInfo）
+			NetWorkManager.Instance.SendCmd(10071, 20071, new UserImportItem { Userid = mParam.Userid, Peopleid = mParam.Peopleid, Peopletype = mParam.Peopletype });
 			// The recharge button is shown only for DlGuest and DlMember.
 			mChargeRecordButton.gameObject.SetActive(mParam.Peopletype ==(uint) PeopleType.DlGuest|| mParam.Peopletype == (uint)PeopleType.DlMember);
 		}
@@ -193,14 +195,15 @@ namespace JalsaTia.Scripts
 
 			SymedorTrainRecordItemBaseView m_ItemBase=null;
 
-			// Rows from earlier replies stay in the list but are hidden first, so only this
-			// reply's rows are visible.
+			// Rows from earlier replies are hidden and dropped from the list, so only this
+			// reply's rows are visible and index i is this reply's row i.
 			if (mTrainRecordGoList.Count > 0)
 			{
 				for (int i = 0; i < mTrainRecordGoList.Count; i++)
 				{
 					GameObjectTool.SetActiveSelf(mTrainRecordGoList[i], false);
 				}
+				mTrainRecordGoList.Clear();
 			}
 
 			for (int i = 0; i < PAGE_CONTENT; i++)

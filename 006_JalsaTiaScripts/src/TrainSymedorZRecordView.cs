@@ -360,6 +360,8 @@ namespace JalsaTia.Scripts
             mIsNeedRefPageView = true;
             curPageNum = 1;
             SendTrainListReq();
+            // 患者信息（RefreshInfo）
+            NetWorkManager.Instance.SendCmd(10071, 20071, new UserImportItem { Userid = mParam.Userid, Peopleid = mParam.Peopleid, Peopletype = mParam.Peopletype });
             // The recharge-record link is shown only for people types 1 and 2.
             mChargeRecordButton.gameObject.SetActive(mParam.Peopletype==1|| mParam.Peopletype == 2);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using IxriTro.Account;
 using IxriTro.Record;
 using JalsaTia.Scripts;
@@ -116,6 +117,51 @@ namespace JalsaTia.Tests
                 app.Do("click bg/FixTop/close");
                 ClickRow(app, 1, "changeBt");
                 Assert.Equal(3, Get<TMP_Dropdown>("SpatialFrequency/rightDp").value);
+            }
+        }
+
+        static int Now(int daysAgo) => (int)DateTimeOffset.UtcNow.AddDays(-daysAgo).ToUnixTimeSeconds();
+
+        /// <summary>The check records' training-record button (types 3, 4) opens these views with the list's row.</summary>
+        static void OpenRecords(App app, string openEvent, int type)
+        {
+            PanelEventsCenter.sNotifier.DispatchCmd(openEvent, app.Server.FindPatient("P" + type).Item());
+        }
+
+        [Fact]
+        public void RecordsOfHomeAndProAccountsShowTheHeldRecords()
+        {
+            using (var app = FromList(3, s =>
+            {
+                s.Patients.Add(new Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "P4", Peopletype = 4, Realname = "周专业", Lds = "-1.00", Rds = "-2.00", Ldc = "-0.50", Rdc = "-0.75" } });
+                s.HomeRecords["P3"] = new List<SymedorHomeTrainInfoList>
+                {
+                    new SymedorHomeTrainInfoList { MSymedorTrainInfo = new SymedorTrainInfo { Createtime = Now(0), Traintype = 21, Traintime = 90, Sumtime = 600, Accuracy = "0.5", Suggest = "继续" } },
+                    new SymedorHomeTrainInfoList { MSymedorTrainInfo = new SymedorTrainInfo { Createtime = Now(40), Traintype = 41, Sumtime = 300, Accuracy = "0.25" }, MSymedorLtsTrainInfo = new SymedorLtsTrainInfo { Stere = 200 } },
+                };
+                s.ProRecords["P4"] = new List<SymedorProTrainInfoList>
+                {
+                    new SymedorProTrainInfoList { MSymedorTrainInfo = new SymedorTrainInfo { Createtime = Now(0), Traintype = 31, Traintime = 300, Sumtime = 600, Accuracy = "0.8" }, MSymedorRhTrainInfo = new SymedorRhTrainInfo { Fusiondivide = 8, Fusionconverge = 999 } },
+                };
+            }))
+            {
+                // the date pickers start on today: the older home record shows once the range reaches it
+                OpenRecords(app, "PANEL_TRAIN_RECORD_SYMEDOR_VIEW_OPEN", 3);
+                Assert.True(app.Shows("Simultaneously(Clone)/TitleText", "左眼被抑制训练"));
+                Assert.True(app.Shows("Simultaneously(Clone)/RealTimeText", "1.5分钟"));
+                Assert.DoesNotContain("Stereoscopic(Clone)", app.Player.ScreenText());
+                app.Do("type PANEL_TRAIN_RECORD_SYMEDOR_VIEW/Title/DatePickerStart " + DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd"), "click PANEL_TRAIN_RECORD_SYMEDOR_VIEW/Title/FindBt");
+                Assert.True(app.Shows("Stereoscopic(Clone)/LiTiTitleText", "200"));
+
+                OpenRecords(app, "PANEL_TRAIN_RECORD_JSFKZ_VIEW_OPEN", 4);
+                Assert.True(app.Shows("item1(Clone)/mProject", "融合训练"));
+                Assert.True(app.Shows("item1(Clone)/fkplz", "-8Δ"));
+                Assert.True(app.Shows("item1(Clone)/zql", "80%"));
+                // each eye's sphere and cylinder under its own labels
+                Assert.True(app.Shows("PANEL_TRAIN_RECORD_JSFKZ_VIEW/Body/Scroll View/Viewport/Content/InforItem/quguangDS_R", "-2.00"));
+                Assert.True(app.Shows("InforItem/quguangDS_L", "-1.00"));
+                Assert.True(app.Shows("InforItem/quguangDCX_R", "-0.75"));
+                Assert.True(app.Shows("InforItem/quguangDCX_L", "-0.50"));
             }
         }
 
