@@ -56,8 +56,18 @@ namespace JalsaTia.Scripts
             { E_NetCSCmd.cmd_peoplecheckargup_suc, "TCP_PEOPLE_CHECKARG_UP_COMPLETE" },
         };
 
+        static bool sInited;
+
+        /// <summary>
+        /// Bridge 是进程里的单例：再次 Init（同一进程里再次启动）不再注册，否则每个回应会派发多次
+        /// </summary>
         public static void Init()
         {
+            if (sInited)
+            {
+                return;
+            }
+            sInited = true;
             foreach (var kvp in sEvents)
             {
                 string name = kvp.Value;

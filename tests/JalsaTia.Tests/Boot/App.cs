@@ -86,6 +86,11 @@ namespace JalsaTia.Tests
         /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>
         public void Dispose()
         {
+            // issue 18's screens (each close acts on the top page only, so the add page goes first)
+            foreach (string close in new[] { "PANEL_ADD_PROJECT_VIEW_CLOSE", "PANEL_PROJECT_LIST_VIEW_CLOSE", "PANEL_RECHARGE_CLOSE", "PANEL_RECHARGE_RECORD_VIEW_CLOSE", "PANEL_TRAIN_RECORD_SYMEDOR_VIEW_CLOSE", "PANEL_TRAIN_RECORD_JSFKZ_VIEW_CLOSE", "PANEL_TRAIN_RECORD_TG_VIEW_CLOSE" })
+            {
+                PanelEventsCenter.sNotifier.DispatchCmd(close, null);
+            }
             foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);

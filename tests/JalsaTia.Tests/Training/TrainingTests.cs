@@ -166,6 +166,47 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void TgRecordsShowUnderTheirOpenEvent()
+        {
+            using (var app = FromList(5, s => s.TgRecords["P5"] = new List<TrainTgRecordList>
+            {
+                new TrainTgRecordList { Peopleid = "P5", Creattime = Now(0), Name = "红绿阅读", Spatialfrequency = 2, Flickerfrequency = 1, Curtime = 5, Trainingtime = 10 },
+            }))
+            {
+                OpenRecords(app, PanelEventsCenter.PANEL_TRAIN_RECORD_TG_VIEW_OPEN, 5);
+                Assert.True(app.Shows("itemcontent(Clone)/mProject", "红绿阅读"));
+                Assert.True(app.Shows("itemcontent(Clone)/space", "88*88像素"));
+                Assert.True(app.Shows("itemcontent(Clone)/sj_time", "5分钟"));
+            }
+        }
+
+        [Fact]
+        public void RechargeIsRefusedUnlessTheServerHoldsTheCard()
+        {
+            using (var app = FromList(1))
+            {
+                app.Do("click rechargeBt", "click PANEL_RECHARGE_VIEW/SureBtn");
+                Assert.True(app.Shows(Tip, "请输入充值卡号！！"));
+                app.Do(TipSure, "type InputCardNumber 8800123", "type InputPassword 654321", "click PANEL_RECHARGE_VIEW/SureBtn");
+                Assert.True(app.Shows(Tip, "充值卡号或密码错误"));
+                app.Do(TipSure);
+
+                // a card only this test's own call adds: accepted once, the count topped up, the history lists it
+                lock (app.Server) app.Server.RechargeCards["8800123"] = new StandIn.Server.RechargeCard { Password = "654321", Ctype = "训练次数卡", Count = 10 };
+                app.Do("click PANEL_RECHARGE_VIEW/SureBtn");
+                Assert.True(app.Shows(Tip, "充值成功！！"));
+                app.Do(TipSure);
+                Assert.DoesNotContain("PANEL_RECHARGE_VIEW", app.Player.ScreenText());
+                app.Do("click PANEL_USERMAIN_VIEW/Title/FindBt");
+                Assert.True(app.Shows("item(Clone)/trainNum", "<color=blue>10</color>/10"));
+                PanelEventsCenter.sNotifier.DispatchCmd(PanelEventsCenter.PANEL_RECHARGE_RECORD_VIEW_OPEN, app.Server.FindPatient("P1").Item());
+                Assert.True(app.Shows("Item(Clone)/Number", "8800123"));
+                Assert.True(app.Shows("Item(Clone)/Name", "训练次数卡"));
+                Assert.Empty(app.Server.RechargeCards);
+            }
+        }
+
+        [Fact]
         public void BinocularKindsSaveTheTypeTheirLabelNames()
         {
             using (var app = FromList(2))
