@@ -160,7 +160,7 @@ namespace StandIn
         /// <summary>The one active object whose path is PATH or ends with "/PATH".</summary>
         public static GameObject Find(string path)
         {
-            var found = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => PathOf(t) == path || PathOf(t).EndsWith("/" + path)).ToList();
+            var found = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => Ends(PathOf(t), path) || Ends(PathOf(t, true), path)).ToList();
             if (found.Count != 1)
             {
                 throw new ArgumentException(found.Count == 0 ? "no active object " + path : path + " matches " + found.Count + " objects");
@@ -168,9 +168,18 @@ namespace StandIn
             return found[0].gameObject;
         }
 
-        static string PathOf(Transform t)
+        static bool Ends(string full, string path) => full == path || full.EndsWith("/" + path);
+
+        /// <summary>numbered: a name that active siblings share gets "#N", its place among them from 1 (rows: item(Clone)#2).</summary>
+        static string PathOf(Transform t, bool numbered = false)
         {
-            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+            string name = t.name;
+            if (numbered && t.parent != null)
+            {
+                var same = t.parent.Cast<Transform>().Where(c => c.gameObject.activeSelf && c.name == t.name).ToList();
+                if (same.Count > 1) name += "#" + (same.IndexOf(t) + 1);
+            }
+            return t.parent == null ? name : PathOf(t.parent, numbered) + "/" + name;
         }
 
         /// <summary>A left click: every pointer click handler on the object (button, toggle, dropdown, event trigger).</summary>
