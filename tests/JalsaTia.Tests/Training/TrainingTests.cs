@@ -49,11 +49,8 @@ namespace JalsaTia.Tests
             Assert.True(cond());
         }
 
-        static void ClickRow(App app, int i, string button)
-        {
-            Row(Plans, i).Find(button).GetComponent<Button>().onClick.Invoke();
-            app.Do("wait 0.3");
-        }
+        /// <summary>Clicks a button of plan row i (from 0) of several, by the host's numbered path.</summary>
+        static void ClickRow(App app, int i, string button) => app.Do($"click {Plans}/item(Clone)#{i + 1}/{button}", "wait 0.3");
 
         static void AddPlanItem(App app, int kind, int minutes)
         {
