@@ -192,7 +192,7 @@ namespace StandIn
                 date.DateTime = DateTime.Parse(text, CultureInfo.InvariantCulture);
                 return;
             }
-            var tmp = go.GetComponent<TMP_InputField>();
+            var tmp = go.GetComponents<TMP_InputField>().FirstOrDefault();
             if (tmp != null)
             {
                 tmp.ActivateInputField();
