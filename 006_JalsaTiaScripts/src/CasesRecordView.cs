@@ -1,7 +1,5 @@
 using Google.Protobuf;
-using Proto;
 using JalsaTia.Scripts;
-using SerializeAsset;
 using SpringGUI;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,7 +10,6 @@ using System;
 using IxriTro.Record;
 using IxriTro.Account;
 using UnityEngine.Android;
-using Common;
 
 namespace JalsaTia.Scripts
 {

@@ -731,9 +731,9 @@ namespace JalsaTia.Scripts
             {
                 sftpHelper = new UPLoadSFTP.SFTPHelper(GameConfig.AfterSalesUrlConfig.IP, GameConfig.AfterSalesUrlConfig.Port,GameConfig.AfterSalesUrlConfig.User,GameConfig.AfterSalesUrlConfig.Password);
             }
-            sftpHelper.Connect();
             try
             {
+                sftpHelper.Connect();
                 foreach (var item in upImgOrVideoPathDic)
                 {
                     // Files are uploaded in dictionary order. The first failure jumps to the
@@ -756,10 +756,13 @@ namespace JalsaTia.Scripts
                 {
                     sftpHelper.Disconnect();
                 }
-                // On failure the loading panel is closed here. The success path does not close it
-                // in this method.
-                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_LOADING_CLOSE", null);
-                CommonTools.OneBtnTip("上传异常：" + ex.Message.ToString());
+                // On failure the loading panel is closed here, on the main thread (UI). The success
+                // path does not close it in this method.
+                GameControl.Instance.AddActionToMainThread(() =>
+                {
+                    PanelEventsCenter.sNotifier.DispatchCmd("PANEL_LOADING_CLOSE", null);
+                    CommonTools.OneBtnTip("上传异常：" + ex.Message.ToString());
+                });
                 Logger.LogException(ex);
             }
             finally

@@ -5,7 +5,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using UPLoadSFTP;
 using IxriTro.Account;
-using Theme_Loader;
 using System.IO;
 using Google.Protobuf;
 using SFB;
@@ -266,9 +265,9 @@ namespace JalsaTia.Scripts
             // AfterSalesUrlConfig only on the first upload.
             if (sftpHelper == null)
                 sftpHelper = new SFTPHelper(GameConfig.AfterSalesUrlConfig.IP, GameConfig.AfterSalesUrlConfig.Port, GameConfig.AfterSalesUrlConfig.User, GameConfig.AfterSalesUrlConfig.Password);
-            sftpHelper.Connect();
             try
             {
+                sftpHelper.Connect();
                 foreach (var kv in upImgOrVideoPathDic)
                 {
                     sftpHelper.Put(kv.Key, kv.Value);
@@ -281,10 +280,13 @@ namespace JalsaTia.Scripts
             {
                 if (sftpHelper != null)
                     sftpHelper.Disconnect();
-                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_LOADING_CLOSE", null);
+                // The panels are UI: the main thread closes the loading and shows the result.
+                GameControl.Instance.AddActionToMainThread(() =>
+                {
+                    PanelEventsCenter.sNotifier.DispatchCmd("PANEL_LOADING_CLOSE", null);
+                    ShowUpCasesResult(false);
+                });
                 Logger.LogException(ex);
-
-                ShowUpCasesResult(false);
             }
             finally
             {

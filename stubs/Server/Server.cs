@@ -51,6 +51,7 @@ namespace StandIn
             On<HeartBeatReq>(10000, HeartBeat);
             On<LoginReq>(10001, Login);
             RegisterPatients();
+            RegisterCases();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>

@@ -16,7 +16,7 @@ namespace JalsaTia.Tests
         const string List = "PANEL_USERMAIN_VIEW/Body/Scroll View/Viewport/Content";
 
         /// <summary>Logs in and waits for the list to show these names.</summary>
-        static void LogIn(App app, string names = "")
+        internal static void LogIn(App app, string names = "")
         {
             Assert.True(app.Shows("loginBtn"));
             app.Do("type user/Input doctor", "type key/Input 123456", "click loginBtn");
@@ -25,10 +25,10 @@ namespace JalsaTia.Tests
         }
 
         /// <summary>A patient of the seeded doctor, put into the server's state before the app boots.</summary>
-        static void Seed(Server s, string id, string name, int type = 0) =>
+        internal static void Seed(Server s, string id, string name, int type = 0) =>
             s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = id, Realname = name, Telphone = "1390000" + id, Peopletype = type } });
 
-        static bool Until(App app, Func<bool> done)
+        internal static bool Until(App app, Func<bool> done)
         {
             var clock = Stopwatch.StartNew();
             while (!done())
@@ -40,10 +40,10 @@ namespace JalsaTia.Tests
         }
 
         /// <summary>The texts of one field of the shown rows under a list root, joined by "|".</summary>
-        static string Rows(App app, string field, string root = List) => string.Join("|", app.Player.ScreenText().Split('\n')
+        internal static string Rows(App app, string field, string root = List) => string.Join("|", app.Player.ScreenText().Split('\n')
             .Where(l => l.Contains(root + "/item(Clone)/" + field + " \"")).Select(l => l.Substring(l.IndexOf('"') + 1).TrimEnd('"')));
 
-        static bool Tip(App app, string text) => app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", text);
+        internal static bool Tip(App app, string text) => app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", text);
 
         [Fact]
         public void CreateTwoSearchByNameAndPage()
