@@ -201,7 +201,7 @@ namespace StandIn
                 date.DateTime = DateTime.Parse(text, CultureInfo.InvariantCulture);
                 return;
             }
-            var tmp = go.GetComponent<TMP_InputField>();
+            var tmp = go.GetComponents<TMP_InputField>().FirstOrDefault();
             if (tmp != null)
             {
                 tmp.ActivateInputField();

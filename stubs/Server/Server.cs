@@ -50,8 +50,9 @@ namespace StandIn
             }
             On<HeartBeatReq>(10000, HeartBeat);
             On<LoginReq>(10001, Login);
-            RegisterPersonal();
             RegisterPatients();
+            RegisterCases();
+            RegisterPersonal();
             RegisterTraining();
         }
 
