@@ -19,8 +19,9 @@ namespace StandIn
         {
             public NewCheckPeople People;
             public string Account = "";
-            public int Createtime, Infostat, Residuetimes, Totaltimes;
-            public readonly List<TrainInfo> Plans = new List<TrainInfo>();
+            public int Createtime, Infostat, Residuetimes, Totaltimes, Isclock;
+            /// <summary>The training plan's items (one a training type) with their settings; Isclock is its lock.</summary>
+            public readonly List<RsTrainInfoList> Plans = new List<RsTrainInfoList>();
 
             public UserItemSuc Item() => new UserItemSuc
             {
@@ -49,7 +50,7 @@ namespace StandIn
                     Residuetimes = (int)a["residuetimes"], Totaltimes = (int)a["totaltimes"],
                 };
                 foreach (var t in a["plans"] ?? new JArray())
-                    p.Plans.Add(JsonParser.Default.Parse<TrainInfo>(t.ToString()));
+                    p.Plans.Add(new RsTrainInfoList { MTraininfo = JsonParser.Default.Parse<TrainInfo>(t.ToString()) });
                 Patients.Add(p);
             }
             On<UserListReq>(10021, (s, req) => (20021, Page(req, p => p.People.Userid == req.Userid)));
@@ -132,7 +133,10 @@ namespace StandIn
             var suc = new RsTrainInfoSuc();
             var p = FindPatient(peopleid);
             if (p != null)
-                suc.MList.AddRange(p.Plans.Select(t => new RsTrainInfoList { People = new EmptyReturn { Userid = p.People.Userid, Peopleid = peopleid, Peopletype = p.People.Peopletype }, MTraininfo = t }));
+            {
+                suc.MList.AddRange(p.Plans.Select(t => new RsTrainInfoList(t) { People = new EmptyReturn { Userid = p.People.Userid, Peopleid = peopleid, Peopletype = p.People.Peopletype } }));
+                suc.Isclock = p.Isclock;
+            }
             suc.Totalnum = suc.MList.Count;
             return suc;
         }

@@ -52,10 +52,12 @@ namespace StandIn
             On<LoginReq>(10001, Login);
             RegisterChecks();
             RegisterPatients();
+            RegisterCases();
             RegisterAiming();
             RegisterPolarizing();
             RegisterPersonal();
             RegisterTvps();
+            RegisterTraining();
         }
 
         /// <summary>Registers a handler that gets the request body parsed as T.</summary>
