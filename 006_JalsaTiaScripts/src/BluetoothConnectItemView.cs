@@ -47,7 +47,7 @@ public class BluetoothConnectItemView
 
             mConnectedButton.onClick.AddListener(OnConnect);
 
-            mLoading.gameObject.AddComponent<RotateSelf>();
+            mLoading.gameObject.AddComponent<RotationTool>();
             callback?.Invoke();
         });
 

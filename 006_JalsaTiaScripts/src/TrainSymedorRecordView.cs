@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Common.CLog;
 using IxriTro.Account;
 using IxriTro.Record;
-using Settings;
 using SpringGUI;
 using TMPro;
 using UnityEngine;
@@ -157,12 +155,11 @@ namespace JalsaTia.Scripts
 			LuoYanOD.SetText(e.Lrighteye);
 			jiaozhengOs.SetText(e.Jlefteye);
 			JIAOzhengOD.SetText(e.Jrighteye);
-			// Lds and Ldc fill the DS label pair, while Rds and Rdc fill the DCX pair.
-			quguangDS_R.SetText(e.Lds);
-			quguangDS_L.SetText(e.Ldc);
+			quguangDS_R.SetText(e.Rds);
+			quguangDS_L.SetText(e.Lds);
 			quguangLeft.SetText(e.Lquguang); ;
-			quguangDCX_R.SetText(e.Rds);
-			quguangDCX_L.SetText(e.Rdc);
+			quguangDCX_R.SetText(e.Rdc);
+			quguangDCX_L.SetText(e.Ldc);
 			quguangRight.SetText(e.Rquguang);
 		}
 
@@ -176,6 +173,8 @@ namespace JalsaTia.Scripts
 			curPageNum = 1;
 
 			SendTrainListReq();
+			// 患者信息（RefreshInfo）
+			NetWorkManager.Instance.SendCmd(10071, 20071, new UserImportItem { Userid = mParam.Userid, Peopleid = mParam.Peopleid, Peopletype = mParam.Peopletype });
 			// The recharge button is shown only for DlGuest and DlMember.
 			mChargeRecordButton.gameObject.SetActive(mParam.Peopletype ==(uint) PeopleType.DlGuest|| mParam.Peopletype == (uint)PeopleType.DlMember);
 		}
@@ -196,14 +195,15 @@ namespace JalsaTia.Scripts
 
 			SymedorTrainRecordItemBaseView m_ItemBase=null;
 
-			// Rows from earlier replies stay in the list but are hidden first, so only this
-			// reply's rows are visible.
+			// Rows from earlier replies are hidden and dropped from the list, so only this
+			// reply's rows are visible and index i is this reply's row i.
 			if (mTrainRecordGoList.Count > 0)
 			{
 				for (int i = 0; i < mTrainRecordGoList.Count; i++)
 				{
 					GameObjectTool.SetActiveSelf(mTrainRecordGoList[i], false);
 				}
+				mTrainRecordGoList.Clear();
 			}
 
 			for (int i = 0; i < PAGE_CONTENT; i++)

@@ -37,11 +37,32 @@ namespace StandIn
         {
             var canvas = new GameObject("Canvas");
             canvas.AddComponent<Canvas>();
+            // the UI canvas scales its 1920 x 1080 layout to the screen
+            canvas.AddComponent<CanvasScaler>().referenceResolution = new Vector2(1920, 1080);
             var camera = new GameObject("Camera");
             camera.AddComponent<Camera>();
             camera.transform.SetParent(canvas.transform, false);
             new GameObject("Gaze");
             new GameObject("Init").AddComponent<Init>();
+        }
+
+        /// <summary>The gaze demo's scene (001 Demo, start option `demo`): a ball that BallControl steers to the gaze, a target on the canvas, an exit button.</summary>
+        public void Demo()
+        {
+            var canvas = new GameObject("Canvas");
+            canvas.AddComponent<Canvas>();
+            new GameObject("Main Camera").AddComponent<Camera>();
+            var target = new GameObject("Target");
+            target.AddComponent<RectTransform>();
+            target.transform.SetParent(canvas.transform, false);
+            var ball = new GameObject("Ball");
+            ball.AddComponent<Rigidbody2D>();
+            var control = new GameObject("BallControl").AddComponent<Demo.BallControl>();
+            control.mBall = ball.transform;
+            control.mTarget = target.transform;
+            var exit = new GameObject("Exit");
+            exit.AddComponent<Button>().onClick.AddListener(control.Exit);
+            exit.transform.SetParent(canvas.transform, false);
         }
 
         /// <summary>Runs one frame, paced to real time so network replies arrive between frames.</summary>
@@ -160,7 +181,7 @@ namespace StandIn
         /// <summary>The one active object whose path is PATH or ends with "/PATH".</summary>
         public static GameObject Find(string path)
         {
-            var found = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => PathOf(t) == path || PathOf(t).EndsWith("/" + path)).ToList();
+            var found = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => Ends(PathOf(t), path) || Ends(PathOf(t, true), path)).ToList();
             if (found.Count != 1)
             {
                 throw new ArgumentException(found.Count == 0 ? "no active object " + path : path + " matches " + found.Count + " objects");
@@ -168,9 +189,18 @@ namespace StandIn
             return found[0].gameObject;
         }
 
-        static string PathOf(Transform t)
+        static bool Ends(string full, string path) => full == path || full.EndsWith("/" + path);
+
+        /// <summary>numbered: a name that active siblings share gets "#N", its place among them from 1 (rows: item(Clone)#2).</summary>
+        static string PathOf(Transform t, bool numbered = false)
         {
-            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+            string name = t.name;
+            if (numbered && t.parent != null)
+            {
+                var same = t.parent.Cast<Transform>().Where(c => c.gameObject.activeSelf && c.name == t.name).ToList();
+                if (same.Count > 1) name += "#" + (same.IndexOf(t) + 1);
+            }
+            return t.parent == null ? name : PathOf(t.parent, numbered) + "/" + name;
         }
 
         /// <summary>A left click: every pointer click handler on the object (button, toggle, dropdown, event trigger).</summary>
@@ -192,7 +222,7 @@ namespace StandIn
                 date.DateTime = DateTime.Parse(text, CultureInfo.InvariantCulture);
                 return;
             }
-            var tmp = go.GetComponent<TMP_InputField>();
+            var tmp = go.GetComponents<TMP_InputField>().FirstOrDefault();
             if (tmp != null)
             {
                 tmp.ActivateInputField();
@@ -226,7 +256,7 @@ namespace StandIn
             dd.value = n;
         }
 
-        /// <summary>Plays the boot scene, one command a line from standard input, until the input ends or the app quits.</summary>
+        /// <summary>Plays the boot scene (or with `demo` the gaze demo's), one command a line from standard input, until the input ends or the app quits.</summary>
         static void Main(string[] args)
         {
             var lines = new BlockingCollection<string>();
@@ -240,7 +270,14 @@ namespace StandIn
                 lines.CompleteAdding();
             }) { IsBackground = true }.Start();
             var player = new Player(Console.Out);
-            player.Boot();
+            if (args.Length > 0 && args[0] == "demo")
+            {
+                player.Demo();
+            }
+            else
+            {
+                player.Boot();
+            }
             while (!EngineLoop.QuitRequested)
             {
                 player.Frame();

@@ -50,10 +50,14 @@ namespace StandIn
             }
             On<HeartBeatReq>(10000, HeartBeat);
             On<LoginReq>(10001, Login);
-            RegisterPersonal();
             RegisterChecks();
             RegisterPatients();
+            RegisterCases();
+            RegisterAiming();
             RegisterPolarizing();
+            RegisterPersonal();
+            RegisterTvps();
+            RegisterTraining();
             RegisterRecords();
         }
 

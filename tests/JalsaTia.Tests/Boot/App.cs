@@ -32,6 +32,13 @@ namespace JalsaTia.Tests
             config["ServerPort"] = Server.Port;
             config["VersionUrl"] = $"http://127.0.0.1:{Server.HttpPort}/version";
             File.WriteAllText(Path.Combine(assets, "APPVersionConfig.json"), config.ToString());
+            string resources = Path.Combine(Root(), "ICVision_Data", "Resources");
+            foreach (string file in Directory.Exists(resources) ? Directory.GetFiles(resources, "*", SearchOption.AllDirectories) : new string[0])
+            {
+                string to = Path.Combine(Dir, "ICVision_Data", "Resources", file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
             Directory.SetCurrentDirectory(Dir);
             NetWorkManager.Instance.Dispose();
             Engine.Reset();
@@ -88,10 +95,24 @@ namespace JalsaTia.Tests
         {
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_INFO_VIEW_CLOSE", null);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_VIEW_CLOSE", null);
-            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
+            // issue 18's screens (each close acts on the top page only, so the add page goes first)
+            foreach (string close in new[] { "PANEL_ADD_PROJECT_VIEW_CLOSE", "PANEL_PROJECT_LIST_VIEW_CLOSE", "PANEL_RECHARGE_CLOSE", "PANEL_RECHARGE_RECORD_VIEW_CLOSE", "PANEL_TRAIN_RECORD_SYMEDOR_VIEW_CLOSE", "PANEL_TRAIN_RECORD_JSFKZ_VIEW_CLOSE", "PANEL_TRAIN_RECORD_TG_VIEW_CLOSE" })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
+            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE, "PANEL_CHECK_CLOSE" })
+            {
+                PanelEventsCenter.sNotifier.DispatchCmd(close, null);
+            }
+            // the glasses: drop the link (ends Peripheral's timers); the next boot registers the listeners again
+            if (BluetoothDataManager.Instance.HadConnectedDevice())
+            {
+                BluetoothDataManager.Instance.DeviceDisconnected(BluetoothDataManager.Instance.ConnectedDeviceID);
+            }
+            SQSingleton<InnerNetBridge>.Instance.ClearAll();
+            SimulatedGlasses.Restore();
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_BLUETOOTH_CONNECT_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_AIMINGSCREEN_CLOSE", null);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_CLOSE", null);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_HELP_CLOSE", null);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_SETTING_VIEW_CLOSE", null);
@@ -102,6 +123,11 @@ namespace JalsaTia.Tests
             }
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
+            // the reply dispatcher registers on the Bridge again at the next boot of this process; the
+            // heartbeat's handler is registered once, with the connection manager
+            var heartBeat = Bridge.Instance.mMap2[20000];
+            Bridge.Instance.mMap2.Clear();
+            Bridge.Instance.mMap2[20000] = heartBeat;
             Server.Stop();
             Server.StopHttp();
             Directory.SetCurrentDirectory(mOldDir);
