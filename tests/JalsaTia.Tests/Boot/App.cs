@@ -121,11 +121,6 @@ namespace JalsaTia.Tests
             }
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
-            // the reply dispatcher registers on the Bridge again at the next boot of this process; the
-            // heartbeat's handler is registered once, with the connection manager
-            var heartBeat = Bridge.Instance.mMap2[20000];
-            Bridge.Instance.mMap2.Clear();
-            Bridge.Instance.mMap2[20000] = heartBeat;
             Server.Stop();
             Server.StopHttp();
             Directory.SetCurrentDirectory(mOldDir);
