@@ -48,7 +48,7 @@ namespace JalsaTia.Tests
         /// <summary>The login records file of the app (persistentDataPath/vrcheck.xml).</summary>
         public static string Records => Path.Combine(Application.persistentDataPath, "vrcheck.xml");
 
-        static string Root()
+        internal static string Root()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "JalsaTia.sln")))
@@ -93,7 +93,7 @@ namespace JalsaTia.Tests
         /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>
         public void Dispose()
         {
-            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE, "PANEL_CHECK_CLOSE" })
+            foreach (string close in new[] { "PANEL_LOGIN_VIEW_CLOSE", MenuConfig.PANEL_MENU_VIEW_CLOSE, PersonalCenterConfig.PANEL_PERSONAL_CENTER_VIEW_CLOSE })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);
             }
@@ -104,6 +104,14 @@ namespace JalsaTia.Tests
             }
             SQSingleton<InnerNetBridge>.Instance.ClearAll();
             SimulatedGlasses.Restore();
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_HELP_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_SETTING_VIEW_CLOSE", null);
+            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_MANAGER_VIEW_CLOSE", null);
+            foreach (string close in new[] { "PANEL_EDIT_INFORMATION_CLOSE", "PANEL_EDIT_PASSWORD_VIEW_CLOSE", "PANEL_EDIT_PHONE_FIRST_VIEW_CLOSE", PanelEvent.PanelEditPhoneSecondClose })
+            {
+                PanelEventsCenter.sNotifier.DispatchCmd(close, null);
+            }
             Engine.Reset();
             NetWorkManager.Instance.Dispose();
             // the reply dispatcher registers on the Bridge again at the next boot of this process; the
