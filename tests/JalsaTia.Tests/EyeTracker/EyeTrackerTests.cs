@@ -150,5 +150,26 @@ namespace JalsaTia.Tests
                 Assert.True(app.Shows(Check + "EyeStare/Point"));
             }
         }
+
+        [Fact]
+        public void UnpluggedTrackerSkipsTheCheck()
+        {
+            Tobii.Gaming.TobiiAPI.IsConnected = false;
+            try
+            {
+                using (var app = new App(CheckRun.Setup))
+                {
+                    CheckRun.Start(app, 11);
+                    Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "当前眼动环境异常,请检查系统"));
+                    app.Do("click SureButton");
+                    var skipped = Gaze(app, f => Vector3.zero);
+                    Assert.Equal((11, 1, 0, null), (skipped.Checktype, skipped.State, skipped.Time, skipped.MFollow));
+                }
+            }
+            finally
+            {
+                Tobii.Gaming.TobiiAPI.IsConnected = true;
+            }
+        }
     }
 }
