@@ -89,8 +89,8 @@ namespace JalsaTia.Tests
             using (var app = new App(s => Seed(s, "900", "周一")))
             {
                 UploadCase(app);
-                var item = app.Server.FindPatient("900").Item();
-                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CASES_RECORD_VIEW_OPEN", item);
+                // back from the upload and the detail to the patient list, then its check records' case button
+                app.Do("click Menu/BackButton", "click Menu/BackButton", "click recordBt", "click PANEL_CHECK_RECORD_VIEW/Body/grid/cases_Bt");
                 Assert.True(app.Shows("PANEL_CASES_RECORD_VIEW/Body/Scroll View/Viewport/Content/Item(Clone)/Number", "1"));
                 for (int pass = 0; pass < 2; pass++)
                 {

@@ -119,10 +119,12 @@ namespace JalsaTia.Tests
 
         static int Now(int daysAgo) => (int)DateTimeOffset.UtcNow.AddDays(-daysAgo).ToUnixTimeSeconds();
 
-        /// <summary>The check records' training-record button (types 3, 4) opens these views with the list's row.</summary>
-        static void OpenRecords(App app, string openEvent, int type)
+        /// <summary>From the patient list: the row's check records, then their training-record button.</summary>
+        static void OpenRecords(App app)
         {
-            PanelEventsCenter.sNotifier.DispatchCmd(openEvent, app.Server.FindPatient("P" + type).Item());
+            app.Do("click recordBt");
+            Assert.True(app.Shows("PANEL_CHECK_RECORD_VIEW/Body/grid/train_Bt"));
+            app.Do("click PANEL_CHECK_RECORD_VIEW/Body/grid/train_Bt");
         }
 
         [Fact]
@@ -143,14 +145,16 @@ namespace JalsaTia.Tests
             }))
             {
                 // the date pickers start on today: the older home record shows once the range reaches it
-                OpenRecords(app, "PANEL_TRAIN_RECORD_SYMEDOR_VIEW_OPEN", 3);
+                OpenRecords(app);
                 Assert.True(app.Shows("Simultaneously(Clone)/TitleText", "左眼被抑制训练"));
                 Assert.True(app.Shows("Simultaneously(Clone)/RealTimeText", "1.5分钟"));
                 Assert.DoesNotContain("Stereoscopic(Clone)", app.Player.ScreenText());
                 app.Do("type PANEL_TRAIN_RECORD_SYMEDOR_VIEW/Title/DatePickerStart " + DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd"), "click PANEL_TRAIN_RECORD_SYMEDOR_VIEW/Title/FindBt");
                 Assert.True(app.Shows("Stereoscopic(Clone)/LiTiTitleText", "200"));
 
-                OpenRecords(app, "PANEL_TRAIN_RECORD_JSFKZ_VIEW_OPEN", 4);
+                app.Do("click Menu/BackButton", "select AcountTypeDropdown 4");
+                Assert.True(app.Shows("item(Clone)/name", "周专业"));
+                OpenRecords(app);
                 Assert.True(app.Shows("item1(Clone)/mProject", "融合训练"));
                 Assert.True(app.Shows("item1(Clone)/fkplz", "-8Δ"));
                 Assert.True(app.Shows("item1(Clone)/zql", "80%"));
@@ -170,7 +174,7 @@ namespace JalsaTia.Tests
                 new TrainTgRecordList { Peopleid = "P5", Creattime = Now(0), Name = "红绿阅读", Spatialfrequency = 2, Flickerfrequency = 1, Curtime = 5, Trainingtime = 10 },
             }))
             {
-                OpenRecords(app, PanelEventsCenter.PANEL_TRAIN_RECORD_TG_VIEW_OPEN, 5);
+                OpenRecords(app);
                 Assert.True(app.Shows("itemcontent(Clone)/mProject", "红绿阅读"));
                 Assert.True(app.Shows("itemcontent(Clone)/space", "88*88像素"));
                 Assert.True(app.Shows("itemcontent(Clone)/sj_time", "5分钟"));
