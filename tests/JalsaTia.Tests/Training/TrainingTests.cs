@@ -200,7 +200,9 @@ namespace JalsaTia.Tests
                 Assert.DoesNotContain("PANEL_RECHARGE_VIEW", app.Player.ScreenText());
                 app.Do("click PANEL_USERMAIN_VIEW/Title/FindBt");
                 Assert.True(app.Shows("item(Clone)/trainNum", "<color=blue>10</color>/10"));
-                PanelEventsCenter.sNotifier.DispatchCmd(PanelEventsCenter.PANEL_RECHARGE_RECORD_VIEW_OPEN, app.Server.FindPatient("P1").Item());
+                app.Do("click recordBt");
+                Assert.True(app.Shows("PANEL_CHECK_RECORD_VIEW/Body/grid/charge_Bt"));
+                app.Do("click PANEL_CHECK_RECORD_VIEW/Body/grid/charge_Bt");
                 Assert.True(app.Shows("Item(Clone)/Number", "8800123"));
                 Assert.True(app.Shows("Item(Clone)/Name", "训练次数卡"));
                 Assert.Empty(app.Server.RechargeCards);
