@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using JalsaTia.Scripts;
 using Newtonsoft.Json.Linq;
 using StandIn;
@@ -71,23 +72,26 @@ namespace JalsaTia.Tests
             return true;
         }
 
-        /// <summary>Runs frames until the active object at path exists (and has the text, if given), at most 10 s.</summary>
-        public bool Shows(string path, string text = null)
+        /// <summary>Runs frames until done holds (true), at most the given seconds (false): the server answers in real time.</summary>
+        public bool Until(Func<bool> done, double seconds = 10)
         {
             var clock = Stopwatch.StartNew();
-            while (clock.Elapsed.TotalSeconds < 10)
+            while (!done())
             {
-                string screen = Player.ScreenText();
-                foreach (string line in screen.Split('\n'))
+                if (clock.Elapsed.TotalSeconds > seconds)
                 {
-                    if ((line.EndsWith("/" + path) || line.Contains("/" + path + " ")) && (text == null || line.Contains("\"" + text + "\"")))
-                    {
-                        return true;
-                    }
+                    return false;
                 }
                 Player.Frame();
             }
-            return false;
+            return true;
+        }
+
+        /// <summary>Runs frames until the active object at path exists (and has the text, if given), at most 10 s.</summary>
+        public bool Shows(string path, string text = null)
+        {
+            return Until(() => Player.ScreenText().Split('\n').Any(line =>
+                (line.EndsWith("/" + path) || line.Contains("/" + path + " ")) && (text == null || line.Contains("\"" + text + "\""))));
         }
 
         /// <summary>Closes the screens (so their logics stop listening), the connection and the server.</summary>

@@ -46,7 +46,7 @@ namespace JalsaTia.Tests
                 app.Do("click AddCasesGrid/AddBtn");
                 Png(app, "b.png", 300, 500);
                 app.Do("click AddCasesGrid/AddBtn", "click SaveButton");
-                Assert.True(Until(app, () => Rows(app, "name") == "张三"));
+                Assert.True(app.Until(() => Rows(app, "name") == "张三"));
                 var images = app.Server.Patients.Single(p => p.People.Realname == "张三").People.Mcaseimages;
                 Assert.Equal(2, images.Count);
                 foreach (var image in images)
@@ -99,7 +99,7 @@ namespace JalsaTia.Tests
                         foreach (string f in Directory.GetFiles(GameConfig.BaseDataPath)) File.Delete(f);
                     }
                     app.Do("click Item(Clone)/Operate");
-                    Assert.True(Until(app, () => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 2));
+                    Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 2));
                     var thumbs = StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Select(r => r.texture.width + "x" + r.texture.height);
                     Assert.Equal(new[] { "256x170", "153x256" }, thumbs.ToArray());
                     StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<Button>()[1].onClick.Invoke();

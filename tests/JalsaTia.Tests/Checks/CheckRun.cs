@@ -46,21 +46,11 @@ namespace JalsaTia.Tests
             app.Do("click StartCheckBtn");
         }
 
-        /// <summary>Runs frames until the condition holds (true), at most 10 s (false): the server answers in real time.</summary>
-        public static bool Until(App app, Func<bool> condition)
-        {
-            for (var clock = Stopwatch.StartNew(); !condition(); app.Player.Frame())
-            {
-                if (clock.Elapsed.TotalSeconds > 10) return false;
-            }
-            return true;
-        }
-
         /// <summary>Runs frames for this many real seconds, for a reply that shows nothing.</summary>
         public static void Wait(App app, double seconds)
         {
             var clock = Stopwatch.StartNew();
-            Until(app, () => clock.Elapsed.TotalSeconds > seconds);
+            app.Until(() => clock.Elapsed.TotalSeconds > seconds);
         }
 
         /// <summary>The check tile of a type in the check tab.</summary>

@@ -31,7 +31,7 @@ namespace JalsaTia.Tests
         static void Reopen(App app, string template)
         {
             app.Do("click Menu/CheckTemplateToggle", "click Menu/CheckTemplateToggle");
-            CheckRun.Until(app, () => CheckRun.Titled(template) != null);
+            app.Until(() => CheckRun.Titled(template) != null);
         }
 
         /// <summary>Saves the selection as a new template.</summary>
@@ -44,9 +44,9 @@ namespace JalsaTia.Tests
         static bool Reload(App app, string other, string template, System.Func<bool> shown)
         {
             CheckRun.Click(CheckRun.Titled(other));
-            CheckRun.Until(app, () => IsOn(4));
+            app.Until(() => IsOn(4));
             CheckRun.Click(CheckRun.Titled(template));
-            return CheckRun.Until(app, shown);
+            return app.Until(shown);
         }
 
         [Fact]
@@ -79,7 +79,7 @@ namespace JalsaTia.Tests
                 SaveAs(app, "常规");
                 Reopen(app, "常规");
                 CheckRun.Click(CheckRun.Titled("常规"));
-                Assert.True(CheckRun.Until(app, () => IsOn(1) && IsOn(2) && IsOn(3)));
+                Assert.True(app.Until(() => IsOn(1) && IsOn(2) && IsOn(3)));
                 Assert.False(IsOn(4));
 
                 // drag the fusion tile onto the first tile: the two exchange their places and order
@@ -110,10 +110,10 @@ namespace JalsaTia.Tests
                 Assert.Equal((67f, 67f + 135), (TabX("立体"), TabX("常规")));
 
                 CheckRun.Click(CheckRun.Titled("常规"));
-                CheckRun.Until(app, () => IsOn(1));
+                app.Until(() => IsOn(1));
                 app.Do("click DeleteBtn", "click " + Sure);
                 Reopen(app, "立体");
-                Assert.True(CheckRun.Until(app, () => CheckRun.Titled("常规") == null));
+                Assert.True(app.Until(() => CheckRun.Titled("常规") == null));
             }
         }
 
@@ -126,7 +126,7 @@ namespace JalsaTia.Tests
                 app.Shows("checkBt");
                 app.Do("click checkBt");
                 // the tab asks for the patient's arguments; the settings panel opens once they are in
-                CheckRun.Until(app, () => app.Server.CheckArgs.ContainsKey(CheckRun.PeopleId));
+                app.Until(() => app.Server.CheckArgs.ContainsKey(CheckRun.PeopleId));
                 CheckRun.Wait(app, 0.3);
                 CheckRun.Click(CheckRun.Tile(4).transform.Find("Setting").gameObject);
                 Assert.True(app.Shows("CheckDistance/distance_40Tg"));
@@ -149,7 +149,7 @@ namespace JalsaTia.Tests
                 CheckRun.Start(app, 1, 17);
                 Assert.True(app.Shows("Toggles/TwoToggle/Label", "两个"));
                 app.Do("click Toggles/ThreeToggle", "click SureButton");
-                Assert.True(CheckRun.Until(app, () => SubCheckDataManager.Instance.CurCheckArg.Checktype == 17));
+                Assert.True(app.Until(() => SubCheckDataManager.Instance.CurCheckArg.Checktype == 17));
                 var first = CheckRun.Results(app).Single();
                 Assert.Equal((1, 0, 1), (first.Checktype, first.State, first.MSimultaneous.Simultaneous));
                 Assert.True(app.Shows("CheckBasePanel/BackButton"));

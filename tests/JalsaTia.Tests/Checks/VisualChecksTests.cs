@@ -24,9 +24,9 @@ namespace JalsaTia.Tests
             {
                 args?.Invoke(CheckRun.Args(app));
                 CheckRun.Start(app, type);
-                Assert.True(CheckRun.Until(app, () => View() != null));
+                Assert.True(app.Until(() => View() != null));
                 answer(app);
-                Assert.True(CheckRun.Until(app, () => CheckRun.Results(app).Count > 0));
+                Assert.True(app.Until(() => CheckRun.Results(app).Count > 0));
                 return CheckRun.Results(app).Single();
             }
         }
@@ -45,7 +45,7 @@ namespace JalsaTia.Tests
                 Assert.True(app.Shows("PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/ContentText", "您的偏振校准无效，请重新校准。"));
                 app.Do("click PANEL_TIP_VIEW/ContentTextContentSize/BgUpFrame/group/SureButton");
                 foreach (string tap in new[] { "right", "left", "right", "left" }) app.Do("click PANEL_POLARIZING_VIEW/" + tap + "Btn");
-                Assert.True(CheckRun.Until(app, () => app.Server.Accounts["doctor"].MUserpemission.Polarizedtype == 1));
+                Assert.True(app.Until(() => app.Server.Accounts["doctor"].MUserpemission.Polarizedtype == 1));
                 Assert.Equal(1, UserManager.Instance.Polarizedtype);
                 Assert.DoesNotContain("PANEL_POLARIZING_VIEW", app.Player.ScreenText());
             }

@@ -21,23 +21,12 @@ namespace JalsaTia.Tests
             Assert.True(app.Shows("loginBtn"));
             app.Do("type user/Input doctor", "type key/Input 123456", "click loginBtn");
             Assert.True(app.Shows("PANEL_USERMAIN_VIEW/Body/AddUserBt"));
-            Assert.True(Until(app, () => Rows(app, "name") == names));
+            Assert.True(app.Until(() => Rows(app, "name") == names));
         }
 
         /// <summary>A patient of the seeded doctor, put into the server's state before the app boots.</summary>
         internal static void Seed(Server s, string id, string name, int type = 0) =>
             s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = id, Realname = name, Telphone = "1390000" + id, Peopletype = type } });
-
-        internal static bool Until(App app, Func<bool> done)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.Elapsed.TotalSeconds > 10) return false;
-                app.Player.Frame();
-            }
-            return true;
-        }
 
         /// <summary>The texts of one field of the shown rows under a list root, joined by "|".</summary>
         internal static string Rows(App app, string field, string root = List) => string.Join("|", app.Player.ScreenText().Split('\n')
@@ -52,17 +41,17 @@ namespace JalsaTia.Tests
             {
                 LogIn(app);
                 app.Do("click Body/AddUserBt", "type UserInformation/Name/InputField 张三", "type UserInformation/Phone/InputField 13911110000", "click SaveButton");
-                Assert.True(Until(app, () => Rows(app, "name") == "张三"));
+                Assert.True(app.Until(() => Rows(app, "name") == "张三"));
                 app.Do("click Body/AddUserBt", "type UserInformation/Name/InputField 李四", "type UserInformation/Phone/InputField 13922220000", "click SaveButton");
-                Assert.True(Until(app, () => Rows(app, "name") == "张三|李四"));
+                Assert.True(app.Until(() => Rows(app, "name") == "张三|李四"));
                 app.Do("type Title/NameInput 张", "click Title/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name") == "张三"));
+                Assert.True(app.Until(() => Rows(app, "name") == "张三"));
                 Assert.Equal("13911110000", Rows(app, "telephone"));
                 lock (app.Server) for (int i = 0; i < 9; i++) Seed(app.Server, "90" + i, "旧" + i);
                 app.Do("type Title/NameInput ", "click Title/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name").Split('|').Length == 10));
+                Assert.True(app.Until(() => Rows(app, "name").Split('|').Length == 10));
                 app.Do("click PageSetView/Container/Item/NextPageBt");
-                Assert.True(Until(app, () => Rows(app, "name") == "旧8"));
+                Assert.True(app.Until(() => Rows(app, "name") == "旧8"));
             }
         }
 
@@ -90,18 +79,18 @@ namespace JalsaTia.Tests
             {
                 LogIn(app, "甲|乙|丙");
                 app.Do("type Title/NameInput 甲", "click Title/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name") == "甲"));
+                Assert.True(app.Until(() => Rows(app, "name") == "甲"));
                 app.Do("click item(Clone)/personBt", "wait 0.5", "click DeleteButton", "click group/SureButton");
-                Assert.True(Until(app, () => !app.Player.ScreenText().Contains("PANEL_USERINFORMATION_VIEW") && Rows(app, "name")== ""));
+                Assert.True(app.Until(() => !app.Player.ScreenText().Contains("PANEL_USERINFORMATION_VIEW") && Rows(app, "name")== ""));
                 Assert.Null(app.Server.FindPatient("900"));
 
                 app.Do("click Body/DeleteBt");
                 Assert.True(Tip(app, "请先选择删除账号！"));
                 app.Do("click group/SureButton", "type Title/NameInput ", "click Title/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name").Split('|').Length == 2));
+                Assert.True(app.Until(() => Rows(app, "name").Split('|').Length == 2));
                 foreach (var tg in Player.Find(List).GetComponentsInChildren<Toggle>()) tg.isOn = true;
                 app.Do("click Body/DeleteBt", "click group/SureButton");
-                Assert.True(Until(app, () => Rows(app, "name")== ""));
+                Assert.True(app.Until(() => Rows(app, "name")== ""));
                 Assert.Empty(app.Server.Patients.Where(p => p.People.Userid == 1));
             }
         }
@@ -116,11 +105,11 @@ namespace JalsaTia.Tests
                 Assert.True(Tip(app, "请先选择导入账号！"));
                 app.Do("click group/SureButton");
                 const string found = "PANEL_IMPORT_USER_VIEW/Bg/Scroll View/Viewport/Content";
-                Assert.True(Until(app, () => Rows(app, "accountTx", found) == "jc0001"));
+                Assert.True(app.Until(() => Rows(app, "accountTx", found) == "jc0001"));
                 app.Do("click " + found + "/item(Clone)/Tg", "click Bg/ImportButton");
-                Assert.True(Until(app, () => Rows(app, "accountTx", found)== ""));
+                Assert.True(app.Until(() => Rows(app, "accountTx", found)== ""));
                 app.Do("click Bg/CloseBtn", "click Title/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name") == "赵检查"));
+                Assert.True(app.Until(() => Rows(app, "name") == "赵检查"));
             }
         }
 
@@ -132,14 +121,14 @@ namespace JalsaTia.Tests
                 LogIn(app, "周检查");
                 app.Do("click item(Clone)/personBt", "click MoveUserButton", "click Bg/FindBt");
                 const string found = "PANEL_MOVE_USER_VIEW/Bg/Scroll View/Viewport/Content";
-                Assert.True(Until(app, () => Rows(app, "name", found) == "钱视弱"));
+                Assert.True(app.Until(() => Rows(app, "name", found) == "钱视弱"));
                 app.Do("click " + found + "/item(Clone)/Tg", "click Bg/ConfirmButton");
                 Assert.True(app.Shows("PANEL_SECOND_MOVE_USER_VIEW/Bg/ConfirmButton"));
                 Assert.DoesNotContain("PANEL_MOVE_USER_VIEW", app.Player.ScreenText());
                 app.Do("wait 0.5", "click Bg/ConfirmButton");
                 Assert.True(Tip(app, "迁移成功"));
                 app.Do("click group/SureButton");
-                Assert.True(Until(app, () => !app.Player.ScreenText().Contains("MOVE_USER_VIEW")));
+                Assert.True(app.Until(() => !app.Player.ScreenText().Contains("MOVE_USER_VIEW")));
                 Assert.Null(app.Server.FindPatient("900"));
                 Assert.Equal(1, app.Server.FindPatient("1001").People.Userid);
             }
@@ -167,18 +156,18 @@ namespace JalsaTia.Tests
                 Assert.True(SQSingleton<UserManager>.Instance.IsOpenByCheckType(1));
                 Assert.True(app.Shows("AcountTypeDropdown [dropdown 检查账号|双眼视训练]"));
                 app.Do("select PANEL_USERMAIN_VIEW/AcountTypeDropdown 1");
-                Assert.True(Until(app, () => Rows(app, "name") == "周双眼"));
+                Assert.True(app.Until(() => Rows(app, "name") == "周双眼"));
 
                 const string found = "PANEL_IMPORT_USER_VIEW/Bg/Scroll View/Viewport/Content";
                 app.Do("click Body/SearchBt");
-                Assert.True(Until(app, () => Rows(app, "name", found) == "赵检查"));
+                Assert.True(app.Until(() => Rows(app, "name", found) == "赵检查"));
                 app.Do("select PANEL_IMPORT_USER_VIEW/Bg/AcountTypeDropdown 1");
-                Assert.True(Until(app, () => Rows(app, "name", found) == "孙双眼"));
+                Assert.True(app.Until(() => Rows(app, "name", found) == "孙双眼"));
                 app.Do("click Bg/CloseBtn", "select PANEL_USERMAIN_VIEW/AcountTypeDropdown 0");
-                Assert.True(Until(app, () => Rows(app, "name") == "周检查"));
+                Assert.True(app.Until(() => Rows(app, "name") == "周检查"));
 
                 app.Do("click item(Clone)/personBt", "click MoveUserButton", "click Bg/FindBt");
-                Assert.True(Until(app, () => Rows(app, "name", "PANEL_MOVE_USER_VIEW/Bg/Scroll View/Viewport/Content").Contains("孙双眼")));
+                Assert.True(app.Until(() => Rows(app, "name", "PANEL_MOVE_USER_VIEW/Bg/Scroll View/Viewport/Content").Contains("孙双眼")));
             }
         }
     }

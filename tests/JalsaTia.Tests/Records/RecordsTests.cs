@@ -55,15 +55,6 @@ namespace JalsaTia.Tests
 
         static string Date(int daysAgo) => DateTime.Now.AddDays(-daysAgo).ToString("yyyy年MM月dd日");
 
-        /// <summary>Runs frames until done holds, at most 30 s.</summary>
-        static void Until(App app, Func<bool> done)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.Elapsed.TotalSeconds < 30)
-                app.Player.Frame();
-            Assert.True(done());
-        }
-
         /// <summary>An active object of this name.</summary>
         static bool Shown(string name) => UnityEngine.Object.FindObjectsOfType<Transform>().Any(t => t.name == name && t.gameObject.activeInHierarchy);
 
@@ -86,7 +77,7 @@ namespace JalsaTia.Tests
                 CheckRun.Start(app, 1);
                 FinishRun(app);
                 app.Do("click " + Sure);
-                Assert.True(CheckRun.Until(app, () => Rows().Length == 1));
+                Assert.True(app.Until(() => Rows().Length == 1));
                 app.Do("click checkBt");
                 app.Shows("StartCheckBtn");
                 // the button's cooldown coroutine stopped when the check tab was hidden: it takes no click
@@ -115,9 +106,9 @@ namespace JalsaTia.Tests
             using (var app = new App(s => { for (int i = 1; i <= 11; i++) Record(s, i, 0, Stereo); }))
             {
                 OpenRecords(app);
-                Assert.True(CheckRun.Until(app, () => Rows().Length == 10));
+                Assert.True(app.Until(() => Rows().Length == 10));
                 app.Do("click PANEL_CHECK_RECORD_VIEW/PageSetView/Container/Item/NextPageBt");
-                Assert.True(CheckRun.Until(app, () => Rows().Length == 1));
+                Assert.True(app.Until(() => Rows().Length == 1));
                 Assert.StartsWith("11 ", Rows()[0]);
             }
         }
@@ -235,7 +226,7 @@ namespace JalsaTia.Tests
             {
                 TwoPages();
                 Report(app, "OnePagePrintBtn");
-                Until(app, () => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"));
+                Assert.True(app.Until(() => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"), 30));
                 var printed = Directory.GetFiles(Path.Combine(Application.persistentDataPath, "Printer"));
                 Assert.Equal(2, printed.Length);
                 Assert.All(printed, f => Assert.Equal(new Size(2480, 3508), PngSize(f)));
@@ -291,7 +282,7 @@ namespace JalsaTia.Tests
                     foreach (var f in Directory.GetFiles(Path.Combine(App.Root(), "ICVision_Data/StreamingAssets/PrintImagesTool")))
                         File.Copy(f, Path.Combine(tool, Path.GetFileName(f)));
                     Report(app, "PrintBtn");
-                    Until(app, () => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"));
+                    Assert.True(app.Until(() => !Shown("PANEL_CHECK_RECORD_INFO_SAVE_VIEW"), 30));
                     var pages = Directory.GetFiles(Directory.GetDirectories(app.Dir, "*ReportScreenshot").Single()).OrderBy(f => f).ToArray();
                     Assert.Equal(2, pages.Length);
                     Assert.Equal(pages, PrintToolArguments());

@@ -42,13 +42,6 @@ namespace JalsaTia.Tests
 
         static T Get<T>(string path) => StandIn.Player.Find(path).GetComponent<T>();
 
-        /// <summary>Runs frames until cond holds, at most 10 s.</summary>
-        static void Until(App app, Func<bool> cond)
-        {
-            for (int i = 0; i < 500 && !cond(); i++) app.Player.Frame();
-            Assert.True(cond());
-        }
-
         /// <summary>Clicks a button of plan row i (from 0) of several, by the host's numbered path.</summary>
         static void ClickRow(App app, int i, string button) => app.Do($"click {Plans}/item(Clone)#{i + 1}/{button}", "wait 0.3");
 
@@ -81,11 +74,11 @@ namespace JalsaTia.Tests
 
                 Assert.Equal("jiesuo", Get<Image>("title/suo/suo").sprite.name);
                 app.Do("click title/suo");
-                Until(app, () => Get<Image>("title/suo/suo").sprite.name == "suo");
+                Assert.True(app.Until(() => Get<Image>("title/suo/suo").sprite.name == "suo"));
                 Assert.Equal(1, app.Server.FindPatient("P1").Isclock);
 
                 ClickRow(app, 0, "deleteBt");
-                Until(app, () => !Row(Plans, 1).gameObject.activeSelf);
+                Assert.True(app.Until(() => !Row(Plans, 1).gameObject.activeSelf));
                 Assert.Equal("视觉刺激训练", Text(Row(Plans, 0), "name"));
                 Assert.Single(app.Server.FindPatient("P1").Plans);
             }
@@ -109,7 +102,7 @@ namespace JalsaTia.Tests
 
                 // the perception item's game times come back through 10351, the others' settings with the list
                 ClickRow(app, 0, "changeBt");
-                Until(app, () => Get<TMP_Dropdown>("sjfbGo/dirTimeDp").value == 5);
+                Assert.True(app.Until(() => Get<TMP_Dropdown>("sjfbGo/dirTimeDp").value == 5));
                 Assert.Equal(2, Get<TMP_Dropdown>("sjfbGo/xzTimeDp").value);
                 app.Do("click bg/FixTop/close");
                 ClickRow(app, 1, "changeBt");
