@@ -11,7 +11,7 @@ namespace StandIn
 {
     public partial class Server
     {
-        /// <summary>One upload of a patient's case images (10421), numbered by Checkid.</summary>
+        /// <summary>One upload of a patient's case images (10421, or the create form's 10061), numbered by Checkid.</summary>
         public class CaseEntry
         {
             public string Peopleid;
@@ -21,13 +21,19 @@ namespace StandIn
 
         public readonly List<CaseEntry> Cases = new List<CaseEntry>();
 
+        /// <summary>A new case entry of the patient, created now.</summary>
+        void AddCase(string peopleid, IEnumerable<caseimages> images)
+        {
+            var entry = new CaseEntry { Peopleid = peopleid, Checkid = Cases.Count + 1, Createtime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+            entry.Images.AddRange(images);
+            Cases.Add(entry);
+        }
+
         void RegisterCases()
         {
             On<CaseImagesUp>(10421, (s, req) =>
             {
-                var entry = new CaseEntry { Peopleid = req.People.Peopleid, Checkid = Cases.Count + 1, Createtime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
-                entry.Images.AddRange(req.Mcaseimages);
-                Cases.Add(entry);
+                AddCase(req.People.Peopleid, req.Mcaseimages);
                 return (20421, req.People);
             });
             // The patient's entries created from the start day to the end of the end day, paged.

@@ -74,6 +74,7 @@ namespace StandIn
             {
                 req.Peopleid = (mNextPeopleId++).ToString();
                 Patients.Add(new Patient { People = req, Createtime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), Infostat = 1 });
+                if (req.Mcaseimages.Count > 0) AddCase(req.Peopleid, req.Mcaseimages);
                 return (20061, new EmptyReturn { Userid = req.Userid, Peopleid = req.Peopleid, Peopletype = req.Peopletype });
             });
             On<UserImportItem>(10071, (s, req) =>

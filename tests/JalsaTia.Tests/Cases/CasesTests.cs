@@ -62,6 +62,23 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void CreateFormImagesAreTheFirstCase()
+        {
+            using (var app = new App())
+            {
+                LogIn(app);
+                app.Do("click Body/AddUserBt", "type UserInformation/Name/InputField 张三", "type UserInformation/Phone/InputField 13911110000");
+                Png(app, "a.png", 600, 400);
+                app.Do("click AddCasesGrid/AddBtn", "click SaveButton");
+                Assert.True(app.Until(() => Rows(app, "name") == "张三"));
+                app.Do("click recordBt", "click PANEL_CHECK_RECORD_VIEW/Body/grid/cases_Bt");
+                Assert.True(app.Shows("PANEL_CASES_RECORD_VIEW/Body/Scroll View/Viewport/Content/Item(Clone)/Number", "1"));
+                app.Do("click Item(Clone)/Operate");
+                Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 1));
+            }
+        }
+
+        [Fact]
         public void UploadCaseAndRefuseOver15MB()
         {
             using (var app = new App(s => Seed(s, "900", "周一")))
