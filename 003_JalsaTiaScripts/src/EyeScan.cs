@@ -276,9 +276,9 @@ namespace JalsaTia.Scripts
                     mCamera.nearClipPlane));
                 var localPos = Root.transform.InverseTransformPoint(worldPos);
                 var pos = mItem.InverseTransformPoint(worldPos);
-                // After the tenth tick Step is 10 or more, which would index past results, so
-                // scoring stops there.
-                if (Step < 10)
+                // Before the first tick Step is -1 and after the tenth it is 10 or more, either of
+                // which would index outside results, so scoring runs only in between.
+                if (Step >= 0 && Step < 10)
                 {
                     // Even steps score the left target and odd steps the right; the distance is
                     // measured in mItem's local space, where both targets were placed.

@@ -57,6 +57,21 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void ScanEndsWithTheGazeOnTheRightTargetAtTheFirstSecond()
+        {
+            using (var app = new App(CheckRun.Setup))
+            {
+                CheckRun.Start(app, 10);
+                app.Shows("CancelButton");
+                var right = new Vector3(181.25f, 0, 0);
+                Look(app, right);
+                app.Do("click CancelButton");
+                // the gaze before the first step scores nothing; the odd steps find it
+                Assert.Equal(5, Gaze(app, f => right).MScanning.Correctnum);
+            }
+        }
+
+        [Fact]
         public void PursuitUploadsThePathAndCountsFixationsOffIt()
         {
             using (var app = new App(CheckRun.Setup))
