@@ -87,21 +87,34 @@ namespace JalsaTia.Scripts
                         // With no device connected, the connect panel takes over both callbacks.
                         // With a device connected, the user may drop it and pick another, or keep
                         // it and start.
-                        if (false == BluetoothDataManager.Instance.HadConnectedDevice())
+                        void Connect()
                         {
-                            BluetoothConnectModel connectOpenModel = new BluetoothConnectModel(checkArg, succCallback, cancelCallback);
-                            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_BLUETOOTH_CONNECT_OPEN", connectOpenModel);
+                            if (false == BluetoothDataManager.Instance.HadConnectedDevice())
+                            {
+                                BluetoothConnectModel connectOpenModel = new BluetoothConnectModel(checkArg, succCallback, cancelCallback);
+                                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_BLUETOOTH_CONNECT_OPEN", connectOpenModel);
+                            }
+                            else
+                            {
+                                CommonTools.TwoBtnTip("是否更换设备？", () =>
+                                {
+                                    BluetoothDataManager.Instance.DeviceDisconnected(BluetoothDataManager.Instance.ConnectedDeviceData.DeviceID);
+                                    BluetoothConnectModel connectOpenModel = new BluetoothConnectModel(checkArg, succCallback, cancelCallback);
+                                    PanelEventsCenter.sNotifier.DispatchCmd("PANEL_BLUETOOTH_CONNECT_OPEN", connectOpenModel);
+                                }, ()=> {
+                                    succCallback?.Invoke();
+                                });
+                            }
+                        }
+                        // A screen not yet calibrated (MAdjust.Device is the DPI it was calibrated on)
+                        // is calibrated first; the calibration writes MAdjust, then connects.
+                        if (checkArg.MAdjust.Device != GameConfig.GetDPI().ToString())
+                        {
+                            PanelEventsCenter.sNotifier.DispatchCmd("PANEL_AIMINGSCREEN_OPEN", new AimingScreenParame { CheckArg = checkArg, Callback = Connect });
                         }
                         else
                         {
-                            CommonTools.TwoBtnTip("是否更换设备？", () =>
-                            {
-                                BluetoothDataManager.Instance.DeviceDisconnected(BluetoothDataManager.Instance.ConnectedDeviceData.DeviceID);
-                                BluetoothConnectModel connectOpenModel = new BluetoothConnectModel(checkArg, succCallback, cancelCallback);
-                                PanelEventsCenter.sNotifier.DispatchCmd("PANEL_BLUETOOTH_CONNECT_OPEN", connectOpenModel);
-                            }, ()=> {
-                                succCallback?.Invoke();
-                            });
+                            Connect();
                         }
                     }
                     break;

@@ -125,7 +125,15 @@ namespace StandIn
                 rsp.MContrat = a.MContrat;
                 rsp.MTitmus = a.MTitmus;
                 rsp.MStereopsis = type == 16 ? a.MVergence : type == 27 ? a.MVisual : a.MStereopsis;
-                rsp.MAdjust = type == 13 ? a.MAdjustleft : type == 14 ? a.MAdjustright : a.MAdjustboth;
+                rsp.MAdjust = (type == 13 ? a.MAdjustleft : type == 14 ? a.MAdjustright : a.MAdjustboth)?.Clone();
+                // the glasses checks (13-16) carry the clinician's screen calibration (10401)
+                if (type >= 13 && type <= 16 && PpiBinds.TryGetValue(req.Userid, out var bind))
+                {
+                    rsp.MAdjust = rsp.MAdjust ?? new AdjustEyeCheckArg();
+                    rsp.MAdjust.Horizontal = bind.Horizontal;
+                    rsp.MAdjust.Vertical = bind.Vertical;
+                    rsp.MAdjust.Device = bind.Device;
+                }
                 return (20101, rsp);
             });
             On<CheckUpReq>(10111, (s, req) =>

@@ -65,6 +65,13 @@ namespace JalsaTia.Tests
             s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = PeopleId, Realname = "孙检查" } });
         }
 
+        /// <summary>As Setup, and the clinician has calibrated this screen (10401), so a glasses check goes straight to the glasses.</summary>
+        static void Calibrated(Server s)
+        {
+            Setup(s);
+            s.PpiBinds[1] = new UserPpiBind { Userid = 1, Horizontal = "300", Vertical = "250", Device = Screen.dpi.ToString() };
+        }
+
         /// <summary>Logs in and starts a run of one check type from the patient's check tab.</summary>
         static void Start(App app, int type)
         {
@@ -113,7 +120,7 @@ namespace JalsaTia.Tests
         [Fact]
         public void AccommodationCheckConnectsThenTurnsTheLensOnRightAnswers()
         {
-            using (var app = new App(Setup))
+            using (var app = new App(Calibrated))
             {
                 Start(app, 13);
                 ConnectFromScreen(app, () => Turns().Count == 1);
@@ -138,7 +145,7 @@ namespace JalsaTia.Tests
         [Fact]
         public void VergenceCheckInLensAndLetterModes()
         {
-            using (var app = new App(Setup))
+            using (var app = new App(Calibrated))
             {
                 // lens mode (Steredistance 2, the default): each confirmed clear image turns the lens, two make a point
                 Start(app, 16);
@@ -153,7 +160,7 @@ namespace JalsaTia.Tests
             }
             using (var app = new App(s =>
             {
-                Setup(s);
+                Calibrated(s);
                 s.CheckArgs[PeopleId] = new PeopleCheckArg { MVergence = new StereopsisDetectionArg { Steredistance = "1" } };
             }))
             {
@@ -243,6 +250,24 @@ namespace JalsaTia.Tests
                 Assert.True(app.Shows("PPI/BtGo/SureButton"));
                 app.Do("wait 0.5");
                 Assert.Equal((0.75f, 0.625f), (PpiSlider("leftSD").value, PpiSlider("downSd").value));
+            }
+        }
+
+        [Fact]
+        public void GlassesCheckOpensTheScreenCalibrationFirst()
+        {
+            using (var app = new App(Setup))
+            {
+                Start(app, 13);
+                Assert.True(app.Shows("PPI/BtGo/SureButton"));
+                PpiSlider("leftSD").value = 0.75f;
+                PpiSlider("downSd").value = 0.625f;
+                app.Do("click PPI/BtGo/SureButton", "click " + Tip + "group/SureButton");
+                Assert.True(app.Shows(Tip + "ContentText", "您当前设备的PPI(单位像素密度值)能支持的E字母阈值为20/15,如您有更高的要求，请更换PPI更大的设备"));
+                app.Do("click " + Tip + "group/SureButton", "click Screen/Btns/LeftButton", "click Screen/Btns/RightButton", "click " + Tip + "group/SureButton");
+                ConnectFromScreen(app, () => true);
+                var adjust = Check().CurrentCheckArg.MAdjust;
+                Assert.Equal(("300", "250"), (adjust.Horizontal, adjust.Vertical));
             }
         }
 
