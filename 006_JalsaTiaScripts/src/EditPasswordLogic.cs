@@ -56,6 +56,12 @@ namespace JalsaTia.Scripts
 
         private void OnNewPasswordComplete(ref EventArguments ea)
         {
+            // A successful change makes the new password the one the next change is checked against.
+            IxriTro.Account.UserInfo rep = ea.param as IxriTro.Account.UserInfo;
+            if (rep.Errorcode == 0)
+            {
+                UserManager.Instance.ChangePassword(rep.Password);
+            }
             // The panel is destroyed here rather than hidden, so its view is built again the next
             // time it opens.
             UIPanelManager.DestroyPanel(mView);

@@ -287,6 +287,9 @@ namespace JalsaTia.Scripts
 		public override void OnDestroy()
 		{
 			base.OnDestroy();
+			// The pages the tabs opened close with the menu.
+			PanelEventsCenter.sNotifier.DispatchCmd("PANEL_USERMAIN_CLOSE", null);
+			PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_MANAGER_VIEW_CLOSE", null);
 		}
 		public override void Dispose()
 		{

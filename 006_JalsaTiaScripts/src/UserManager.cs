@@ -72,6 +72,11 @@ namespace JalsaTia.Scripts
             Telphone = telphone;
         }
 
+        public void ChangePassword(string password)
+        {
+            Password = password;
+        }
+
         /// <summary>
         /// 个人资料修改成功（TCP_USER_INFO_UPDATE_COMPLETE，参数 UserInfoUp）
         /// </summary>

@@ -182,8 +182,9 @@ namespace JalsaTia.Scripts
         }
 
         /// <summary>
-        /// Destroys the top page and returns to the page under it: shown again if it was hidden,
-        /// given param when there is one, and told through OnBack.
+        /// Destroys the top page and returns to the page under it: given param when there is one,
+        /// and told through OnBack. Opening a page hides none under it, so a page under it that
+        /// is hidden was hidden by the code and stays hidden.
         /// </summary>
         public static void BackPanel(object param)
         {
@@ -201,11 +202,6 @@ namespace JalsaTia.Scripts
             if (param != null)
             {
                 prev.SetParams(param);
-            }
-            if (!prev.IsShow)
-            {
-                prev.Root.SetActive(true);
-                prev.IsShow = true;
             }
             prev.OnBack();
         }

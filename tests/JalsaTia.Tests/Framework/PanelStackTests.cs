@@ -40,7 +40,7 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
-        public void BackDestroysTheTopPageAndReturnsToTheHiddenOneUnderIt()
+        public void BackDestroysTheTopPageAndLeavesTheHiddenOneUnderItHidden()
         {
             Engine.BootUI();
             var list = (ListPageView)UIPanelManager.ShowPanel(null, ListPageView.PanelName);
@@ -52,8 +52,8 @@ namespace JalsaTia.Tests
             UIPanelManager.BackPanel(null);
             Assert.Equal(1, record.Destroys);
             Assert.False(UIPanelManager.IsOpen(RecordPageView.PanelName));
-            Assert.Same(list, UIPanelManager.GetFirstShowPanel());
-            Assert.True(list.Root.activeSelf);
+            Assert.Null(UIPanelManager.GetFirstShowPanel());
+            Assert.False(list.Root.activeSelf);
             Assert.Equal(1, list.Backs);
 
             // A shown page is reused by name, and the bottom page has nothing to go back to.

@@ -92,6 +92,26 @@ namespace JalsaTia.Tests
             }
         }
 
+        /// <summary>Issue 22: a second password change, Back past a cancelled page, and log-out leaving only the login page.</summary>
+        [Fact]
+        public void SecondPasswordChangeThenBackAndLogOutLeaveNoPage()
+        {
+            using (var app = Open(new App()))
+            {
+                foreach (string p in new[] { "123456 Zxcv9876", "Zxcv9876 Qwer5432" })
+                {
+                    string[] w = p.Split(' ');
+                    app.Do("click Fuction/PasswordButton", "type OldPassword/InputField " + w[0], "type NewPassword/InputField " + w[1], "type ConfirmPassword/InputField " + w[1], "click Bg/SureButton");
+                    Assert.True(app.Until(() => !app.Player.ScreenText().Contains("PANEL_PCHANGEPASSWORD_VIEW")));
+                }
+                Assert.Equal("Qwer5432", app.Server.Accounts["doctor"].Password);
+                app.Do("click Fuction/PasswordButton", "click Bg/CancelButton", "click Fuction/CopyrightButton", "click Menu/BackButton");
+                Assert.DoesNotContain("PANEL_PCHANGEPASSWORD_VIEW", app.Player.ScreenText());
+                LogOut(app);
+                Assert.DoesNotContain("PANEL_USERMAIN_VIEW", app.Player.ScreenText());
+            }
+        }
+
         [Fact]
         public void PhoneChangesWithTheSentCode()
         {
