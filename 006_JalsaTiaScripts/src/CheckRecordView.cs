@@ -398,7 +398,7 @@ namespace JalsaTia.Scripts
         //功能接口====
         private void OnSearchClick()
         {
-            // A search keeps the current page number and does not reset it to 1.
+            curPageNum = 1;
             SendCheckListReq();
         }
 
