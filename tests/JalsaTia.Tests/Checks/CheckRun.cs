@@ -21,10 +21,11 @@ namespace JalsaTia.Tests
     {
         public const string PeopleId = "9001";
 
-        /// <summary>Before log-in: check credit for the seeded account and one patient of its clinician.</summary>
+        /// <summary>Before log-in: check credit for the seeded account, its checks in the red/blue mode (IsShow 0), and one patient of its clinician.</summary>
         public static void Setup(Server s)
         {
             s.SetOverCount("doctor", 10);
+            s.Accounts["doctor"].MUserpemission.IsShow = 0;
             s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = PeopleId, Realname = "孙检查" } });
         }
 
