@@ -293,6 +293,8 @@ namespace StandIn
                     break;
                 }
             }
+            // Unity's player ends the process on quit, whatever threads still run (PlatformPC's)
+            Environment.Exit(0);
         }
     }
 }
