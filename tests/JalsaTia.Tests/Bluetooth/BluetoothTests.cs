@@ -8,9 +8,7 @@ using IxriTro.Check;
 using IxriTro.WinCheckArg;
 using JalsaTia.Scripts;
 using StandIn;
-using TMPro;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -56,32 +54,11 @@ namespace JalsaTia.Tests
             Assert.Contains("25007 0", SimulatedGlasses.Requests);
         }
 
-        const string PeopleId = "9001";
-
-        /// <summary>Behind the credit gate: check credit for the seeded account and one patient (as issue 12's runs).</summary>
-        static void Setup(Server s)
-        {
-            s.SetOverCount("doctor", 10);
-            s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = PeopleId, Realname = "孙检查" } });
-        }
-
-        /// <summary>As Setup, and the clinician has calibrated this screen (10401), so a glasses check goes straight to the glasses.</summary>
+        /// <summary>As CheckRun.Setup, and the clinician has calibrated this screen (10401), so a glasses check goes straight to the glasses.</summary>
         static void Calibrated(Server s)
         {
-            Setup(s);
+            CheckRun.Setup(s);
             s.PpiBinds[1] = new UserPpiBind { Userid = 1, Horizontal = "300", Vertical = "250", Device = Screen.dpi.ToString() };
-        }
-
-        /// <summary>Logs in and starts a run of one check type from the patient's check tab.</summary>
-        static void Start(App app, int type)
-        {
-            LogIn(app);
-            Assert.True(app.Shows("checkBt"));
-            app.Do("click checkBt");
-            Assert.True(app.Shows("StartCheckBtn"));
-            GameObject tile = UnityEngine.Object.FindObjectsOfType<TextMeshProUGUI>().First(t => t.name == "Title" && t.text == CheckManagerConst.CHECK_TYPE_NAME[type]).transform.parent.gameObject;
-            ExecuteEvents.Execute(tile, new PointerEventData(EventSystem.current) { pointerPress = tile }, ExecuteEvents.pointerClickHandler);
-            app.Do("click StartCheckBtn");
         }
 
         /// <summary>The connect screen lists the glasses; picking them connects, and once they are confirmed the check starts.</summary>
@@ -100,12 +77,6 @@ namespace JalsaTia.Tests
             return views.TryGetValue(CheckPanelView.PanelName, out var panel) ? typeof(CheckPanelView).GetField("mCheckTypeBaseView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel) as TypeBaseView : null;
         }
 
-        /// <summary>The results uploaded for the patient.</summary>
-        static List<CheckUpReq> Results(App app)
-        {
-            lock (app.Server) return app.Server.CheckRecords.Where(r => r.Peopleid == PeopleId).SelectMany(r => r.Results).ToList();
-        }
-
         static List<string> Turns() => SimulatedGlasses.Requests.FindAll(r => r.StartsWith("25003"));
 
         /// <summary>Presses the remote key (257-260) of an E direction (1 left, 2 right, 3 up, 4 down); done once the app has acked it and the check takes answers again.</summary>
@@ -122,7 +93,7 @@ namespace JalsaTia.Tests
         {
             using (var app = new App(Calibrated))
             {
-                Start(app, 13);
+                CheckRun.Start(app, 13);
                 ConnectFromScreen(app, () => Turns().Count == 1);
                 foreach (string frame in new[] { "25000", "25007 0", "25006 2 1", "25001", "25002" })
                 {
@@ -136,8 +107,8 @@ namespace JalsaTia.Tests
                 Assert.Equal(new[] { "25003 1 1", "25003 2 1" }, Turns());
                 Answer(check.CurESignDir);
                 Assert.Equal(new[] { "25003 1 1", "25003 2 1", "25003 1 1" }, Turns());
-                Assert.True(Run(() => Results(app).Count > 0, 61, 0.5f));
-                var eye = Results(app).Single().MEye;
+                Assert.True(Run(() => CheckRun.Results(app).Count > 0, 61, 0.5f));
+                var eye = CheckRun.Results(app).Single().MEye;
                 Assert.Equal((1, 1, 1), (eye.Poscorrectnum, eye.Negcorrectnum, eye.Examperiod));
             }
         }
@@ -148,32 +119,32 @@ namespace JalsaTia.Tests
             using (var app = new App(Calibrated))
             {
                 // lens mode (Steredistance 2, the default): each confirmed clear image turns the lens, two make a point
-                Start(app, 16);
+                CheckRun.Start(app, 16);
                 ConnectFromScreen(app, () => Turns().Count == 1);
                 app.Do("click Game1/startBtn");
                 Answer(2);
                 Answer(2);
                 app.Do("click Game1/finishBtn");
-                Assert.True(Run(() => Results(app).Count > 0, 1, 0.002f));
+                Assert.True(Run(() => CheckRun.Results(app).Count > 0, 1, 0.002f));
                 Assert.Equal(new[] { "25003 2 1", "25003 2 1", "25003 1 1", "25003 2 1" }, Turns());
-                Assert.Equal(1, Results(app).Single().MVergence.Result);
+                Assert.Equal(1, CheckRun.Results(app).Single().MVergence.Result);
             }
             using (var app = new App(s =>
             {
                 Calibrated(s);
-                s.CheckArgs[PeopleId] = new PeopleCheckArg { MVergence = new StereopsisDetectionArg { Steredistance = "1" } };
+                s.CheckArgs[CheckRun.PeopleId] = new PeopleCheckArg { MVergence = new StereopsisDetectionArg { Steredistance = "1" } };
             }))
             {
                 // letter mode: arrow keys name the direction of the red and blue E; right answers alternate apart and crossed
-                Start(app, 16);
+                CheckRun.Start(app, 16);
                 ConnectFromScreen(app, () => true);
                 string[] keys = { null, "LeftArrow", "RightArrow", "UpArrow", "DownArrow" };
                 TypeBaseView check = Check();
                 app.Do("key " + keys[check.CurESignDir]);
                 app.Do("key " + keys[check.CurESignDir % 4 + 1]);
                 app.Do("key " + keys[check.CurESignDir]);
-                Assert.True(Run(() => Results(app).Count > 0, 61, 0.5f));
-                var result = Results(app).Single().MVergence;
+                Assert.True(Run(() => CheckRun.Results(app).Count > 0, 61, 0.5f));
+                var result = CheckRun.Results(app).Single().MVergence;
                 Assert.Equal(1, result.Result);
                 Assert.Matches(@"^\d+\.\d\d\|\d+\.\d\d$", result.Reactiontime);
             }
@@ -256,9 +227,9 @@ namespace JalsaTia.Tests
         [Fact]
         public void GlassesCheckOpensTheScreenCalibrationFirst()
         {
-            using (var app = new App(Setup))
+            using (var app = new App(CheckRun.Setup))
             {
-                Start(app, 13);
+                CheckRun.Start(app, 13);
                 Assert.True(app.Shows("PPI/BtGo/SureButton"));
                 PpiSlider("leftSD").value = 0.75f;
                 PpiSlider("downSd").value = 0.625f;
