@@ -36,7 +36,7 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
-        public void CreatePatientWithTwoImages()
+        public void CreatePatientWithTwoImagesAsItsFirstCase()
         {
             using (var app = new App())
             {
@@ -58,23 +58,11 @@ namespace JalsaTia.Tests
                         Assert.Contains(full.Width + "x" + full.Height, new[] { "600x400", "300x500" });
                     }
                 }
-            }
-        }
-
-        [Fact]
-        public void CreateFormImagesAreTheFirstCase()
-        {
-            using (var app = new App())
-            {
-                LogIn(app);
-                app.Do("click Body/AddUserBt", "type UserInformation/Name/InputField 张三", "type UserInformation/Phone/InputField 13911110000");
-                Png(app, "a.png", 600, 400);
-                app.Do("click AddCasesGrid/AddBtn", "click SaveButton");
-                Assert.True(app.Until(() => Rows(app, "name") == "张三"));
+                // issue 22: they are the patient's first case entry, listed and opened from its records
                 app.Do("click recordBt", "click PANEL_CHECK_RECORD_VIEW/Body/grid/cases_Bt");
                 Assert.True(app.Shows("PANEL_CASES_RECORD_VIEW/Body/Scroll View/Viewport/Content/Item(Clone)/Number", "1"));
                 app.Do("click Item(Clone)/Operate");
-                Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 1));
+                Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 2));
             }
         }
 
