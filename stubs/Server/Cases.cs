@@ -11,7 +11,7 @@ namespace StandIn
 {
     public partial class Server
     {
-        /// <summary>One upload of a patient's case images (10421, or the create form's 10061), numbered by Checkid.</summary>
+        /// <summary>One upload of a patient's case images (10421, or the create or edit form's 10061/10081), numbered by Checkid.</summary>
         public class CaseEntry
         {
             public string Peopleid;

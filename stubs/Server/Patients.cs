@@ -91,6 +91,7 @@ namespace StandIn
                 req.Mcaseimages.Clear();
                 req.Mcaseimages.AddRange(p.People.Mcaseimages.Concat(added));
                 p.People = req;
+                if (added.Count > 0) AddCase(req.Peopleid, added);
                 return (20081, new EmptyReturn { Userid = req.Userid, Peopleid = req.Peopleid, Peopletype = req.Peopletype });
             });
             On<ListReq>(10291, (s, req) => req.People.Peopletype == 1 || req.People.Peopletype == 2
