@@ -40,6 +40,8 @@ namespace JalsaTia.Tests
             app.Shows("checkBt");
             app.Do("click checkBt");
             app.Shows("StartCheckBtn");
+            // the template list's reply rebuilds the tiles (CheckManagerView.RefreshSelect): pick them after it
+            app.Until(() => !NetWorkManager.Instance.IsRequesting);
             foreach (int type in types)
             {
                 Click(Tile(type));

@@ -80,6 +80,7 @@ namespace JalsaTia.Tests
                 Assert.True(app.Until(() => Rows().Length == 1));
                 app.Do("click checkBt");
                 app.Shows("StartCheckBtn");
+                app.Until(() => !NetWorkManager.Instance.IsRequesting);
                 // the button's cooldown coroutine stopped when the check tab was hidden: it takes no click
                 StandIn.Player.Find("StartCheckBtn").GetComponent<Button>().onClick.Invoke();
                 FinishRun(app);
