@@ -465,6 +465,7 @@ public partial class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
         // counters that restart from the model's initial values.
         AnisomorphismModel.InIt();
         InitData();
+        if (result.activeSelf) result.SetActive(false);
     }
 }
 }
