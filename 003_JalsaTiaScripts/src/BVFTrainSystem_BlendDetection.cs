@@ -459,9 +459,9 @@ namespace JalsaTia.Scripts
                     }
                     else if (curPointIdx == 2)
                     {
-                        // In the recovery step the images run back toward the centre. Reaching x ≥
-                        // 0 without a mark records recovery as 0Δ.
-                        if (imageRed.transform.localPosition.x >= 0)
+                        // In the recovery step the images run back toward the centre. Reaching the
+                        // start position without a mark records recovery as 0Δ.
+                        if (imageRed.transform.localPosition.x >= mRedPos.x)
                         {
                             mIsForbidClick = false;
                             fenKange3 = 0;
@@ -561,7 +561,7 @@ namespace JalsaTia.Scripts
                     }
                     else if (curPointIdx == 2)
                     {
-                        if (imageBlue.transform.localPosition.x >= 0)
+                        if (imageBlue.transform.localPosition.x >= mBluePos.x)
                         {
                             fuCange3 = 0;
                             mRstAngleFZTx2.text = fuCange3.ToString("f2") + "Δ";
@@ -619,7 +619,7 @@ namespace JalsaTia.Scripts
 
                 if (curIdx == 0)
                 {
-                    if (imageRed.transform.localPosition.x <= -843.75f)
+                    if (imageRed.transform.localPosition.x <= -843.75f && curPointIdx != 2)
                     {
                         if (curPointIdx == 0)//第一次模糊
                         {
@@ -676,7 +676,7 @@ namespace JalsaTia.Scripts
 
                     if (curPointIdx == 2)
                     {
-                        if (imageRed.transform.localPosition.x >= 0)
+                        if (imageRed.transform.localPosition.x >= mRedPos.x)
                         {
                             fenKange3 = 0;
                             mRstAngleFKTx2.text = fenKange3.ToString("f2") + "Δ";
@@ -740,7 +740,7 @@ namespace JalsaTia.Scripts
 
                     if (curPointIdx == 2)
                     {
-                        if (imageBlue.transform.localPosition.x >= 0)
+                        if (imageBlue.transform.localPosition.x >= mBluePos.x)
                         {
                             fuCange3 = 0;
                             mRstAngleFZTx2.text = fuCange3.ToString("f2") + "Δ";
