@@ -502,8 +502,8 @@ namespace JalsaTia.Scripts
 
         #region//出名 
         /// <summary>
-        /// Creates rows in order 1 to 6 and columns 1 to 9. So balls[0..8] is row 1, and
-        /// OnResetButton relies on that. Only row 1 starts clickable.
+        /// Creates rows in order 1 to 6 and columns 1 to 9. So balls[0..8] is row 1. Only row 1
+        /// starts clickable.
         /// </summary>
         void CreateBalls()
         {
@@ -689,6 +689,8 @@ namespace JalsaTia.Scripts
                     CleanGou();
                     RanBallDir();
                     animTx.GetComponent<TextMeshProUGUI>().text = fontStrs[2];
+                    animPanel.enabled = true;
+                    openAnima = true;
                     // Turning the panel off and then on makes the eye prompt appear again.
                     if (animPanel.gameObject.activeInHierarchy == true)
                     {
@@ -732,6 +734,8 @@ namespace JalsaTia.Scripts
                 {
                     CurEyeIndex = 1;
                     animTx.GetComponent<TextMeshProUGUI>().text = fontStrs[1];
+                    animPanel.enabled = true;
+                    openAnima = true;
                     if (animPanel.gameObject.activeInHierarchy == true)
                     {
                         animPanel.gameObject.SetActive(false);
@@ -746,6 +750,8 @@ namespace JalsaTia.Scripts
                 {
                     CurEyeIndex = 2;
                     animTx.GetComponent<TextMeshProUGUI>().text = fontStrs[2];
+                    animPanel.enabled = true;
+                    openAnima = true;
                     if (animPanel.gameObject.activeInHierarchy == true)
                     {
                         animPanel.gameObject.SetActive(false);
@@ -1029,7 +1035,7 @@ namespace JalsaTia.Scripts
 
         /// <summary>
         /// Restarts from the first tested eye on the same board. Result lists are cleared so
-        /// AddResult can Add row keys again. Indexes 0 to 8 are row 1, which is unlocked.
+        /// AddResult can Add row keys again. Only row 1 is unlocked, and an open question closes.
         /// </summary>
         public override void OnResetButton()
         {
@@ -1081,10 +1087,11 @@ namespace JalsaTia.Scripts
             leftResult.Clear();
             rightResult.Clear();
             bothResult.Clear();
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < balls.Count; i++)
             {
-                balls[i].IsInteractable = true;
+                balls[i].IsInteractable = balls[i].Asp == 1;
             }
+            questionPanel.gameObject.SetActive(false);
             cd = 0;
             curId = 0;
             curAsp = 0;
