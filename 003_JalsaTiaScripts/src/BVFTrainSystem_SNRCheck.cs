@@ -637,13 +637,15 @@ namespace JalsaTia.Scripts
         }
 
         /// <summary>
-        /// Only the level and result are cleared here, not the correct and error counts.
+        /// The level, result and the correct and error counts are cleared here.
         /// </summary>
         public override void OnResetButton()
         {
             base.OnResetButton();
             Result = "";
             mCurLv = 0;
+            mCorrectCount = 0;
+            mErroCount = 0;
 
             RefreshPoints();
         }
