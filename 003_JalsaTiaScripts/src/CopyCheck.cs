@@ -513,6 +513,7 @@ namespace JalsaTia.Scripts
             switch (curLevel)
             {
                 case 2:
+                    RestartBackPos(vlevelList2);
                     curLevel = 1;
 
                     curPic = lastPic_1;
@@ -531,6 +532,7 @@ namespace JalsaTia.Scripts
                     break;
                 case 3:
 
+                    RestartBackPos(vlevelList3);
                     curLevel = 2;
 
                     curPic = lastPic_2;
