@@ -245,6 +245,13 @@ namespace JalsaTia.Scripts
             mQuestionRandomList.Clear();
             mCount = 0;
             isForbidClick = false;
+            GameObjectTool.SetActiveSelf(mReslut.gameObject, false);
+            GameObjectTool.SetActiveSelf(mFirstButton_f.gameObject, true);
+            GameObjectTool.SetActiveSelf(mSecondButton_f.gameObject, true);
+            GameObjectTool.SetActiveSelf(mThirdButton_f.gameObject, true);
+            GameObjectTool.SetActiveSelf(mFouthButton_f.gameObject, true);
+            GameObjectTool.SetActiveSelf(mTip.gameObject, true);
+            GameObjectTool.SetActiveSelf(mChooseKuang.gameObject, true);
             // The button positions are saved here as the frame's targets. The frame starts on the
             // first button.
             mBtn1 = mFirstButton_f.transform.localPosition;
