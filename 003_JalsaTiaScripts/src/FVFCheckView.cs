@@ -44,8 +44,8 @@ namespace JalsaTia.Scripts
 
         public void Refresh()
         {
-            // The result ranges 0 to 12, and only keys 1 to 12 are filled in Init.
-            int keyIndex = UnityEngine.Random.Range(0, 100) % 13;
+            // The result ranges 1 to 12, matching the keys filled in Init.
+            int keyIndex = UnityEngine.Random.Range(0, 100) % 12 + 1;
             var curData = mCachePicDict[keyIndex];
         }
         #endregion
