@@ -992,10 +992,10 @@ namespace JalsaTia.Scripts
                 }
                 lines.Clear();//清空数组
             }
-            // KillAll(true) completes the running tweens before killing them, which can fire their
-            // OnComplete level changes. MInitMGame runs afterwards, so those changes are
-            // overwritten by the fresh initial state.
-            DG.Tweening.DOTween.KillAll(true);
+            // KillAll(false) kills the running tweens without completing them, so their
+            // OnComplete level changes do not fire. MInitMGame runs afterwards and sets the
+            // fresh initial state.
+            DG.Tweening.DOTween.KillAll(false);
             CurrentCheckArg.Time = 30 * 60;
             MInitMGame();
         }
