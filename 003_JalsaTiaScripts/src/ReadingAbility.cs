@@ -59,6 +59,7 @@ namespace JalsaTia.Scripts
         private GameObject btsGo;
         private Button nextBt;
         private TextMeshProUGUI nextText;
+        private string mNextDefaultText;
         private Button ans1;
         private Button ans2;
         private Button ans3;
@@ -115,6 +116,7 @@ namespace JalsaTia.Scripts
             btsGo = GameObjectTool.FindChildObj(Root, "Bts");
             nextBt = GameObjectTool.GetChildUIScript<Button>(Root, "nextBt");
             nextText = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(Root, "nextBt/Text (TMP)");
+            mNextDefaultText = nextText.text;
 
             ans1 = GameObjectTool.GetChildUIScript<Button>(Root, "Bts/answer1");
             ans2 = GameObjectTool.GetChildUIScript<Button>(Root, "Bts/answer2");
@@ -586,6 +588,12 @@ namespace JalsaTia.Scripts
         public override void OnResetButton()
         {
             base.OnResetButton();
+            GameObject oldList = lists[mState - 1];
+            GameObjectTool.SetActiveSelf(oldList.transform.GetChild(0).gameObject, true);
+            GameObjectTool.SetActiveSelf(oldList.transform.GetChild(1).gameObject, false);
+            GameObjectTool.SetActiveSelf(oldList, false);
+            GameObjectTool.SetActiveSelf(nextBt.gameObject, true);
+            nextText.text = mNextDefaultText;
             MInitData();
             MInitControl();
         }
