@@ -2302,16 +2302,17 @@ namespace JalsaTia.Scripts
 
 
 
-                // Sequential memory draws images by its own index, so that index moves back by the
-                // same two steps as the folder index.
+                // Sequential memory draws images by its own index, which moves forward only when
+                // the answers appear, so it moves back one step while the sequence is still shown
+                // and two steps otherwise.
                 if (mRankList[mCurRank] == 4)
                 {
-                    mCurFloderIndex_part5 -= 2;
+                    mCurFloderIndex_part5 -= mIsLook ? 1 : 2;
                     mCurFloderIndex -= 2;
                 }
                 else
                 {
-                    mCurFloderIndex -= 2;
+                    mCurFloderIndex = mCurFloderIndex == 153 ? 106 : mCurFloderIndex - 2;
                 }
 
 
