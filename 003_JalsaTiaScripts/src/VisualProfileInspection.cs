@@ -167,8 +167,9 @@ namespace JalsaTia.Scripts
             // Icon size in pixels for an 8 degree angle at distance 50: tan(4°) * 72 / 2.54 * 50 *
             // 2, which is about 198.
             Imagesize=GetPixelByDistanceAndAngle(50,8);//控制图标大小
-            // Dictionary.Add throws on a duplicate key, so OnShow can run only once unless
-            // spriteDict is emptied first.
+            // Dictionary.Add throws on a duplicate key, so spriteDict is emptied first and OnShow
+            // can run again.
+            spriteDict.Clear();
             spriteDict.Add(0,guan1);
             spriteDict.Add(1,guan2);
             spriteDict.Add(2,guan3);
