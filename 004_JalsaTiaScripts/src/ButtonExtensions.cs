@@ -1,4 +1,5 @@
 using System.Collections;
+using JalsaTia.Scripts;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -18,11 +19,14 @@ public static class ButtonExtensions
             {
                 isCooldown = true;
                 button.interactable = false;
-                // The coroutine runs on the first MonoBehaviour found on the button's object;
-                // Button itself is one, so that component hosts it.
-                button.gameObject.GetComponent<MonoBehaviour>().StartCoroutine(Cooldown(cooldownTime, () =>
+                // The coroutine runs on GameControl, which survives scene loads, so it keeps
+                // running even if the button's object is deactivated during the cooldown.
+                VSingleton<GameControl>.Instance.StartCoroutine(Cooldown(cooldownTime, () =>
                 {
-                    button.interactable = true;
+                    if (button != null)
+                    {
+                        button.interactable = true;
+                    }
                     isCooldown = false;
                 }));
             }
