@@ -141,8 +141,8 @@ namespace JalsaTia.Scripts
                     // Set before Send so that a reply or re-entry during Send cannot start a
                     // second request.
                     mIsDoingSend = true;
-                    // The callback is keyed by reply code. A second request waiting on the same
-                    // reply code would replace the first one's entry.
+                    // The callback is keyed by reply code. An earlier request's entry for the
+                    // same code was taken by its reply, or dropped on giving up or disconnect.
                     SetCMDCallback(backCmd, mSendData, (code,cmd, reqData) =>
                     {
                         Logger.Log(string.Format("SetCMDCallback back:{0},code:{1},cmd:{2}", backCmd, code,cmd));
@@ -473,7 +473,7 @@ namespace JalsaTia.Scripts
                 mSendCallbackTInfoDict.Remove(backCMD);
             }
             // The retry count is only created here, never reset here. It survives resends and is
-            // zeroed by a matching reply or cleared on disconnect.
+            // zeroed by a matching reply or on giving up, or cleared on disconnect.
             if (!mSendCallbackTimesInfoDict.ContainsKey(backCMD))
             {
                 mSendCallbackTimesInfoDict.Add(backCMD, 0);
@@ -496,6 +496,8 @@ namespace JalsaTia.Scripts
                         });
                         PanelEventsCenter.sNotifier.DispatchCmd("PANEL_TIP_OPEN", param);
                         mCurSendCacheData = null;
+                        mSendCallbackTimesInfoDict[backCMD] = 0;
+                        mSendCallbackDict.Remove(backCMD);
                         Logger.Log("fail back.remove send mCurSendCacheData");
                     }
                     else
@@ -526,6 +528,12 @@ namespace JalsaTia.Scripts
             {
                 mSendCallbackTimesInfoDict[backCMD] = 0;
             }
+            SendCallbackData doneData = null;
+            if (mSendCallbackDict.ContainsKey(backCMD))
+            {
+                doneData = mSendCallbackDict[backCMD];
+                mSendCallbackDict.Remove(backCMD);
+            }
             mCurSendCacheData = null;
             Logger.Log("success back.");
             mIsDoingSend = false;
@@ -539,10 +547,10 @@ namespace JalsaTia.Scripts
                 {
                     // The entry is removed before its callback runs, so a reply that arrives twice
                     // invokes the caller at most once.
-                    if (mSendCallbackDict.ContainsKey(backCMD))
+                    if (doneData != null)
                     {
-                        SendCallbackData cData = mSendCallbackDict[backCMD];
-                        mSendCallbackDict.Remove(backCMD);
+                        SendCallbackData cData = doneData;
+                        doneData = null;
                         if (cData != null)
                         {
                             if (cData.Callback != null)
@@ -563,10 +571,10 @@ namespace JalsaTia.Scripts
             }
             else
             {
-                if (mSendCallbackDict.ContainsKey(backCMD))
+                if (doneData != null)
                 {
-                    SendCallbackData cData = mSendCallbackDict[backCMD];
-                    mSendCallbackDict.Remove(backCMD);
+                    SendCallbackData cData = doneData;
+                    doneData = null;
                     if (cData != null)
                     {
                         if (cData.Callback != null)
@@ -678,6 +686,7 @@ namespace JalsaTia.Scripts
         private void EndBluetooth()
         {
             mIsDoingSend = false;
+            mCurSendCacheData = null;
             mNoRespHeartTimes = 0;
             mCurElecticStep = 0;
             Logger.Log(string.Format("onEndHeartCheck"));
