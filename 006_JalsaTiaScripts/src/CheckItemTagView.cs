@@ -57,6 +57,7 @@ namespace JalsaTia.Scripts
         public void ResetItem(GameObject parent, CheckTypeIdItem item) {
             this.Parent = parent;
             GameObjectTool.SetParentAndReset(Root, Parent);
+            mToggle.isOn = false;
             this.mItem = item;
             RefreshView();
         }
