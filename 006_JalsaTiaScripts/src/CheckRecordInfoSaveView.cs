@@ -329,6 +329,7 @@ namespace JalsaTia.Scripts
 		
 		private List<string> _filePaths;
 		private int _currentPageIndex;
+		private bool _captureFailed;
 
 		public CheckRecordInfoSaveView()
 		{
@@ -616,6 +617,7 @@ namespace JalsaTia.Scripts
 				screenshotTexture.Apply();
 				RenderTexture.active = null;
 				var bytes = screenshotTexture.EncodeToPNG();
+				UnityEngine.Object.Destroy(screenshotTexture);
 				File.WriteAllBytes(resultFileFullName, bytes);
 
 				Logger.Log($"截取报告单: {resultFileFullName}");
@@ -684,6 +686,8 @@ namespace JalsaTia.Scripts
 			}
 			catch (Exception e)
 			{
+				_captureFailed = true;
+				Logger.LogError(e.Message);
 				Logger.Log(e.StackTrace);
 			}
 		}
@@ -824,6 +828,7 @@ namespace JalsaTia.Scripts
 				_filePaths.Clear();
 			}
 			_currentPageIndex = 0;
+			_captureFailed = false;
 			var mCurData = mCheckInfoParam.CheckRecordData;
 
 			// Simultaneous indexes this table. 0 to 2 have their own text; 3 to 8 all print "其他".
@@ -1689,7 +1694,7 @@ namespace JalsaTia.Scripts
 			}
 			else
 			{
-				CommonTools.OneBtnTip("检查记录已经保存到地址：" + fileName);
+				CommonTools.OneBtnTip(_captureFailed ? "检查记录保存失败" : "检查记录已经保存到地址：" + fileName);
 			}
 
 			// Waits so the tip or print step can start before the panel and the loading overlay
