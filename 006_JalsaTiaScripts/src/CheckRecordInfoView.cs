@@ -220,6 +220,8 @@ namespace JalsaTia.Scripts
         private TextMeshProUGUI tx_suggestio;
 
         private GameObject mEyeScanCheckInfoCameras;
+        private GameObject mEyeScanChart;
+        private GameObject mEyeStareChart;
 
         /**体视标*/
         private GameObject mTimusGo;
@@ -622,6 +624,7 @@ namespace JalsaTia.Scripts
             // the reason, eye side and nystagmus fields are left unset.
             if (mCurData.People.Peopletype == 1)
             {
+                amblyopiaGo.SetActive(true);
                 string[] eyeType = {"左眼", "右眼", "双眼", " "};
 
                 tx_RS_Reson.SetText(mCurData.Peopleinfo.Resion);
@@ -705,6 +708,10 @@ namespace JalsaTia.Scripts
                     case 0:
                         eyeImg.sprite =
                             Resources.Load<Sprite>("Texture/CheckRecord/yanwei_youyan");
+                        if (string.IsNullOrEmpty(mCurData.MEyePosition.VerticalAnisometric))
+                        {
+                            break;
+                        }
                         // Each entry has the form "label,value" and entries are separated by '|'.
                         // Entries that do not split into exactly two parts are dropped, so index n
                         // means the n-th well-formed entry, not the n-th '|' segment.
@@ -1228,7 +1235,7 @@ namespace JalsaTia.Scripts
 
             isShow = mCurData.IsStereopsisDetection == 1 && mCurData.MStereopsis != null;
             // The 40 cm and 3 m rows are driven separately, and a value of 0 hides that row.
-            // Nothing here changes either row when the stereopsis test is absent.
+            // Both rows are hidden when the stereopsis test is absent.
             if (isShow)
             {
                 if (mCurData.MStereopsis.Stereoscopic == 0)
@@ -1254,6 +1261,11 @@ namespace JalsaTia.Scripts
                     tx_rds_3m.text = mCurData.MStereopsis.Stereoscopic3 + "\"";
                     tx_rds_3m_suggestion.SetText(mCurData.MStereopsis.StereSug3);
                 }
+            }
+            else
+            {
+                rds_40cmGo.SetActive(false);
+                rds_3mGo.SetActive(false);
             }
 
             //视知觉
@@ -1671,8 +1683,13 @@ namespace JalsaTia.Scripts
         private void ShowEyeScanRecordView(ScanningCheck sc) {
             if (sc != null && sc.Smallresult != null && sc.Mediumresult != null && sc.Largeresult != null && sc.Rightresult != null)
             {
-                // The camera rig goes under the object named "Canvas", outside this panel. It is
-                // destroyed only in Dispose, not in OnHide.
+                // The camera rig goes under the object named "Canvas", outside this panel. An
+                // earlier rig is destroyed before a new one is loaded, and the last one in Dispose,
+                // not in OnHide.
+                if (mEyeScanCheckInfoCameras != null)
+                {
+                    Object.Destroy(mEyeScanCheckInfoCameras);
+                }
                 mEyeScanCheckInfoCameras = ResTool.Load<GameObject>(ResTool.GetResPath("UI/CheckRecord/EyeScanCheckInfoCameras"));
                 mEyeScanCheckInfoCameras.SetParentAndReset(GameObject.Find("Canvas"));
                 List<string> origin = JsonConvert.DeserializeObject<List<string>>(sc.Smallresult);
@@ -1691,6 +1708,7 @@ namespace JalsaTia.Scripts
                 }
                 GameObject go;
                 go = ResTool.Load<GameObject>(ResTool.GetResPath("UI/CheckRecord/EyeScanCheckInfo"));
+                mEyeScanChart = go;
                 go.SetParentAndReset(saoShiGo);
                 RectTransform rt = go.GetComponent<RectTransform>();
                 // The small size 384×216 is also the marker EyeScanChangeSize tests, so keep both
@@ -1880,6 +1898,7 @@ namespace JalsaTia.Scripts
             if (gc != null && gc.Result != null)
             {
                 GameObject go  = ResTool.Load<GameObject>(ResTool.GetResPath("UI/Check/Tobii/EyeStare/EyeStareCheckState"));
+                mEyeStareChart = go;
                 go.SetParentAndReset(zhuShiGo);
                 // Result is a JSON integer array with at least six entries. Only indices 2–5 are
                 // shown as percentages, and the two totals are pairwise sums. For example, [_, _,
@@ -2093,8 +2112,7 @@ namespace JalsaTia.Scripts
 
         /// <summary>
         /// Destroys the trace charts created during refresh. Unity treats destroyed objects as
-        /// null, so a second hide skips them. The fixation chart, the saccade chart and the camera
-        /// rig are not removed here.
+        /// null, so a second hide skips them. The camera rig is not removed here.
         /// </summary>
         public override void OnHide()
         {
@@ -2122,6 +2140,15 @@ namespace JalsaTia.Scripts
             if (follow4 != null)
             {
                 Object.Destroy(follow4);
+            }
+            if (mEyeScanChart != null)
+            {
+                Object.Destroy(mEyeScanChart);
+            }
+            if (mEyeStareChart != null)
+            {
+                Object.Destroy(mEyeStareChart);
+                isBig = false;
             }
         }
 
