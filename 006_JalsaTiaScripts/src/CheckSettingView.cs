@@ -205,6 +205,7 @@ namespace JalsaTia.Scripts
             _SureBtn.onClick.AddListener(OnSureClick);
             _CloseBtn.onClick.AddListener(OnCloseClick);
             _eyeTypeDp.onValueChanged.AddListener(OnRyeTypeChanged);
+            VergenceSensitivityCheck_eyeTypeDp.onValueChanged.AddListener(OnVergenceEyeTypeChanged);
             blend_SensitivitySlider.onValueChanged.AddListener(OnBlendSensitivitySliderChange);
 
             ContratSensitivity_leftTg.onValueChanged.AddListener(OnChangeContratSensitivityVlaue);
@@ -583,10 +584,10 @@ namespace JalsaTia.Scripts
             else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.EyePosition)
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MEyepo.Eyepostype);
-                // If both stored bits are clear, the listener turns the left toggle back on once
-                // the right toggle is written.
-                EyePosition_left.isOn = BitUtil.GetBit(umm, 1);
+                // The left toggle is written last, so if both stored bits are clear the listener
+                // turns it back on.
                 EyePosition_right.isOn = BitUtil.GetBit(umm, 2);
+                EyePosition_left.isOn = BitUtil.GetBit(umm, 1);
             }
             else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.TitmusCheck)
             {
@@ -613,13 +614,13 @@ namespace JalsaTia.Scripts
             {
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MVisual.Steredistance);
                 // Bits 1 to 7 map in order to the seven toggles.
-                TVPSCheck_OneTg.isOn = BitUtil.GetBit(umm, 1);
                 TVPSCheck_TwoTg.isOn = BitUtil.GetBit(umm, 2);
                 TVPSCheck_ThreeTg.isOn = BitUtil.GetBit(umm, 3);
                 TVPSCheck_FourTg.isOn = BitUtil.GetBit(umm, 4);
                 TVPSCheck_FiveTg.isOn = BitUtil.GetBit(umm, 5);
                 TVPSCheck_SixTg.isOn = BitUtil.GetBit(umm, 6);
                 TVPSCheck_SevenTg.isOn = BitUtil.GetBit(umm, 7);
+                TVPSCheck_OneTg.isOn = BitUtil.GetBit(umm, 1);
             }
             else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VergenceSensitivityCheck)
             {
@@ -630,6 +631,7 @@ namespace JalsaTia.Scripts
                 // them in step afterwards.
                 VergenceSensitivityCheck_go.SetActive(VergenceSensitivityCheck_left.isOn);
                 VergenceSensitivityCheck_eyeTypeDp.value = _CheckItem.OurPeopleCheckArg.MVergence.Picsizetype;
+                OnVergenceEyeTypeChanged(VergenceSensitivityCheck_eyeTypeDp.value);
                 // Type 0 stores the dropdown index directly. Any other type stores a size code
                 // that SizeToPicSize turns into an index.
                 if (_CheckItem.OurPeopleCheckArg.MVergence.Picsizetype == 0)
@@ -648,9 +650,9 @@ namespace JalsaTia.Scripts
             {
                 // Each flag is on only when the stored value is exactly 1. If all three are 0, the
                 // left toggle's listener turns it back on.
-                ContratSensitivity_leftTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isleft == 1 ? true : false;
                 ContratSensitivity_rightTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isright == 1 ? true : false;
                 ContratSensitivity_doubleTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isboth == 1 ? true : false;
+                ContratSensitivity_leftTg.isOn = _CheckItem.OurPeopleCheckArg.MContrat.Isleft == 1 ? true : false;
             }
             else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.AdjustLeftEyeCheck)
             {
@@ -793,6 +795,42 @@ namespace JalsaTia.Scripts
             }
         }
 
+        /// <summary>
+        /// Swaps the vergence size list when its eye type changes, in the same way as
+        /// OnRyeTypeChanged.
+        /// </summary>
+        private void OnVergenceEyeTypeChanged(int v)
+        {
+            if (v == 0)
+            {
+                VergenceSensitivityCheck_eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
+                {
+                    new TMP_Dropdown.OptionData("0.1"),
+                    new TMP_Dropdown.OptionData("0.12"),
+                    new TMP_Dropdown.OptionData("0.15"),
+                    new TMP_Dropdown.OptionData("0.2"),
+                    new TMP_Dropdown.OptionData("0.25"),
+                    new TMP_Dropdown.OptionData("0.3"),
+                    new TMP_Dropdown.OptionData("0.4"),
+                    new TMP_Dropdown.OptionData("0.5"),
+                    new TMP_Dropdown.OptionData("0.6"),
+                };
+            }
+            else
+            {
+                VergenceSensitivityCheck_eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
+                {
+                    new TMP_Dropdown.OptionData("20/50"),
+                    new TMP_Dropdown.OptionData("20/40"),
+                    new TMP_Dropdown.OptionData("20/30"),
+                };
+                if (VergenceSensitivityCheck_eyeSizeDp.value > 2)
+                {
+                    VergenceSensitivityCheck_eyeSizeDp.value = 0;
+                }
+            }
+        }
+
         private void OnSureClick()
         {
             SourceManager.Instance.PlayButtonAudio();
@@ -817,8 +855,8 @@ namespace JalsaTia.Scripts
                 req.MBlendDetection.Mode = blend_modelTypeDp.value;
 
                 uint umm = 0;
-                umm = BitUtil.SetBit(umm, 1, true);
-                umm = BitUtil.SetBit(umm, 2, false);
+                umm = BitUtil.SetBit(umm, 1, blend_distance40.isOn);
+                umm = BitUtil.SetBit(umm, 2, blend_distance3.isOn);
 
 
                 // The mask is sent as its decimal text, e.g. with only bit 1 set the string is
