@@ -314,6 +314,10 @@ namespace JalsaTia.Scripts
             }
             if (!isExists)
             {
+                if (!loginAccount.isRememberPassword)
+                {
+                    loginAccount.password = "";
+                }
                 loginInfos.Add(loginAccount);
             }
         }
