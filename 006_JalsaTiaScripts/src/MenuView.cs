@@ -208,8 +208,8 @@ namespace JalsaTia.Scripts
 			}
 		}
 		/// <summary>
-		/// Set by SelectTab and cleared by the next toggle handler that turns on. If the toggle is
-		/// already on, no handler runs and the flag stays set for the next change.
+		/// Set by SelectTab for the toggle handler that its isOn change runs, and cleared again when
+		/// SelectTab returns, so a toggle that was already on leaves no flag for the next change.
 		/// </summary>
 		bool isJump = false;
 		/// <summary>
@@ -236,6 +236,7 @@ namespace JalsaTia.Scripts
 				default:
 					break;
 			}
+			isJump = false;
 		}
 		private void OpenUserControl()
 		{
