@@ -124,9 +124,12 @@ namespace JalsaTia.Scripts
             mNameText.SetText(UserManager.Instance.RealName);
             // Sex 0 is shown as male; every other value, including unset ones, is shown as female.
             mSexText.SetText(UserManager.Instance.Sex == 0 ? "男" : "女");
-            // Age is the difference of calendar years only, so someone born in December 2000 reads
-            // as 24 on 1 January 2024.
-            mAgeText.SetText((DateTime.Now.Year - Tool.GetDateTime((long)UserManager.Instance.Birthday).Year).ToString() + "岁");
+            // Age counts whole years lived, so someone born in December 2000 reads
+            // as 23 on 1 January 2024.
+            DateTime birth = Tool.GetDateTime((long)UserManager.Instance.Birthday);
+            int age = DateTime.Now.Year - birth.Year;
+            if (DateTime.Now.Date < birth.Date.AddYears(age)) age--;
+            mAgeText.SetText(age.ToString() + "岁");
             // This label is named for an IP address but shows the APK version.
             mIpText.SetText(GameConfig.GetAPKVersion());
         }

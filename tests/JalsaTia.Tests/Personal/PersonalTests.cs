@@ -43,7 +43,7 @@ namespace JalsaTia.Tests
             {
                 app.Do("click Information/EditButton", "type Name/InputField 李医生", "type Birth/DatePicker 1990-05-01", "click SureButton");
                 Assert.True(app.Shows("Information/Name", "李医生"));
-                Assert.True(app.Shows("Information/Age", (DateTime.Now.Year - 1990) + "岁"));
+                Assert.True(app.Shows("Information/Age", (DateTime.Now.Year - 1990 - (DateTime.Now < new DateTime(DateTime.Now.Year, 5, 1) ? 1 : 0)) + "岁"));
                 Assert.DoesNotContain("PANEL_CHANGEDATA_VIEW", app.Player.ScreenText());
                 // the player restarts against the same server
                 LogOut(app);
