@@ -81,6 +81,7 @@ namespace JalsaTia.Scripts
             mParam = m_params as UserItemSuc;
             // The flag makes the first reply after showing rebuild the pager from the total count.
             mIsNeedRefPageView = true;
+            curPageNum = 1;
             SendCheckListReq();
         }
 
