@@ -173,8 +173,11 @@ namespace JalsaTia.Scripts
                         yzTimeDp.value = 0;
                     return;
                 }
-                // Games not in the list keep whatever value their dropdown already had; only
-                // listed games are written.
+                // Games not in the list are reset to 0 minutes; only listed games are then
+                // written.
+                dirTimeDp.value = xzTimeDp.value = jxTimeDp.value = scTimeDp.value = sjTimeDp.value = szTimeDp.value = zzlTimeDp.value = txTimeDp.value =
+                        szzmTimeDp.value = zsTimeDp.value = ssTimeDp.value = zuishuiTimeDp.value = zs2TimeDp.value = kjTimeDp.value = sjmxTimeDp.value =
+                        yzTimeDp.value = 0;
                 foreach (var cs in mRsSZJTrainInfo.MszjList)
                 {
                 // Stored seconds become whole minutes, capped at 60 to fit the options; for
