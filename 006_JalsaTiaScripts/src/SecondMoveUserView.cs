@@ -112,7 +112,7 @@ namespace JalsaTia.Scripts
                 Peopletype = mPepoleType
             };
 
-            if (mDoctor.activeSelf)
+            if (mDoctor.activeSelf && mDoctorId.Count > 0)
             {
                 UserBindReq mUserBindReq = new UserBindReq
                 {
@@ -239,9 +239,13 @@ namespace JalsaTia.Scripts
                 {
                     mItemList[2].transform.GetChild(i - 8).GetComponent<TextMeshProUGUI>().text = mTextList[i];
                 }
-                else
+                else if (i <= 15)
                 {
                     mItemList[3].transform.GetChild(i - 12).GetComponent<TextMeshProUGUI>().text = mTextList[i];
+                }
+                else if (i <= 19)
+                {
+                    mItemList[4].transform.GetChild(i - 16).GetComponent<TextMeshProUGUI>().text = mTextList[i];
                 }
             }
         }
