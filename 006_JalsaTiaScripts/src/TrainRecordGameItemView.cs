@@ -228,9 +228,11 @@ namespace JalsaTia.Scripts
             }
             ParamText.text = param;
             // Accuracy arrives as a string holding a fraction. For example, "0.8567" is shown as
-            // "85.67%". float.Parse follows the current culture and throws on empty or non-numeric
-            // text, which would abort the rest of this refresh.
-            CorrectRateText.text = (float.Parse(mTrainRecordGameList.Accuracy) * 100).ToString("0.##") + "%";
+            // "85.67%". The text is parsed with the invariant culture, and empty or non-numeric
+            // text leaves the field empty.
+            float accuracy;
+            CorrectRateText.text = float.TryParse(mTrainRecordGameList.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100).ToString("0.##") + "%" : "";
             // The completion rate is always blanked and never filled from the record.
             CompleteRateText.text = "";
         }
