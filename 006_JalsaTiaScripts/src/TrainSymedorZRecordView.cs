@@ -118,15 +118,19 @@ namespace JalsaTia.Scripts
                 if (js.MSymedorTrainInfo.Traintype==11)
                 {
                     pg.syds.SetText(syds[js.MSymedorTjTrainInfo.Leftposmirror]+"/"+ syds[js.MSymedorTjTrainInfo.Leftnegmirror]);
+                    pg.syGo.SetActive(true);
                 }
                 else if(js.MSymedorTrainInfo.Traintype == 12)
+                {
                     pg.syds.SetText(syds[js.MSymedorTjTrainInfo.Rightposmirror] + "/" + syds[js.MSymedorTjTrainInfo.Rightnegmirror]);
+                    pg.syGo.SetActive(true);
+                }
                 else if(js.MSymedorTrainInfo.Traintype == 13)
                 {
                     pg.leftEye.SetText(syds[js.MSymedorTjTrainInfo.Leftposmirror] + "/" + syds[js.MSymedorTjTrainInfo.Leftnegmirror]);
                     pg.rightEye.SetText(syds[js.MSymedorTjTrainInfo.Rightposmirror] + "/" + syds[js.MSymedorTjTrainInfo.Rightnegmirror]);
-                    // syGo is hidden only here, and no branch shows it again. A reused row that
-                    // once held a type-13 session keeps syds hidden for later sessions.
+                    // syGo is hidden here and shown again only by types 11 and 12. Other kinds
+                    // leave it as it was.
                     pg.syGo.SetActive(false);
                 }
                 pg.zqs.SetText(js.MSymedorTjTrainInfo.Averageperiod.ToString()+"cpm/分钟");
