@@ -106,8 +106,8 @@ namespace JalsaTia.Scripts
             mHospitalNumberText = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(Root, "Scroll View/Viewport/Content/Bg/HospitalNumber/Number");
 
             IsAmbUserGo = GameObjectTool.FindChildObj(Root, "Scroll View/Viewport/Content/Bg/IsAmbUser");
-            lPostionOfEye = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "Position0fEye/Right/R_Eye");
-            rPostionOfEye = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "Position0fEye/Left/L_Eye");
+            lPostionOfEye = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "Position0fEye/Left/L_Eye");
+            rPostionOfEye = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "Position0fEye/Right/R_Eye");
             amblyopiaReason = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "AmblyopiaReason/Reason");
             amblyopiaEyesDifferent = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "AmblyopiaEyesDifferent/EyesDifferents");
             nystagmus = GameObjectTool.GetChildUIScript<TextMeshProUGUI>(IsAmbUserGo, "Nystagmus/Eyeball");
