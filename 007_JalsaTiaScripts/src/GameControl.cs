@@ -14,6 +14,8 @@ namespace JalsaTia.Scripts
 
 		private List<Action> mActionList = new List<Action>();
 
+		private readonly object mActionLock = new object();
+
 		private XDictionary<string, Coroutine> mCoroutineDict = new XDictionary<string, Coroutine>();
 
 		private void Awake()
@@ -41,8 +43,11 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void AddActionToMainThread(Action action)
 		{
-			mActionList.Add(action);
-			mIsHadAction = mActionList.Count > 0;
+			lock (mActionLock)
+			{
+				mActionList.Add(action);
+				mIsHadAction = mActionList.Count > 0;
+			}
 		}
 
 		public void AppQuit()
@@ -53,12 +58,17 @@ namespace JalsaTia.Scripts
 
 		private void Update()
 		{
-			if (mIsHadAction && mActionList.Count > 0)
+			Action action = null;
+			lock (mActionLock)
 			{
-				mActionList[0]?.Invoke();
-				mActionList.RemoveAt(0);
-				mIsHadAction = mActionList.Count > 0;
+				if (mIsHadAction && mActionList.Count > 0)
+				{
+					action = mActionList[0];
+					mActionList.RemoveAt(0);
+					mIsHadAction = mActionList.Count > 0;
+				}
 			}
+			action?.Invoke();
 		}
 
 		/// <summary>
