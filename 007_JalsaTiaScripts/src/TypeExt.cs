@@ -46,7 +46,7 @@ namespace JalsaTia.Scripts
 					}
 					else
 					{
-						bool flag4 = type.IsSubclassOf(aThis);
+						bool flag4 = type.IsSubclassOf(aThis) && !TypeExt.subTypes.Contains(type);
 						if (flag4)
 						{
 							TypeExt.subTypes.Add(type);
