@@ -95,7 +95,6 @@ namespace JalsaTia.Scripts
         {
             base.OnPointerUp(eventData);
             m_isStartPress = false;
-            m_longPressTrigger = false;
         }
 
         public override void OnPointerExit(PointerEventData eventData)
@@ -109,6 +108,9 @@ namespace JalsaTia.Scripts
 
         public override void OnPointerClick(PointerEventData eventData)
         {
+            if (!IsActive() || !IsInteractable())
+                return;
+
             if (m_longPressTrigger == false)
             {
 
