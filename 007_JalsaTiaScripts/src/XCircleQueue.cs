@@ -97,16 +97,8 @@ namespace JalsaTia.Scripts
 
         public T DeQueue()
         {
-            // The lock is taken only while an expansion is flagged, so a dequeue then waits for
-            // the array rewrite.
-            if (mIsExpandCapacity)
-            {
-                lock (obj)
-                {
-                    return PDeQueue();
-                }
-            }
-            else
+            // The lock is always taken, so a dequeue waits for any array rewrite in progress.
+            lock (obj)
             {
                 return PDeQueue();
             }
@@ -175,6 +167,8 @@ namespace JalsaTia.Scripts
                         //清除缓存,方便GC
                         mList[i] = null;
                     }
+                    if (mTailIndex >= mHeadIndex)
+                        mTailIndex += ExpandCapacityDefaultLen;
                     //最后取回头部索引
                     mHeadIndex += ExpandCapacityDefaultLen;
                 }
