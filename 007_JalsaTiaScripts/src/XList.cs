@@ -20,7 +20,7 @@ namespace JalsaTia.Scripts
 
         public bool IsOutOfRange(int index)
         {
-            return index < 0 || index > Count;
+            return index < 0 || index >= Count;
         }
 
         /// <summary>
