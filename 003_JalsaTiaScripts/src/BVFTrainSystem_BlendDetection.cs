@@ -707,7 +707,7 @@ namespace JalsaTia.Scripts
                 }
                 else
                 {
-                    if (imageBlue.transform.localPosition.x <= -843.75f)
+                    if (imageBlue.transform.localPosition.x <= -843.75f && curPointIdx != 2)
                     {
                         if (curPointIdx == 0)//第一次模糊
                         {
