@@ -89,6 +89,11 @@ namespace JalsaTia.Tests
             Assert.Equal(("-2.00Δ", "2.00Δ", "", ""), (marked.SeparateBreak, marked.ConvergeBreak, marked.SeparateBlur, marked.ConvergeRestore));
             var never = Run(3, app => app.Do("click btns/pauseBtn", "wait 3.5", "click btns/pauseBtn", "wait 3.5", "click ResultContent/FinishButton"), a => a.MBlendDetection.Fusionrate = 200).MBlendDetection;
             Assert.Equal(("<-104.00Δ", ">104.00Δ"), (never.SeparateBreak, never.ConvergeBreak));
+            // default eye position 10Δ (red starts at -80, blue at 80): the recovery step runs back to those starts, not to 0
+            var back = Run(3, app => app.Do("click btns/pauseBtn", "wait 3", "click btns/markBtn", "wait 8", "click btns/markBtn",
+                "click btns/pauseBtn", "wait 3", "click btns/markBtn", "wait 8", "click btns/markBtn", "click ResultContent/FinishButton"),
+                a => { a.MBlendDetection.Isrestore = 1; a.MBlendDetection.Initialeyepos = 1; a.MBlendDetection.Horizontaleyepos = "10"; }).MBlendDetection;
+            Assert.Equal(("-2.00Δ", "-3.00Δ", "2.00Δ", "3.00Δ"), (back.SeparateBreak, back.SeparateRestore, back.ConvergeBreak, back.ConvergeRestore));
         }
 
         [Fact]
@@ -125,6 +130,12 @@ namespace JalsaTia.Tests
             Assert.Equal("2级", Run(5, app =>
             {
                 foreach (bool right in new[] { true, true, false, true, false }) app.Do(answer(right));
+            }).MSignalToNoiseRatio.Motionresult);
+            // a reset starts the level's count again: a right answer before it and one after it are not two
+            Assert.Equal("1级", Run(5, app =>
+            {
+                app.Do(answer(true), "click CheckBasePanel/ResetButton");
+                foreach (bool right in new[] { true, false, false }) app.Do(answer(right));
             }).MSignalToNoiseRatio.Motionresult);
         }
 
