@@ -83,6 +83,15 @@ namespace JalsaTia.Tests
                 app.Do("click Result_f/ConfirmButton_f");
             }).MCheck;
             Assert.Equal((0, 5, "0%"), (result.Corrects, result.Total, result.Result));
+            // a reset at the result starts a new round of five
+            result = Run(17, app =>
+            {
+                for (int i = 0; i < 5; i++) Answer(app, false);
+                app.Do("click DiscriminantAbilityTest/CheckBasePanel/ResetButton");
+                for (int i = 0; i < 5; i++) Answer(app, i != 0);
+                app.Do("click Result_f/ConfirmButton_f");
+            }).MCheck;
+            Assert.Equal((4, 5, "80%"), (result.Corrects, result.Total, result.Result));
         }
 
         const string Memory = "UI/Check/MemoryAbility";
