@@ -102,6 +102,21 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void PursuitResetOnTheLastPathsReturnStartsOver()
+        {
+            using (var app = new App(CheckRun.Setup))
+            {
+                Run(app, 11);
+                Assert.True(app.Shows(Check + "FollowTheInspection/tu1/Img"));
+                app.Do("click nextBt", "click nextBt", "click nextBt", "key Mouse0");
+                // 1 s wait, 5 s out: the dot is on its way back on the fourth path
+                app.Do("wait 7", "click FollowTheInspection/CheckBasePanel/ResetButton", "wait 1");
+                Assert.Empty(CheckRun.Results(app));
+                Assert.True(app.Shows(Check + "FollowTheInspection/tu1/Img"));
+            }
+        }
+
+        [Fact]
         public void ReadingUploadsEachPagesTrailDownsampled()
         {
             using (var app = new App(CheckRun.Setup))
@@ -130,6 +145,22 @@ namespace JalsaTia.Tests
         /// <summary>Every fourth point of a trail of more than four, as x, y text.</summary>
         static string Downsampled(List<Vector3> points) => JsonConvert.SerializeObject(points.Where((p, i) => points.Count <= 4 || i % 4 == 0)
             .SelectMany(p => new[] { p.x.ToString("F2"), p.y.ToString("F2") }));
+
+        [Fact]
+        public void ReadingResetAtTheQuestionShowsTheFirstPageAgain()
+        {
+            using (var app = new App(CheckRun.Setup))
+            {
+                Run(app, 12);
+                Assert.True(app.Shows(Check + "ReadingAbility/nextBt"));
+                app.Do("click nextBt", "click nextBt", "click ReadingAbility/CheckBasePanel/ResetButton");
+                Assert.True(app.Shows(Check + "ReadingAbility/nextBt"));
+                // a shown story shows its first page (the blank prefab shows both pages of the stories not chosen)
+                Assert.All(At("ReadingAbility/game").Cast<Transform>().Where(l => l.gameObject.activeSelf), l => Assert.True(l.GetChild(0).gameObject.activeSelf));
+                app.Do("click nextBt", "click nextBt", "click Bts/answer2");
+                Assert.Equal(12, Gaze(app, f => Vector3.zero).Checktype);
+            }
+        }
 
         [Fact]
         public void GazeResultTellsStillFromWanderingGaze()
