@@ -369,5 +369,45 @@ namespace JalsaTia.Tests
             // sum of scaled scores 19 + 6 x 1 = 25 -> standard 55
             Assert.Equal("18,25,55,<1,<5-0,4", v.Sum);
         }
+
+        [Fact]
+        public void VisualPerceptionResetGoesBackToTheItemBefore()
+        {
+            // sequential memory (part 5): 83, 84 (examples) and 85 answered; a reset while 86's sequence is shown draws 85's again
+            using (var app = new App(CheckRun.Setup))
+            {
+                for (int i = 0; i < 2; i++) Lay("UI/Check/TVPSCheck/TVPSCheck", "part_5/question_4/part_5_4_step_1/" + i);
+                CheckRun.Args(app).MVisual.Steredistance = "32";
+                CheckRun.Start(app, 27);
+                app.Do("wait 0.5");
+                for (int i = 0; i < 3; i++)
+                {
+                    // the part's banner (3 s, first item only), then 5 s to look
+                    Pass(app, 9);
+                    app.Do("click part_5_4_step_2/answer_1");
+                }
+                var first = Find("part_5/question_4/part_5_4_step_1").GetChild(0).GetComponent<Image>();
+                // the first picture of 86's sequence is 1, of 85's 4
+                Assert.Equal("1", first.sprite.name);
+                app.Do("click CheckBasePanel/ResetButton");
+                Assert.Equal("4", first.sprite.name);
+            }
+            // figure-ground (part 6): 103, 104 (examples), 105 and 106 answered, then 152 shows; a reset there goes back to 106
+            using (var app = new App(CheckRun.Setup))
+            {
+                CheckRun.Args(app).MVisual.Steredistance = "64";
+                CheckRun.Start(app, 27);
+                app.Do("wait 0.5");
+                for (int i = 0; i < 4; i++)
+                {
+                    app.Do("click part_6/Part_6_FirstButton_f");
+                    Pass(app, 0.6f);
+                }
+                var question = Find("part_6/Part_6_Qestion_f").GetComponent<Image>();
+                Assert.Equal("152", question.sprite.name);
+                app.Do("click CheckBasePanel/ResetButton");
+                Assert.Equal("106", question.sprite.name);
+            }
+        }
     }
 }
