@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace JalsaTia.Scripts
 {
@@ -24,8 +23,7 @@ namespace JalsaTia.Scripts
             {
                 return;
             }
-            // SubTypes lists each subclass twice.
-            foreach (Type type in typeof(BasePanelLogic).SubTypes().Distinct().ToArray())
+            foreach (Type type in typeof(BasePanelLogic).SubTypes().ToArray())
             {
                 if (type.IsAbstract)
                 {
