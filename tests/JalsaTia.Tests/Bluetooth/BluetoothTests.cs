@@ -167,6 +167,25 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void TwoLightCallsInARowEachGetTheirOwnReply()
+        {
+            using (var app = Boot())
+            {
+                var answered = new List<string>();
+                Notifier.Eventhandler confirmed = (ref EventArguments ea) => answered.Add("confirmed");
+                PanelEventsCenter.sNotifier.Regist("BLUETOOTH_CONNECTED_CONFIRM_SUCC", confirmed);
+                Connect();
+                // the connect's own light call is answered; nothing is waiting now
+                Assert.True(Run(() => answered.Count == 1, 5));
+                Peripheral.Instance.ChangeBluetoothLightState(true, (code, cmd) => answered.Add("on"));
+                Peripheral.Instance.ChangeBluetoothLightState(false, (code, cmd) => answered.Add("off"));
+                Run(() => answered.Count >= 3, 5);
+                PanelEventsCenter.sNotifier.Remove("BLUETOOTH_CONNECTED_CONFIRM_SUCC", confirmed);
+                Assert.Equal(new[] { "confirmed", "on", "off" }, answered);
+            }
+        }
+
+        [Fact]
         public void LostHeartbeatDisconnectsAndOffersReconnect()
         {
             using (var app = Boot())

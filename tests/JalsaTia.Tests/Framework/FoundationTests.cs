@@ -74,6 +74,19 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void GameControlDropsAQueuedActionThatThrowsAndRunsTheNext()
+        {
+            Engine.Reset();
+            var control = VSingleton<GameControl>.Instance;
+            control.Init();
+            var order = new List<int>();
+            control.AddActionToMainThread(() => throw new System.InvalidOperationException("the action fails"));
+            control.AddActionToMainThread(() => order.Add(2));
+            Engine.Frames(3);
+            Assert.Equal(new[] { 2 }, order);
+        }
+
+        [Fact]
         public void StartingAKeyedCoroutineStopsTheOneRunningUnderThatKey()
         {
             Engine.Reset();
