@@ -561,8 +561,8 @@ namespace JalsaTia.Scripts
                 // uint.Parse throws on empty or non-numeric text, so the later fields of this item
                 // are not loaded in that case.
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MBlendDetection.Fusiondistance);
-                blend_distance40.isOn = BitUtil.GetBit(umm, 1);
                 blend_distance3.isOn = BitUtil.GetBit(umm, 2);
+                blend_distance40.isOn = BitUtil.GetBit(umm, 1);
                 blend_picTypeDp.value = _CheckItem.OurPeopleCheckArg.MBlendDetection.Pictype;
 
                 // Fusionrate is stored in tenths, e.g. 4 becomes 0.4.
@@ -607,8 +607,8 @@ namespace JalsaTia.Scripts
                 StereopsisDetection_GraphyTg.isOn = _CheckItem.OurPeopleCheckArg.MStereopsis.Picsizetype == 1 ? true : false;
 
                 uint umm = uint.Parse(_CheckItem.OurPeopleCheckArg.MStereopsis.Steredistance);
-                StereopsisDetection_40Tg.isOn = BitUtil.GetBit(umm, 1);
                 StereopsisDetection_3Tg.isOn = BitUtil.GetBit(umm, 2);
+                StereopsisDetection_40Tg.isOn = BitUtil.GetBit(umm, 1);
             }
             else if (_CheckItem.Id == SubCheckEnum.CHECK_TYPE.VisualPerceptionCheck)
             {
