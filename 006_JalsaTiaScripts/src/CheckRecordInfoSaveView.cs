@@ -870,6 +870,10 @@ namespace JalsaTia.Scripts
 					case 0:
 					{
 						eyeImg.sprite = Resources.Load<Sprite>("Texture/CheckRecord/printUI/yanwei_youyan");
+						if (string.IsNullOrEmpty(mCurData.MEyePosition.VerticalAnisometric))
+						{
+							break;
+						}
 						// Each string is "x,y|x,y|…". Pieces that do not split into exactly two
 						// parts are dropped before indexing, so the nine cells need nine
 						// well-formed pairs. Example: "1,2|3,4|…" shows "1/2" in the zero cell.
