@@ -142,6 +142,31 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void FusionDistancesAreSavedAsChosenAndReadBack()
+        {
+            using (var app = new App(CheckRun.Setup))
+            {
+                LogIn(app);
+                app.Shows("checkBt");
+                app.Do("click checkBt");
+                app.Until(() => app.Server.CheckArgs.ContainsKey(CheckRun.PeopleId));
+                CheckRun.Wait(app, 0.3);
+                CheckRun.Click(CheckRun.Tile(3).transform.Find("Setting").gameObject);
+                Assert.True(app.Shows("Blend/CheckSelect1/40"));
+                app.Do("click Blend/CheckSelect1/3", "click Blend/CheckSelect1/40", "click PANEL_CHECK_SETTING_VIEW/SureButton");
+                Assert.True(app.Shows(Tip, "检查设置成功。"));
+                Assert.Equal("4", CheckRun.Args(app).MBlendDetection.Fusiondistance);
+                app.Do("click " + Sure);
+                // a panel whose 40 cm toggle starts on still shows the stored 3 m only
+                Resources.Load<GameObject>("UI/CheckManager/CheckSetting").transform.Find("Blend/CheckSelect1/40").GetComponent<Toggle>().isOn = true;
+                CheckRun.Click(CheckRun.Tile(3).transform.Find("Setting").gameObject);
+                Assert.True(app.Shows("Blend/CheckSelect1/3"));
+                Assert.Contains("Blend/CheckSelect1/3 [toggle on]", app.Player.ScreenText());
+                Assert.Contains("Blend/CheckSelect1/40 [toggle off]", app.Player.ScreenText());
+            }
+        }
+
+        [Fact]
         public void RunGoesFromCheckToCheckToRecords()
         {
             using (var app = new App(CheckRun.Setup))

@@ -213,6 +213,19 @@ namespace JalsaTia.Tests
             }
         }
 
+        [Fact]
+        public void AnEyePositionTestWithoutItsGridsShowsAndSavesTheRestOfTheRecord()
+        {
+            var eyes = new CheckUpReq { Checktype = 2, MEyePosition = new EyePosition { Eyesug = "正位" } };
+            using (var app = new App(s => Record(s, 1, 0, eyes, Stereo, Color)))
+            {
+                Report(app, "SaveBtn");
+                Assert.Equal("红绿色弱", Text(Content + "Colorvision/tx_colorvision"));
+                Assert.True(app.Shows(Tip));
+                Assert.StartsWith("检查记录已经保存到地址：" + app.Dir, Text(Tip));
+            }
+        }
+
         /// <summary>The page's layout puts the 40 cm stereo row below the A4 page: the report has two pages.</summary>
         static void TwoPages()
         {
