@@ -602,12 +602,12 @@ namespace JalsaTia.Scripts
             // The phone text is filled but its object is hidden, so it does not appear on the
             // report.
             tx_phone.gameObject.SetActiveSelf(false);
-            // Age is current year minus birth year and ignores month and day. For example, someone
-            // born in December 2010 shows 14 in January 2024.
-            tx_birthday.SetText((System.DateTime.Now.Year - Tool.GetDateTime(
-                                     mCurData.Peopleinfo.Birthday)
-                                     .Year).ToString() +
-                              "岁");
+            // Age counts whole years lived. For example, someone born in December 2010 shows 13 in
+            // January 2024.
+            System.DateTime birth = Tool.GetDateTime(mCurData.Peopleinfo.Birthday);
+            int age = System.DateTime.Now.Year - birth.Year;
+            if (System.DateTime.Now.Date < birth.Date.AddYears(age)) age--;
+            tx_birthday.SetText(age.ToString() + "岁");
             tx_LyOD.SetText(mCurData.Peopleinfo.Lrighteye);
             tx_LyOS.SetText(mCurData.Peopleinfo.Llefteye);
             tx_JZOD.SetText(mCurData.Peopleinfo.Jrighteye);
