@@ -727,9 +727,12 @@ namespace JalsaTia.Scripts
 			// Only "0" or "男" count as male. Every other value, including empty, prints "女".
 			tx_sex.SetText(data.Peopleinfo.Sex == "0" || data.Peopleinfo.Sex == "男" ? "男" : "女");
 			GameObjectTool.SetActiveSelf(tx_phone.gameObject, false);
-			// Age is only the difference of calendar years. Example: born in December 2010 and
-			// checked in January 2024 gives "14岁", even though the birthday has not yet come.
-			tx_birthday.SetText((DateTime.Now.Year - Tool.GetDateTime(data.Peopleinfo.Birthday).Year) + "岁");
+			// Age counts whole years lived. Example: born in December 2010 and checked in January
+			// 2024 gives "13岁", as the birthday has not yet come.
+			DateTime birth = Tool.GetDateTime(data.Peopleinfo.Birthday);
+			int age = DateTime.Now.Year - birth.Year;
+			if (DateTime.Now.Date < birth.Date.AddYears(age)) age--;
+			tx_birthday.SetText(age + "岁");
 			tx_LyOD.SetText(data.Peopleinfo.Lrighteye);
 			tx_LyOS.SetText(data.Peopleinfo.Llefteye);
 			tx_JZOD.SetText(data.Peopleinfo.Jrighteye);
