@@ -186,10 +186,11 @@ namespace JalsaTia.Scripts
                 // 100 shows 100".
                 pg.lts.SetText(js.MSymedorLtsTrainInfo.Stere == 999 ? "-" : js.MSymedorLtsTrainInfo.Stere.ToString() + "\"");
             }
-            // Accuracy arrives as a string and goes through float.Parse, which throws on an empty
-            // or non-numeric value and follows the current culture. For example, "0.856" shows
-            // "85.6%".
-            pg.zql.SetText((float.Parse(js.MSymedorTrainInfo.Accuracy) * 100).ToString("0.##") + "%");
+            // Accuracy arrives as a string and is parsed with the invariant culture; an empty or
+            // non-numeric value leaves the field empty. For example, "0.856" shows "85.6%".
+            float accuracy;
+            pg.zql.SetText(float.TryParse(js.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100).ToString("0.##") + "%" : "");
             pg.go.SetActive(true);
         }
 
