@@ -84,9 +84,11 @@ namespace JalsaTia.Scripts
             mShiJiText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
             // An average period of zero is shown as a dash instead of 0 cpm.
             mLingMinDuText.SetText(ItemModel.MSymedorTjTrainInfo.Averageperiod == 0 ? " - " : ItemModel.MSymedorTjTrainInfo.Averageperiod + "cpm");
-            // Accuracy arrives as a fraction in a string, e.g. "0.856" shows as 85.6%; an empty or
-            // non-numeric string makes float.Parse throw.
-            mPingJunZhengText.SetText((float.Parse(ItemModel.MSymedorTrainInfo.Accuracy) * 100f).ToString("0.##") + "%");
+            // Accuracy arrives as a fraction in a string, e.g. "0.856" shows as 85.6%, parsed with
+            // the invariant culture; an empty or non-numeric string leaves the field empty.
+            float accuracy;
+            mPingJunZhengText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100f).ToString("0.##") + "%" : "");
             // Positive-side lenses, right eye first then left.
             mJingPianZheng.SetText("R:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Rightposmirror] + "/L:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Leftposmirror]);
             mJingPianFu.SetText("R:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Rightnegmirror] + "/L:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Leftnegmirror]);
@@ -104,7 +106,7 @@ namespace JalsaTia.Scripts
             else 
             {
                 // This branch puts a space before the percent sign, the blank branch does not.
-                mZhengQueLvZheng.SetText((float.Parse(ItemModel.MSymedorTjTrainInfo.PosAccuracy) * 100f).ToString("0.##") + " %");
+                mZhengQueLvZheng.SetText((float.Parse(ItemModel.MSymedorTjTrainInfo.PosAccuracy, System.Globalization.CultureInfo.InvariantCulture) * 100f).ToString("0.##") + " %");
             }
             if (string.IsNullOrWhiteSpace(ItemModel.MSymedorTjTrainInfo.NegAccuracy))
             {
@@ -112,7 +114,7 @@ namespace JalsaTia.Scripts
             }
             else 
             {
-                mZhengQueLvFu.SetText((float.Parse(ItemModel.MSymedorTjTrainInfo.NegAccuracy) * 100f).ToString("0.##") + " %");
+                mZhengQueLvFu.SetText((float.Parse(ItemModel.MSymedorTjTrainInfo.NegAccuracy, System.Globalization.CultureInfo.InvariantCulture) * 100f).ToString("0.##") + " %");
             }
         }
     }
