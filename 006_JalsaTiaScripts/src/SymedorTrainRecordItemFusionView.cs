@@ -59,9 +59,11 @@ namespace JalsaTia.Scripts
             // 12△.
             mFenKaiText.SetText($"{-ItemModel.MSymedorRhTrainInfo.Fusiondivide}△");
             mFuCouText.SetText($"{-ItemModel.MSymedorRhTrainInfo.Fusionconverge}△");
-            // Accuracy is a fraction string times 100, e.g. "0.5" shows as 50%; a blank string
-            // makes float.Parse throw.
-            mZhengQueText.SetText((float.Parse(ItemModel.MSymedorTrainInfo.Accuracy) * 100f).ToString("0.##") + "%");
+            // Accuracy is a fraction string times 100, e.g. "0.5" shows as 50%, parsed with the
+            // invariant culture; a blank string leaves the field empty.
+            float accuracy;
+            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100f).ToString("0.##") + "%" : "");
         }
     }
 }
