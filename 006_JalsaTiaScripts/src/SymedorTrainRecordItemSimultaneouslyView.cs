@@ -42,9 +42,11 @@ namespace JalsaTia.Scripts
             mTotalTimeText.SetText(string.Format("{0}分钟", ItemModel.MSymedorTrainInfo.Sumtime / 60));
             // Actual time keeps up to two decimals, e.g. 90 seconds shows as 1.5 minutes.
             mRealTimeText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
-            // Accuracy fraction string shown as a percentage; float.Parse throws on a blank or
-            // non-numeric value.
-            mZhengQueText.SetText((float.Parse(ItemModel.MSymedorTrainInfo.Accuracy) * 100f).ToString("0.##") + "%");
+            // Accuracy fraction string shown as a percentage, parsed with the invariant culture; a
+            // blank or non-numeric value leaves the field empty.
+            float accuracy;
+            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100f).ToString("0.##") + "%" : "");
         }
     }
 }
