@@ -48,9 +48,11 @@ namespace JalsaTia.Scripts
             mRealTimeText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
             // Stereo value is shown as stored, with no unit.
             mLiTiText.SetText(ItemModel.MSymedorLtsTrainInfo.Stere.ToString());
-            // Accuracy fraction string times 100, e.g. "0.25" shows as 25%; a blank value makes
-            // float.Parse throw.
-            mZhengQueText.SetText((float.Parse(ItemModel.MSymedorTrainInfo.Accuracy) * 100f).ToString("0.##") + "%");
+            // Accuracy fraction string times 100, e.g. "0.25" shows as 25%, parsed with the
+            // invariant culture; a blank value leaves the field empty.
+            float accuracy;
+            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
+                ? (accuracy * 100f).ToString("0.##") + "%" : "");
         }
     }
 }
