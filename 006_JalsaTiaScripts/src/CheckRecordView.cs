@@ -112,6 +112,7 @@ namespace JalsaTia.Scripts
 
             // The request is sent before the buttons are set up; both steps read mParam, so a show
             // without a UserItemSuc parameter fails here.
+            curPageNum = 1;
             SendCheckListReq();
 
             // The recharge button shows only for people types 1 and 2, and the training button for
