@@ -112,6 +112,20 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void PasswordIsNotKeptUnlessRemembered()
+        {
+            File.Delete(App.Records);
+            using (var app = new App())
+            {
+                Assert.True(app.Shows(Login));
+                LogIn(app, "123456");
+                Assert.True(app.Shows("PANEL_MENU_VIEW"));
+                Assert.Contains("doctor", File.ReadAllText(App.Records));
+                Assert.DoesNotContain("123456", File.ReadAllText(App.Records));
+            }
+        }
+
+        [Fact]
         public void LogOutReturnsToLoginAndQuitEndsPlayer()
         {
             using (var app = new App())

@@ -95,6 +95,21 @@ namespace JalsaTia.Tests
             }
         }
 
+        /// <summary>A squint patient's detail shows each eye's position under that eye.</summary>
+        [Fact]
+        public void DetailShowsEachEyesSquintUnderThatEye()
+        {
+            using (var app = new App(s => s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "900", Realname = "周弱视", Peopletype = 1, LNorml = 1, RNorml = 2 } })))
+            {
+                LogIn(app);
+                app.Do("wait 0.3", "select PANEL_USERMAIN_VIEW/AcountTypeDropdown 1");
+                Assert.True(app.Until(() => Rows(app, "name") == "周弱视"));
+                app.Do("click item(Clone)/personBt");
+                Assert.True(app.Shows("IsAmbUser/Position0fEye/Left/L_Eye", "内斜视"));
+                Assert.True(app.Shows("IsAmbUser/Position0fEye/Right/R_Eye", "外斜视"));
+            }
+        }
+
         [Fact]
         public void ImportAccountBySearch()
         {

@@ -110,6 +110,27 @@ namespace JalsaTia.Tests
             }
         }
 
+        /// <summary>A game's minutes changed in an edit that was closed unsaved are gone when the item is edited again.</summary>
+        [Fact]
+        public void EditShowsOnlyTheSavedGamesOfThePerceptionItem()
+        {
+            using (var app = FromList(1))
+            {
+                app.Do("click zhiliaoBt", "click AddProjectBt", "select TrainType/Dropdown 6", "click sjfbBt", "select sjfbGo/dirTimeDp 5", "click bg/FixBtn/SureBtn");
+                Assert.True(app.Shows(Tip, "添加方案成功！！"));
+                app.Do(TipSure);
+                Assert.True(app.Shows("item(Clone)/time", "5分钟"));
+                app.Do($"click {Plans}/item(Clone)/changeBt");
+                Assert.True(app.Shows("sjfbGo/dirTimeDp/Label", "5分钟"));
+                app.Do("select sjfbGo/xzTimeDp 2", "click bg/FixTop/close", $"click {Plans}/item(Clone)/changeBt");
+                Assert.True(app.Shows("sjfbGo/dirTimeDp/Label", "5分钟"));
+                Assert.Equal(0, Get<TMP_Dropdown>("sjfbGo/xzTimeDp").value);
+                app.Do("click bg/FixBtn/SureBtn");
+                Assert.True(app.Shows(Tip, "修改方案成功！！"));
+                Assert.Single(app.Server.FindPatient("P1").Plans[0].MRsSZJTrainInfo.MszjList);
+            }
+        }
+
         static int Now(int daysAgo) => (int)DateTimeOffset.UtcNow.AddDays(-daysAgo).ToUnixTimeSeconds();
 
         /// <summary>From the patient list: the row's check records, then their training-record button.</summary>
