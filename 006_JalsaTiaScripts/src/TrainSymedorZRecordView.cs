@@ -326,9 +326,10 @@ namespace JalsaTia.Scripts
         {
             Debug.Log("e.usid" + e.Userid);
             mNameText.text = e.Realname;
-            // Uses year subtraction only, so the age runs one year high before the birthday. A
-            // result of 0, for someone born this year, is shown as 1.
-            int age = DateTime.Today.Year - Tool.GetDateTime((long)e.Birthday).Year;
+            // Counts whole years lived. A result of 0, for someone not yet one, is shown as 1.
+            DateTime birth = Tool.GetDateTime((long)e.Birthday);
+            int age = DateTime.Today.Year - birth.Year;
+            if (DateTime.Today < birth.Date.AddYears(age)) age--;
             if (age == 0)
             {
                 age = 1;
