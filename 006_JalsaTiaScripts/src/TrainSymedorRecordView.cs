@@ -140,7 +140,9 @@ namespace JalsaTia.Scripts
 			Debug.Log("e.usid"+e.Userid);
 			mNameText.text = e.Realname;
 			//计算年龄
-			var Age = DateTime.Today.Year - Tool.GetDateTime((long)e.Birthday).Year;
+			var birth = Tool.GetDateTime((long)e.Birthday);
+			var Age = DateTime.Today.Year - birth.Year;
+			if (DateTime.Today < birth.Date.AddYears(Age)) Age--;
 			if (Age == 0)
 			{
 				Age = 1;
