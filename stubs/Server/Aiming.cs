@@ -1,4 +1,4 @@
-// Server stand-in, screen calibration (issue 16): each clinician's PPI binding (10401 save, 10411 read).
+// Server stand-in, screen calibration: each clinician's PPI binding (10401 save, 10411 read).
 using System.Collections.Generic;
 using Google.Protobuf;
 using IxriTro.Account;

@@ -1,4 +1,4 @@
-// Server stand-in, case images (issue 10): the case entries of each patient, the names of the image files
+// Server stand-in, case images: the case entries of each patient, the names of the image files
 // that the app puts on the after-sales SFTP server; requests 10421, 10431, 10441.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Server stand-in, checks (issue 12): check templates per clinician (10181-10231), each patient's check
+// Server stand-in, checks: check templates per clinician (10181-10231), each patient's check
 // arguments (10481/10491), check runs (10091 start, 10101 next check, 10111 result) and the check records
 // they leave; SetOverCount, the check credit that only a test's own code may give.
 using System;

@@ -1,4 +1,4 @@
-// Server stand-in, patients (issue 9): the patients each doctor keeps, the accounts found for import and
+// Server stand-in, patients: the patients each doctor keeps, the accounts found for import and
 // for binding (seeded in seed.json, owned by no doctor), their training plans; requests 10021-10081, 10291,
 // 10361-10391.
 using System;

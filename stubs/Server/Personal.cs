@@ -1,4 +1,4 @@
-// Stand-in for the backend server, personal centre (issue 11): the clinician's own profile, phone and
+// Stand-in for the backend server, personal centre: the clinician's own profile, phone and
 // password, kept in the account records that the next log-in (10001) reads.
 using System;
 using System.Collections.Generic;

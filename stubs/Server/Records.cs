@@ -1,4 +1,4 @@
-// Server stand-in, check records (issue 17): a patient's check records (10121, paged, newest first, by
+// Server stand-in, check records: a patient's check records (10121, paged, newest first, by
 // date), one record (10131) and the preview of chosen check types (10135), all from the results the check
 // runs uploaded (CheckRecords) and the patient kept in Patients.
 using System;

@@ -1,4 +1,4 @@
-// Server stand-in, training (issue 18): the patients' training plans (kept with the patients, Patients.cs),
+// Server stand-in, training: the patients' training plans (kept with the patients, Patients.cs),
 // their training records and recharges by people id (records seeded from seed.json's "trainRecords", by
 // account); requests 10241, 10281, 10311-10351, 10451 (10291 is answered in Patients.cs).
 using System;

@@ -1,4 +1,4 @@
-// Server stand-in, visual perception check (issue 14): 10391 with a UserImportItem (AccountServiceCMD
+// Server stand-in, visual perception check: 10391 with a UserImportItem (AccountServiceCMD
 // CMdAppBindPeopletypeAmendRequest) amends the patient's people type and sends the patient's record (20071,
 // with the birthday the check's norms need) before its answer 20391. 10391 with a UserBindReq (a People
 // set) stays the patients' binding.
