@@ -28,8 +28,7 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void Remove(Notifier.Eventhandler handler)
 		{
-			bool flag = handler == null;
-			if (!flag)
+			if (handler != null)
 			{
 				sender.Remove(type, handler);
 			}

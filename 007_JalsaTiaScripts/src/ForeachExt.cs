@@ -20,9 +20,8 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public static T[] ArrayExpand<T>(this T[] srcArr, int addCount)
 		{
-			bool flag = addCount <= 0;
 			T[] result;
-			if (flag)
+			if (addCount <= 0)
 			{
 				result = srcArr;
 			}
@@ -70,8 +69,7 @@ namespace JalsaTia.Scripts
 			while (i < count)
 			{
 				T t2 = t[i];
-				bool flag = t2 != null;
-				if (flag)
+				if (t2 != null)
 				{
 					IDisposable disposable = t2 as IDisposable;
 					if (disposable != null)
@@ -105,9 +103,8 @@ namespace JalsaTia.Scripts
 
 		public static T[] TryDispose<T>(this T[] t) where T : class
 		{
-			bool flag = t == null;
 			T[] result;
-			if (flag)
+			if (t == null)
 			{
 				result = null;
 			}
@@ -118,8 +115,7 @@ namespace JalsaTia.Scripts
 				while (i < num)
 				{
 					T t2 = t[i];
-					bool flag2 = t2 != null;
-					if (flag2)
+					if (t2 != null)
 					{
 						IDisposable disposable = t2 as IDisposable;
 						if (disposable != null)
@@ -165,9 +161,8 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public static XDictionary<K, V> TryDispose<K, V>(this XDictionary<K, V> map) where V : class
 		{
-			bool flag = map == null;
 			XDictionary<K, V> result;
-			if (flag)
+			if (map == null)
 			{
 				result = null;
 			}
@@ -179,8 +174,7 @@ namespace JalsaTia.Scripts
 				while (i < count)
 				{
 					V value = list[i].Value;
-					bool flag2 = value != null;
-					if (flag2)
+					if (value != null)
 					{
 						IDisposable disposable = value as IDisposable;
 						if (disposable != null)

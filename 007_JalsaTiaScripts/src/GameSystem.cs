@@ -39,23 +39,19 @@ namespace JalsaTia.Scripts
 			GlobalFunction.GTimer.Tick(Time.deltaTime);
 			// Once the back count reaches 1, more than 3 s without a reset clears the state and
 			// hides QuitTip.
-			bool flag = this.mBackCount == 1;
-			if (flag)
+			if (this.mBackCount == 1)
 			{
 				this.mBackTm += Time.deltaTime;
-				bool flag2 = this.mBackTm > 3f;
-				if (flag2)
+				if (this.mBackTm > 3f)
 				{
 					this.ResetBackCount();
 				}
 			}
 			// Back (Escape) and Home are read only on Android and in the Windows editor. Home
 			// quits the app directly.
-			bool flag3 = Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.WindowsEditor;
-			if (flag3)
+			if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.WindowsEditor)
 			{
-				bool flag4 = Input.GetKeyDown(KeyCode.Escape);
-				if (flag4)
+				if (Input.GetKeyDown(KeyCode.Escape))
 				{
 					this.DoBack();
 				}

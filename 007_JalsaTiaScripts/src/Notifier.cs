@@ -29,12 +29,10 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void Regist(string type, Notifier.Eventhandler handler)
 		{
-			bool flag = handler == null;
-			if (!flag)
+			if (handler != null)
 			{
 				EventImpl eventImpl = null;
-				bool flag2 = !this.mMap.TryGetValue(type, out eventImpl);
-				if (flag2)
+				if (!this.mMap.TryGetValue(type, out eventImpl))
 				{
 					eventImpl = Notifier.eventImplPools.Get();
 					this.mMap.Add(type, eventImpl);
@@ -49,12 +47,10 @@ namespace JalsaTia.Scripts
 
 		public void Remove(string type, Notifier.Eventhandler handler)
 		{
-			bool flag = handler == null;
-			if (!flag)
+			if (handler != null)
 			{
 				EventImpl eventImpl = null;
-				bool flag2 = this.mMap.TryGetValue(type, out eventImpl);
-				if (flag2)
+				if (this.mMap.TryGetValue(type, out eventImpl))
 				{
 					eventImpl.RemoveListener(handler);
 				}
@@ -68,8 +64,7 @@ namespace JalsaTia.Scripts
 		public void RemoveAll(string type)
 		{
 			EventImpl eventImpl = null;
-			bool flag = this.mMap.TryGetValue(type, out eventImpl);
-			if (flag)
+			if (this.mMap.TryGetValue(type, out eventImpl))
 			{
 				this.mMap.Remove(type);
 				eventImpl.Clear();
@@ -90,8 +85,7 @@ namespace JalsaTia.Scripts
 		public void DispatchCmd(string type, object data = null)
 		{
 			EventImpl eventImpl = null;
-			bool flag = this.mMap.TryGetValue(type, out eventImpl);
-			if (flag)
+			if (this.mMap.TryGetValue(type, out eventImpl))
 			{
 				eventImpl.Execute(data, this, type);
 			}

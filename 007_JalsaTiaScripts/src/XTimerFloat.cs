@@ -15,8 +15,7 @@ namespace JalsaTia.Scripts
 
 			public static XTimerFloat.Timeoutlist_Comparer Get()
 			{
-				bool flag = XTimerFloat.Timeoutlist_Comparer.sIns == null;
-				if (flag)
+				if (XTimerFloat.Timeoutlist_Comparer.sIns == null)
 				{
 					XTimerFloat.Timeoutlist_Comparer.sIns = new XTimerFloat.Timeoutlist_Comparer();
 				}
@@ -29,9 +28,8 @@ namespace JalsaTia.Scripts
 
 			public int Compare(double x, double y)
 			{
-				bool flag = x < y;
 				int result;
-				if (flag)
+				if (x < y)
 				{
 					result = 1;
 				}
@@ -66,12 +64,10 @@ namespace JalsaTia.Scripts
 			for (int i = this.mUpdateItems.Count - 1; i >= 0; i--)
 			{
 				Func<float, bool> func = this.mUpdateItems[i];
-				bool flag = func != null;
-				if (flag)
+				if (func != null)
 				{
 					bool value = func(num);
-					bool flag2 = value;
-					if (flag2)
+					if (value)
 					{
 						this.mUpdateItems.RemoveDelay(func);
 					}
@@ -95,16 +91,14 @@ namespace JalsaTia.Scripts
 					if (!pause)
 					{
 						timeoutInfo.SetElapsedTime(timeoutInfo.mElapsedTime + num);
-						bool flag2 = timeoutInfo.mElapsedTime >= timeoutInfo.mTotalTime;
-						if (flag2)
+						if (timeoutInfo.mElapsedTime >= timeoutInfo.mTotalTime)
 						{
 							Action<TimeoutInfo> mCallback = timeoutInfo.mCallback;
 							if (mCallback != null)
 							{
 								mCallback(timeoutInfo);
 							}
-							bool flag3 = timeoutInfo.repeatingtimes > 0;
-							if (flag3)
+							if (timeoutInfo.repeatingtimes > 0)
 							{
 								// Elapsed time restarts at 0, so any overshoot past mTotalTime is
 								// discarded rather than carried into the next period.
@@ -112,8 +106,7 @@ namespace JalsaTia.Scripts
 								timeoutInfo.repeatingtimes--;
 								// repeatingtimes counts remaining fires. For example, 3 fires
 								// three times and is then removed, while 0 fires once.
-								bool flag4 = timeoutInfo.repeatingtimes <= 0;
-								if (flag4)
+								if (timeoutInfo.repeatingtimes <= 0)
 								{
 									this.mDeletedItem.Add(j);
 								}
@@ -175,9 +168,8 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay)
 		{
-			bool flag = delay <= this.MIN_DELTA;
 			TimeoutInfo result;
-			if (flag)
+			if (delay <= this.MIN_DELTA)
 			{
 				fn(null);
 				result = null;
@@ -201,13 +193,11 @@ namespace JalsaTia.Scripts
 		public TimeoutInfo InvokeRepeating(Action<TimeoutInfo> fn, float delay, int repeatingtimes, object objectValue = null)
 		{
 			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
-			bool flag = timeoutInfo != null;
-			if (flag)
+			if (timeoutInfo != null)
 			{
 				timeoutInfo.repeatingtimes = repeatingtimes;
 			}
-			bool flag2 = timeoutInfo != null;
-			if (flag2)
+			if (timeoutInfo != null)
 			{
 				timeoutInfo.objValue = objectValue;
 			}
@@ -221,11 +211,9 @@ namespace JalsaTia.Scripts
 		public TimeoutInfo InvokeRepeatingWithBegin(Action<TimeoutInfo> fn, float delay, int repeatingtimes, object objectValue = null)
 		{
 			TimeoutInfo timeoutInfo = this.InvokeRepeating(fn, delay, repeatingtimes, objectValue);
-			bool flag = timeoutInfo != null;
-			if (flag)
+			if (timeoutInfo != null)
 			{
-				bool flag2 = fn != null;
-				if (flag2)
+				if (fn != null)
 				{
 					fn(timeoutInfo);
 				}
@@ -236,8 +224,7 @@ namespace JalsaTia.Scripts
 		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay, int intValue)
 		{
 			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
-			bool flag = timeoutInfo != null;
-			if (flag)
+			if (timeoutInfo != null)
 			{
 				timeoutInfo.intValue = intValue;
 			}
@@ -247,8 +234,7 @@ namespace JalsaTia.Scripts
 		public TimeoutInfo SetTimeout(Action<TimeoutInfo> fn, float delay, object objectValue)
 		{
 			TimeoutInfo timeoutInfo = this.SetTimeout(fn, delay);
-			bool flag = timeoutInfo != null;
-			if (flag)
+			if (timeoutInfo != null)
 			{
 				timeoutInfo.objValue = objectValue;
 			}
@@ -260,8 +246,7 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void PauseTimeoutInfo(TimeoutInfo fn)
 		{
-			bool flag = fn == null;
-			if (flag)
+			if (fn == null)
 			{
 				Logger.LogError("PauseTime  是一个空对象，咋回事？");
 			}
@@ -273,8 +258,7 @@ namespace JalsaTia.Scripts
 
 		public void ContinueTimeoutInfo(TimeoutInfo fn)
 		{
-			bool flag = fn == null;
-			if (flag)
+			if (fn == null)
 			{
 				Logger.LogError("PauseTime  是一个空对象，咋回事？");
 			}
@@ -289,11 +273,9 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void DelTimeout(TimeoutInfo fn)
 		{
-			bool flag = fn == null;
-			if (!flag)
+			if (fn != null)
 			{
-				bool flag2 = this.mTimeoutlist.Contains(fn);
-				if (flag2)
+				if (this.mTimeoutlist.Contains(fn))
 				{
 					this.mTimeoutlist.RemoveDelay(fn);
 				}
