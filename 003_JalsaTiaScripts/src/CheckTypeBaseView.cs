@@ -142,8 +142,8 @@ namespace JalsaTia.Scripts
             // until some other code closes it.
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_LOADING_OPEN",LoadingPanelParam.Get().Init("正在结算中，请稍后", 1f, float.MaxValue));
             //收集后直接上传
-            NetWorkManager.Instance.SendCmd((ushort)10111,
-                (ushort)20111,
+            NetWorkManager.Instance.SendCmd(10111,
+                20111,
                 CurCheckUpReq);
         }
 

@@ -74,8 +74,8 @@ namespace JalsaTia.Scripts
                             () =>
                             {
                                 //发送跳过请求
-                                NetWorkManager.Instance.SendCmd((ushort) 10111,
-                                    (ushort) 20111,
+                                NetWorkManager.Instance.SendCmd(10111,
+                                    20111,
                                     SQSingleton<SubCheckCondition>.Instance.StructureCheckUpData(checkArg));
                                 
                             }));

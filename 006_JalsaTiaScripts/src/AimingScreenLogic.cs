@@ -24,7 +24,7 @@ namespace JalsaTia.Scripts
             {
                 EmptyReturn msgcs = new EmptyReturn();
                 msgcs.Userid = UserManager.Instance.UserID;
-                NetWorkManager.Instance.SendCmd((ushort)10411, (ushort)20411, msgcs);
+                NetWorkManager.Instance.SendCmd(10411, 20411, msgcs);
             });
 
             mAimingScreenView = mView as AimingScreenView;

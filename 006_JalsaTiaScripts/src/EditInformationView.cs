@@ -75,7 +75,7 @@ namespace JalsaTia.Scripts
 
             // The panel stays open after sending; it closes only when EditInformationLogic
             // receives TCP_USER_INFO_UPDATE_COMPLETE.
-            NetWorkManager.Instance.SendCmd((ushort)10011, (ushort)20011, userInfoUp);
+            NetWorkManager.Instance.SendCmd(10011, 20011, userInfoUp);
         }
 
         /// <summary>

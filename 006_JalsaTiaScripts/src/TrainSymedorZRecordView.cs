@@ -316,10 +316,10 @@ namespace JalsaTia.Scripts
             };
             if (checkListReq.People.Peopletype == 3)
             {
-                NetWorkManager.Instance.SendCmd((ushort)10341, (ushort)20342, checkListReq);
+                NetWorkManager.Instance.SendCmd(10341, 20342, checkListReq);
             }
             else
-                NetWorkManager.Instance.SendCmd((ushort)10341, (ushort)20341, checkListReq);
+                NetWorkManager.Instance.SendCmd(10341, 20341, checkListReq);
         }
 
         public void RefreshInfo(NewCheckPeople e)

@@ -105,7 +105,7 @@ namespace JalsaTia.Scripts
             };
             // The first code is the request and the second the reply code whose handler calls
             // RefreshList.
-            NetWorkManager.Instance.SendCmd((ushort)10021, (ushort)20021, Cmd);
+            NetWorkManager.Instance.SendCmd(10021, 20021, Cmd);
         }
 
         public override void OnShow()
@@ -337,7 +337,7 @@ namespace JalsaTia.Scripts
             // Delete was pressed, even if toggles change while the dialog is open.
             CommonTools.TwoBtnTip("确定要删除账号吗？", () => {
                 //下发删除指令
-                NetWorkManager.Instance.SendCmd((ushort)10051, (ushort)20051, req);
+                NetWorkManager.Instance.SendCmd(10051, 20051, req);
                
             });
 
