@@ -77,8 +77,7 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public Coroutine UIStartCoroutine(string key, IEnumerator routine)
 		{
-			bool flag = mCoroutineDict.ContainsKey(key);
-			if (flag)
+			if (mCoroutineDict.ContainsKey(key))
 			{
 				UIStopCoroutine(key);
 			}
@@ -90,8 +89,7 @@ namespace JalsaTia.Scripts
 		public void UIStopCoroutine(string key)
 		{
 			Coroutine coroutine;
-			bool flag = mCoroutineDict.TryGetValue(key, out coroutine);
-			if (flag)
+			if (mCoroutineDict.TryGetValue(key, out coroutine))
 			{
 				if (coroutine != null)
 				{

@@ -25,18 +25,15 @@ namespace JalsaTia.Scripts
 			for (int i = 0; i < types.Length; i++)
 			{
 				Type type = types[i];
-				bool flag = !(type == null);
-				if (flag)
+				if (type != null)
 				{
-					bool flag2 = isInterface;
-					if (flag2)
+					if (isInterface)
 					{
 						Type[] interfaces = type.GetInterfaces();
 						int j = 0;
 						while (j < interfaces.Length)
 						{
-							bool flag3 = !(interfaces[j] == aThis);
-							if (!flag3)
+							if (interfaces[j] == aThis)
 							{
 								TypeExt.subTypes.Add(type);
 								break;
@@ -46,8 +43,7 @@ namespace JalsaTia.Scripts
 					}
 					else
 					{
-						bool flag4 = type.IsSubclassOf(aThis) && !TypeExt.subTypes.Contains(type);
-						if (flag4)
+						if (type.IsSubclassOf(aThis) && !TypeExt.subTypes.Contains(type))
 						{
 							TypeExt.subTypes.Add(type);
 						}
