@@ -11,7 +11,7 @@ namespace JalsaTia.Scripts
 /// they are stacked, at 270 and then 90 degrees. The patient resizes one target until both look
 /// equal, and confirms each orientation.
 /// </summary>
-public partial class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
+public class BVFTrainSystem_Anisomorphism : CheckTypeUIBaseView
 {
     #region 属性定义
     public static BVFTrainSystem_Anisomorphism Instance;
