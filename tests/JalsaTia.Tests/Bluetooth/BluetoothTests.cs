@@ -14,7 +14,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 16: the glasses over Bluetooth, the simulated pair of the PCBLE stand-in.</summary>
+    /// <summary>The glasses over Bluetooth, the simulated pair of the PCBLE stand-in.</summary>
     [Collection("EngineLoop")]
     public class BluetoothTests
     {

@@ -99,7 +99,7 @@ namespace JalsaTia.Tests
         {
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_INFO_VIEW_CLOSE", null);
             PanelEventsCenter.sNotifier.DispatchCmd("PANEL_CHECK_RECORD_VIEW_CLOSE", null);
-            // issue 18's screens (each close acts on the top page only, so the add page goes first)
+            // the training screens (each close acts on the top page only, so the add page goes first)
             foreach (string close in new[] { "PANEL_ADD_PROJECT_VIEW_CLOSE", "PANEL_PROJECT_LIST_VIEW_CLOSE", "PANEL_RECHARGE_CLOSE", "PANEL_RECHARGE_RECORD_VIEW_CLOSE", "PANEL_TRAIN_RECORD_SYMEDOR_VIEW_CLOSE", "PANEL_TRAIN_RECORD_JSFKZ_VIEW_CLOSE", "PANEL_TRAIN_RECORD_TG_VIEW_CLOSE" })
             {
                 PanelEventsCenter.sNotifier.DispatchCmd(close, null);

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 5: start, update, log in, remembered accounts, log out and quit, driven through the host example.</summary>
+    /// <summary>Start, update, log in, remembered accounts, log out and quit, driven through the host example.</summary>
     [Collection("EngineLoop")]
     public class BootTests
     {

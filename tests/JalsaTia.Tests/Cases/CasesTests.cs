@@ -8,7 +8,7 @@ using static JalsaTia.Tests.PatientsTests;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 10: case images on the after-sales SFTP server (the sshd that .ci/run starts), picked, uploaded, listed and shown.</summary>
+    /// <summary>Case images on the after-sales SFTP server (the sshd that .ci/run starts), picked, uploaded, listed and shown.</summary>
     [Collection("EngineLoop")]
     public class CasesTests
     {
@@ -58,7 +58,7 @@ namespace JalsaTia.Tests
                         Assert.Contains(full.Width + "x" + full.Height, new[] { "600x400", "300x500" });
                     }
                 }
-                // issue 22: they are the patient's first case entry, listed and opened from its records
+                // they are the patient's first case entry, listed and opened from its records
                 app.Do("click recordBt", "click PANEL_CHECK_RECORD_VIEW/Body/grid/cases_Bt");
                 Assert.True(app.Shows("PANEL_CASES_RECORD_VIEW/Body/Scroll View/Viewport/Content/Item(Clone)/Number", "1"));
                 app.Do("click Item(Clone)/Operate");

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 12: check templates, a patient's check arguments, the check run, and the credit gate before it.</summary>
+    /// <summary>Check templates, a patient's check arguments, the check run, and the credit gate before it.</summary>
     [Collection("EngineLoop")]
     public class ChecksTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace JalsaTia.Tests
 {
     /// <summary>
-    /// Issue 14: the perception and stereo checks (types 17-27), each run for the patient and answered right
+    /// The perception and stereo checks (types 17-27), each run for the patient and answered right
     /// and wrong; the result is the one the server stand-in kept. The prefabs are blank art, so a test lays
     /// out the pieces that a check looks up in its prefab (children made by lookups, in lookup order).
     /// </summary>

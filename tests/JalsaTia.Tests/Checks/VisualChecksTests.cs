@@ -11,7 +11,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 13: the visual-function checks 1-8, each answered in a check run, and the polarising calibration.</summary>
+    /// <summary>The visual-function checks 1-8, each answered in a check run, and the polarising calibration.</summary>
     [Collection("EngineLoop")]
     public class VisualChecksTests
     {

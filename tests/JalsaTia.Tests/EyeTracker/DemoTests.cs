@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 15: the gaze demo (001 Demo.BallControl) in the host example's `demo` scene.</summary>
+    /// <summary>The gaze demo (001 Demo.BallControl) in the host example's `demo` scene.</summary>
     [Collection("EngineLoop")]
     public class DemoTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 15: the eye-tracker checks 9-12 in a check run; the gaze is the host's mouse.</summary>
+    /// <summary>The eye-tracker checks 9-12 in a check run; the gaze is the host's mouse.</summary>
     [Collection("EngineLoop")]
     public class EyeTrackerTests
     {

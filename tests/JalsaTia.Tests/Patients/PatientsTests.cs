@@ -9,7 +9,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 9: the patient list, create/edit, detail, delete, import and move, driven through the host example.</summary>
+    /// <summary>The patient list, create/edit, detail, delete, import and move, driven through the host example.</summary>
     [Collection("EngineLoop")]
     public class PatientsTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 11: the personal centre's profile, password, phone and information pages, through the host example.</summary>
+    /// <summary>The personal centre's profile, password, phone and information pages, through the host example.</summary>
     [Collection("EngineLoop")]
     public class PersonalTests
     {
@@ -92,7 +92,7 @@ namespace JalsaTia.Tests
             }
         }
 
-        /// <summary>Issue 22: a second password change, Back past a cancelled page, and log-out leaving only the login page.</summary>
+        /// <summary>A second password change, Back past a cancelled page, and log-out leaving only the login page.</summary>
         [Fact]
         public void SecondPasswordChangeThenBackAndLogOutLeaveNoPage()
         {

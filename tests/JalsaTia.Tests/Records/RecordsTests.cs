@@ -15,7 +15,7 @@ using Xunit;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 17: a patient's check records, the record detail, saving and printing the report.</summary>
+    /// <summary>A patient's check records, the record detail, saving and printing the report.</summary>
     [Collection("EngineLoop")]
     public class RecordsTests
     {

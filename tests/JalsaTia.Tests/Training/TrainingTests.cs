@@ -11,7 +11,7 @@ using Patient = StandIn.Server.Patient;
 
 namespace JalsaTia.Tests
 {
-    /// <summary>Issue 18: training plans, training records and recharge, from the patient list, against the server stand-in.</summary>
+    /// <summary>Training plans, training records and recharge, from the patient list, against the server stand-in.</summary>
     [Collection("EngineLoop")]
     public class TrainingTests
     {
