@@ -110,29 +110,29 @@ namespace JalsaTia.Scripts
                 // being sent, and the next entry is tried at once.
                 switch (sendCmd)
                 {
-                    case 25001:
-                        backCmd = 15001;
+                    case NetProtocols.cmd_req_bt_inquiry_hardware:
+                        backCmd = NetProtocols.cmd_resp_bt_inquiry_hardware;
                         break;
-                    case 25002:
-                        backCmd = 15002;
+                    case NetProtocols.cmd_req_bt_rest_hardware:
+                        backCmd = NetProtocols.cmd_resp_bt_rest_hardware;
                         break;
-                    case 25003:
-                        backCmd = 15003;
+                    case NetProtocols.cmd_req_bt_set_param:
+                        backCmd = NetProtocols.cmd_resp_bt_set_param;
                         break;
-                    case 25006:
-                        backCmd = 15006;
+                    case NetProtocols.cmd_req_bt_light_control:
+                        backCmd = NetProtocols.cmd_resp_bt_light_control;
                         break;
-                    case 25007:
-                        backCmd = 15007;
+                    case NetProtocols.cmd_req_bt_set_b_input:
+                        backCmd = NetProtocols.cmd_resp_bt_set_b_input;
                         break;
-                    case 25008:
-                        backCmd = 15008;
+                    case NetProtocols.cmd_req_bt_set_bluetoothname:
+                        backCmd = NetProtocols.cmd_resp_bt_set_bluetoothname;
                         break;
-                    case 25010:
-                        backCmd = 15010;
+                    case NetProtocols.cmd_req_bt_back_electric:
+                        backCmd = NetProtocols.cmd_resp_bt_back_electric;
                         break;
-                    case 25011:
-                        backCmd = 15011;
+                    case NetProtocols.cmd_req_bt_glasses_rest:
+                        backCmd = NetProtocols.cmd_resp_bt_glasses_rest;
                         break;
                 }
                 Logger.Log(string.Format("DealWithSend sendCmd:{0},backCmd:{1}", sendCmd, backCmd));
