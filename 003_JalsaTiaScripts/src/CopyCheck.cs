@@ -392,7 +392,7 @@ namespace JalsaTia.Scripts
             // zero.
             if (v != 0)
             {
-                float a = (float) v / mResult.Count;
+                float a = v / mResult.Count;
                 Result = (Mathf.Round(a * 10.0f) / 10.0f * 100).ToString() + "%";
             }
             else

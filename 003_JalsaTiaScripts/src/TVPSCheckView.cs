@@ -444,7 +444,7 @@ namespace JalsaTia.Scripts
         private void GetBirthdayStr(ref EventArguments ea)
         {
             var item = ea.param as IxriTro.Account.NewCheckPeople;
-            int birthday = (int)item.Birthday;
+            int birthday = item.Birthday;
             int year = Tool.GetDateTime(birthday).Year;
             int month = Tool.GetDateTime(birthday).Month;
             mBirthday = item.Birthday;

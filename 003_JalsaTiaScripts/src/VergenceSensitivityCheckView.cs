@@ -144,7 +144,7 @@ namespace JalsaTia.Scripts {
                 int size = mCheckParam.Picsize;
                 // The size is derived from screen PPI and the ratio of reference width to actual
                 // width, so the letter keeps its physical size across displays.
-                mESignMaterial.SetFloat("_EWidth", (float)GameConfig.GetRealESize(mPPI, size, mESignScaler.referenceResolution.x / Screen.width));
+                mESignMaterial.SetFloat("_EWidth", GameConfig.GetRealESize(mPPI, size, mESignScaler.referenceResolution.x / Screen.width));
                 // The centre target is placed at mid-screen, and the copies below sit at 35% and
                 // 65% of screen height.
                 mESignMaterial.SetVector("_LP1", new Vector4(Screen.width * 0.5f, Screen.height * 0.5f, mESignMaterialVector4.z, mESignMaterialVector4.w));
@@ -393,7 +393,7 @@ namespace JalsaTia.Scripts {
             {
                 base.ChangeESign();
                 Logger.Log(string.Format("ChangeESign CurESignDir:{0}", CurESignDir));
-                mESignMaterial.SetInt("_EDirection", (int)CurESignDir);
+                mESignMaterial.SetInt("_EDirection", CurESignDir);
                 if (!IsPause) {
                     GameObjectTool.SetActiveSelf(this.mESignTran.gameObject, true);
                     GameObjectTool.SetActiveSelf(this.mESignGo1, true);

@@ -472,7 +472,7 @@ namespace JalsaTia.Scripts
             var tcpIndex = NetworkConfig.GetAutoIncrementTCPIndex();
             if (reqId != 10000)
             {
-                Logger.Log($"WriteHead reqId:{reqId},len:{msgSize + 12},version:{(ushort)0},index:{tcpIndex}");
+                Logger.Log($"WriteHead reqId:{reqId},len:{msgSize + 12},version:{0},index:{tcpIndex}");
             }
             header.index = tcpIndex;
             mByteArray.Position = 0;

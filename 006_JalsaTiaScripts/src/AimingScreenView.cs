@@ -149,7 +149,7 @@ namespace JalsaTia.Scripts
             mChoiseEForward.Clear();
             GameObjectTool.SetActiveSelf(mPPI, false);
             GameObjectTool.SetActiveSelf(mScreen, true);
-            mESignMaterial.SetFloat("_EWidth", (float)GameConfig.GetRealESize(GameConfig.GetPPI(mHorizontal,mVertical), 1 ,mESignScaler.referenceResolution.x / Screen.width));
+            mESignMaterial.SetFloat("_EWidth", GameConfig.GetRealESize(GameConfig.GetPPI(mHorizontal,mVertical), 1 ,mESignScaler.referenceResolution.x / Screen.width));
 
             mESignMaterial.SetVector("_LP1", new Vector4(Screen.width * 0.5f, Screen.height * 0.5f,
                 mESignMaterialVector4.z, mESignMaterialVector4.w));

@@ -1787,8 +1787,8 @@ namespace JalsaTia.Scripts
                 // Eyemovementnum is one-based and must be at least 1 and within the child count of
                 // "game". For example, 1 selects child 0. The first copy shows that child's first
                 // sub-item.
-                temp.transform.GetChild((int)rd.Eyemovementnum - 1).gameObject.SetActiveSelf(true);
-                temp.transform.GetChild((int)rd.Eyemovementnum - 1).GetChild(0).gameObject.SetActiveSelf(true);
+                temp.transform.GetChild(rd.Eyemovementnum - 1).gameObject.SetActiveSelf(true);
+                temp.transform.GetChild(rd.Eyemovementnum - 1).GetChild(0).gameObject.SetActiveSelf(true);
                 readGo1.GetComponent<RectTransform>().anchoredPosition = new Vector2(-280, 0);
                 readGo1.transform.localScale = new Vector3(0.18f, 0.18f, 0.18f);
                 readGo1.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() =>
@@ -1822,11 +1822,11 @@ namespace JalsaTia.Scripts
                 readGo2 = ResTool.Load<GameObject>(ResTool.GetResPath("UI/Check/Tobii/ReadingAbility/ReadingAbilityCheckInfo1"));
                 readGo2.SetParentAndReset(readGo);
                 GameObject temp2 = readGo2.FindChildObj("game");
-                temp2.transform.GetChild((int)rd.Eyemovementnum - 1).gameObject.SetActiveSelf(true);
+                temp2.transform.GetChild(rd.Eyemovementnum - 1).gameObject.SetActiveSelf(true);
                 // The second copy uses the same child but shows its second sub-item in place of
                 // the first.
-                temp2.transform.GetChild((int)rd.Eyemovementnum - 1).GetChild(0).gameObject.SetActiveSelf(false);
-                temp2.transform.GetChild((int)rd.Eyemovementnum - 1).GetChild(1).gameObject.SetActiveSelf(true);
+                temp2.transform.GetChild(rd.Eyemovementnum - 1).GetChild(0).gameObject.SetActiveSelf(false);
+                temp2.transform.GetChild(rd.Eyemovementnum - 1).GetChild(1).gameObject.SetActiveSelf(true);
                 readGo2.GetComponent<RectTransform>().anchoredPosition = new Vector2(300, 0);
                 readGo2.transform.localScale = new Vector3(0.18f, 0.18f, 0.18f);
                 readGo2.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() =>

@@ -195,7 +195,7 @@ namespace JalsaTia.Scripts
         private void SetRecordGo(RecordGo pg, IxriTro.Record.CheckListItem cs)
         {
             pg.NumTx.SetText($"{cs.No}");
-            pg.TimeTx.SetText(Tool.GetDateStr((long)cs.Createtime, "yyyy年MM月dd日 HH:mm:ss"));
+            pg.TimeTx.SetText(Tool.GetDateStr(cs.Createtime, "yyyy年MM月dd日 HH:mm:ss"));
 
             pg.go.SetActive(true);
 

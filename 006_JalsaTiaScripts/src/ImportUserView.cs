@@ -175,7 +175,7 @@ namespace JalsaTia.Scripts
             pg.accountType.text = GameConst.ACCOUNT_TYPE_NAME[p.Peopletype];
             pg.account.SetText(p.Account, true);
             pg.txName.text = p.Name;
-            pg.txBirthday.text = Tool.GetDateStr((long)p.Birthday, "yyyy-MM-dd");
+            pg.txBirthday.text = Tool.GetDateStr(p.Birthday, "yyyy-MM-dd");
             pg.txPhone.text = p.Telphone;
             if (p.Peopletype ==1 || p.Peopletype== 2)
             {
@@ -185,7 +185,7 @@ namespace JalsaTia.Scripts
             {
                 pg.txTrainCount.text = "-";
             }
-            pg.firstTime.text = Tool.GetDateStr((long)p.Createtime, "yyyy年MM月dd日");
+            pg.firstTime.text = Tool.GetDateStr(p.Createtime, "yyyy年MM月dd日");
             pg.go.SetActive(true);
         }
 

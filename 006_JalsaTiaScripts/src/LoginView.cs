@@ -440,7 +440,7 @@ namespace JalsaTia.Scripts
             string versionString = VersionText.text;
             preLoginInfo = new LoginInfo(account, password);
             SetRememberPassword();//记住密码
-            ((NetWorkManager)NetWorkManager.Instance).SendCmd((ushort)TTNETWORK.MTYPE.TTMUACCOUNTBASE, (ushort)TTNETWORK.MTYPE.TTUACACCOUNTLOGINREQ, msg);
+            NetWorkManager.Instance.SendCmd((ushort)TTNETWORK.MTYPE.TTMUACCOUNTBASE, (ushort)TTNETWORK.MTYPE.TTUACACCOUNTLOGINREQ, msg);
         }
         public void OnConnectFailed()
         {

@@ -257,7 +257,7 @@ namespace JalsaTia.Scripts
             pg.accountType.text = GameConst.ACCOUNT_TYPE_NAME[p.Peopletype];
             pg.account.SetText(p.Account, true);
             pg.txName.text = p.Name;
-            pg.txBirthday.text = Tool.GetDateStr((long)p.Birthday, "yyyy-MM-dd");
+            pg.txBirthday.text = Tool.GetDateStr(p.Birthday, "yyyy-MM-dd");
             pg.txPhone.text = p.Telphone;
             if (p.Peopletype == 1 || p.Peopletype == 2)
             {
@@ -268,7 +268,7 @@ namespace JalsaTia.Scripts
                 pg.txTrainCount.text ="-";
             }
             //首次训练时间
-            pg.lastLoginTime.text = Tool.GetDateStr((long)p.Createtime, "yyyy年MM月dd日");
+            pg.lastLoginTime.text = Tool.GetDateStr(p.Createtime, "yyyy年MM月dd日");
             // Infostat 0 is shown as not activated, and any other value as activated.
             if (p.Infostat == 0)
             {

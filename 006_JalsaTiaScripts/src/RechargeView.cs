@@ -82,7 +82,7 @@ namespace JalsaTia.Scripts
                 People = new EmptyReturn
                 {
                     Userid = mParam.Userid,
-                    Peopletype = (int)mParam.Peopletype,
+                    Peopletype = mParam.Peopletype,
                     Peopleid = mParam.Peopleid
                 },
                 Rhgid = rechargeCardNumber,

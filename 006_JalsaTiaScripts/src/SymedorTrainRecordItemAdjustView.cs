@@ -81,7 +81,7 @@ namespace JalsaTia.Scripts
             // Integer division drops partial minutes: 150 seconds shows as 2 minutes.
             mFangAnText.SetText(string.Format("{0}分钟", ItemModel.MSymedorTrainInfo.Sumtime / 60));
             // Float division keeps up to two decimals: 150 seconds shows as 2.5 minutes.
-            mShiJiText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
+            mShiJiText.SetText((ItemModel.MSymedorTrainInfo.Traintime / 60f).ToString("0.##") + "分钟");
             // An average period of zero is shown as a dash instead of 0 cpm.
             mLingMinDuText.SetText(ItemModel.MSymedorTjTrainInfo.Averageperiod == 0 ? " - " : ItemModel.MSymedorTjTrainInfo.Averageperiod + "cpm");
             // Accuracy arrives as a fraction in a string, e.g. "0.856" shows as 85.6%, parsed with
@@ -101,7 +101,7 @@ namespace JalsaTia.Scripts
             // Blank accuracy shows 0% instead of reaching float.Parse, which would throw on it.
             if (string.IsNullOrWhiteSpace(ItemModel.MSymedorTjTrainInfo.PosAccuracy))
             {
-                mZhengQueLvZheng.SetText(((float)0).ToString("0.##") + "%");
+                mZhengQueLvZheng.SetText(0f.ToString("0.##") + "%");
             }
             else 
             {
@@ -110,7 +110,7 @@ namespace JalsaTia.Scripts
             }
             if (string.IsNullOrWhiteSpace(ItemModel.MSymedorTjTrainInfo.NegAccuracy))
             {
-                mZhengQueLvFu.SetText(((float)0).ToString("0.##") + "%");
+                mZhengQueLvFu.SetText(0f.ToString("0.##") + "%");
             }
             else 
             {

@@ -51,7 +51,7 @@ namespace JalsaTia.Scripts
             mTimeText.SetText(Tool.GetDateStr(ItemModel.MSymedorTrainInfo.Createtime, "yyyy/MM/dd  HH:mm:ss"));
             // Whole minutes by integer division, e.g. 150 seconds shows as 2 minutes.
             mTotalTimeText.SetText(string.Format("{0}分钟", ItemModel.MSymedorTrainInfo.Sumtime / 60));
-            mRealTimeText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
+            mRealTimeText.SetText((ItemModel.MSymedorTrainInfo.Traintime / 60f).ToString("0.##") + "分钟");
             // Fixed label; not taken from the record.
             mESightSizeText.SetText("3度");
 

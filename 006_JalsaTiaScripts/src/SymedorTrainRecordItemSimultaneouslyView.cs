@@ -41,7 +41,7 @@ namespace JalsaTia.Scripts
             // shows as 1 minute.
             mTotalTimeText.SetText(string.Format("{0}分钟", ItemModel.MSymedorTrainInfo.Sumtime / 60));
             // Actual time keeps up to two decimals, e.g. 90 seconds shows as 1.5 minutes.
-            mRealTimeText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
+            mRealTimeText.SetText((ItemModel.MSymedorTrainInfo.Traintime / 60f).ToString("0.##") + "分钟");
             // Accuracy fraction string shown as a percentage, parsed with the invariant culture; a
             // blank or non-numeric value leaves the field empty.
             float accuracy;

@@ -45,7 +45,7 @@ namespace JalsaTia.Scripts
             // Integer division drops partial minutes, so 119 seconds shows as 1 minute.
             mTotalTimeText.SetText(string.Format("{0}分钟", ItemModel.MSymedorTrainInfo.Sumtime / 60));
             // Keeps up to two decimals, so 119 seconds shows as 1.98 minutes.
-            mRealTimeText.SetText(((float)(ItemModel.MSymedorTrainInfo.Traintime / 60f)).ToString("0.##") + "分钟");
+            mRealTimeText.SetText((ItemModel.MSymedorTrainInfo.Traintime / 60f).ToString("0.##") + "分钟");
             // Stereo value is shown as stored, with no unit.
             mLiTiText.SetText(ItemModel.MSymedorLtsTrainInfo.Stere.ToString());
             // Accuracy fraction string times 100, e.g. "0.25" shows as 25%, parsed with the

@@ -94,7 +94,7 @@ namespace JalsaTia.Scripts
         }
         void OnRefresh()
         {
-            TimeText.text = Tool.GetDateStr((long)mTrainRecordGameList.Creattime, "HH:mm:ss");
+            TimeText.text = Tool.GetDateStr(mTrainRecordGameList.Creattime, "HH:mm:ss");
             GameNameText.text = mTrainRecordGameList.Name;
             // Playtime is split into minutes and seconds, each padded to two digits; for example
             // 125 becomes "02:05". Minutes are not capped at 59, so 3700 shows as "61:40".

@@ -140,7 +140,7 @@ namespace JalsaTia.Scripts
 			Debug.Log("e.usid"+e.Userid);
 			mNameText.text = e.Realname;
 			//计算年龄
-			var birth = Tool.GetDateTime((long)e.Birthday);
+			var birth = Tool.GetDateTime(e.Birthday);
 			var Age = DateTime.Today.Year - birth.Year;
 			if (DateTime.Today < birth.Date.AddYears(Age)) Age--;
 			if (Age == 0)
@@ -215,7 +215,7 @@ namespace JalsaTia.Scripts
 					// Integer division maps Traintype to a row kind, e.g. 23 / 10 = 2 gives the
 					// simultaneous view, and 1–4 give adjust, simultaneous, fusion and
 					// stereoscopic.
-					typeGroud = (int)ShowData[i].MSymedorTrainInfo.Traintype /PAGE_CONTENT;
+					typeGroud = ShowData[i].MSymedorTrainInfo.Traintype /PAGE_CONTENT;
 					if (typeGroud == 1 )
 					{
 						m_ItemBase = new SymedorTrainRecordItemAdjustView();

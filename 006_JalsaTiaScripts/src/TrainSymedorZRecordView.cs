@@ -327,7 +327,7 @@ namespace JalsaTia.Scripts
             Debug.Log("e.usid" + e.Userid);
             mNameText.text = e.Realname;
             // Counts whole years lived. A result of 0, for someone not yet one, is shown as 1.
-            DateTime birth = Tool.GetDateTime((long)e.Birthday);
+            DateTime birth = Tool.GetDateTime(e.Birthday);
             int age = DateTime.Today.Year - birth.Year;
             if (DateTime.Today < birth.Date.AddYears(age)) age--;
             if (age == 0)

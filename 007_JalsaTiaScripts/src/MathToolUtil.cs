@@ -164,7 +164,7 @@ namespace JalsaTia.Scripts
         {
             uint uiCrcValue = 0xFFFFFFFF;
             for (int i = 0; i < bytes.Length; i++)
-                uiCrcValue = (uint)((uiCrcValue >> 8) ^ CRC32_TABLE[(uiCrcValue & 0xFF) ^ bytes[i]]);
+                uiCrcValue = (uiCrcValue >> 8) ^ CRC32_TABLE[(uiCrcValue & 0xFF) ^ bytes[i]];
             return ~uiCrcValue;
         }
 
