@@ -181,7 +181,7 @@ namespace JalsaTia.Scripts
                     Pagecon = MAX_MODEL_COUNT,
                 }
             };
-            NetWorkManager.Instance.SendCmd(0x27C5, 0x4ED5, req);
+            NetWorkManager.Instance.SendCmd(10181, 20181, req);
         }
 
         public void CheckArgReq()
@@ -192,7 +192,7 @@ namespace JalsaTia.Scripts
                 Peopleid = mParam.UserItem.Peopleid,
                 Peopletype = mParam.UserItem.Peopletype
             };
-            NetWorkManager.Instance.SendCmd(0x28F1, 0x5001, req);
+            NetWorkManager.Instance.SendCmd(10481, 20481, req);
         }
 
         public void OnCheckArgSuc(IxriTro.Check.PeopleCheckArg arg)
@@ -360,7 +360,7 @@ namespace JalsaTia.Scripts
 
             };
 
-            NetWorkManager.Instance.SendCmd(0x27ED, 0x4EFD, req);
+            NetWorkManager.Instance.SendCmd(10221, 20221, req);
         }
 
         private void OnSaveModeBtnClick()
@@ -400,7 +400,7 @@ namespace JalsaTia.Scripts
                     req.Startcheckitem.Add(item);
                 }
 
-                NetWorkManager.Instance.SendCmd(0x27E3, 0x4EF3, req);
+                NetWorkManager.Instance.SendCmd(10211, 20211, req);
             }
             else
             {
@@ -482,7 +482,7 @@ namespace JalsaTia.Scripts
                 }
             }
 
-            NetWorkManager.Instance.SendCmd(0x27D9, 0x4EE9, req);
+            NetWorkManager.Instance.SendCmd(10201, 20201, req);
 
             addModelView.SetActive(false);
         }
@@ -778,7 +778,7 @@ namespace JalsaTia.Scripts
                 }
             }
 
-            NetWorkManager.Instance.SendCmd(0x276B, 0x4E7B, req);
+            NetWorkManager.Instance.SendCmd(10091, 20091, req);
         }
 
         private void OnAddModeBtnClick()
@@ -799,7 +799,7 @@ namespace JalsaTia.Scripts
                     Userid = SQSingleton<UserManager>.Instance.UserID,
                     Templateid = mCheckModeViewDic[curCheckModeId].GetCheckMode().Id
                 };
-                NetWorkManager.Instance.SendCmd(0x27F7, 0x4F07, req);
+                NetWorkManager.Instance.SendCmd(10231, 20231, req);
             });
         }
 
