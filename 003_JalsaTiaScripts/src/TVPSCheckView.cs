@@ -2571,9 +2571,7 @@ namespace JalsaTia.Scripts
 
             // Each entry left after removing the selected parts has its result replaced by "999".
             // The 7 entry matches no part, so it leaves nothing unchanged.
-            List<int> temp_11 = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7 };
-
-            List<int> rank = temp_11;
+            List<int> rank = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7 };
 
 
             List<int> remoreList = new List<int>();

@@ -20,12 +20,11 @@ public class InnerNetBridge: NetBridge<InnerNetBridge>
             // stands at that moment.
             actions.Flush();
 
-            XArray<Action<Resp>> xArray = actions;
-            var count = xArray.Count;
+            var count = actions.Count;
 
             for (int i = 0; i < count; i++)
             {
-                xArray[i].Invoke(stream);
+                actions[i].Invoke(stream);
             }
         }
         else

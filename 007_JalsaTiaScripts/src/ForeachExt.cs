@@ -122,7 +122,6 @@ namespace JalsaTia.Scripts
 						{
 							disposable.Dispose();
 						}
-						t2 = default(T);
 					}
 					i++;
 				}

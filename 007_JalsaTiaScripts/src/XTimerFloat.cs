@@ -66,8 +66,7 @@ namespace JalsaTia.Scripts
 				Func<float, bool> func = this.mUpdateItems[i];
 				if (func != null)
 				{
-					bool value = func(num);
-					if (value)
+					if (func(num))
 					{
 						this.mUpdateItems.RemoveDelay(func);
 					}
@@ -80,15 +79,13 @@ namespace JalsaTia.Scripts
 			for (int j = this.mTimeoutlist.Count - 1; j >= 0; j--)
 			{
 				TimeoutInfo timeoutInfo = this.mTimeoutlist[j];
-				bool cancel = timeoutInfo.cancel;
-				if (cancel)
+				if (timeoutInfo.cancel)
 				{
 					this.mDeletedItem.Add(j);
 				}
 				else
 				{
-					bool pause = timeoutInfo.pause;
-					if (!pause)
+					if (!timeoutInfo.pause)
 					{
 						timeoutInfo.SetElapsedTime(timeoutInfo.mElapsedTime + num);
 						if (timeoutInfo.mElapsedTime >= timeoutInfo.mTotalTime)
@@ -125,7 +122,6 @@ namespace JalsaTia.Scripts
 			int count = this.mDeletedItem.Count;
 			while (i2 < count)
 			{
-				TimeoutInfo timeoutInfo2 = this.mTimeoutlist[this.mDeletedItem[i2]];
 				this.mTimeoutlist.RemoveAt(this.mDeletedItem[i2]);
 				i2++;
 			}
