@@ -56,9 +56,9 @@ namespace JalsaTia.Scripts
 
             bridge = Bridge.Instance;
             Bridge.Instance.SetCallBack(OnRsp);
-            // The 10000 and 20000 passed here are the same ids that SendCmd and OnRsp treat apart
+            // The heartbeat ids passed here are the same ids that SendCmd and OnRsp treat apart
             // from other requests.
-            HeartBeatLogic = new HeartBeatLogic(this, bridge, 10000, 20000);
+            HeartBeatLogic = new HeartBeatLogic(this, bridge, E_NetCSCmd.HEARTBEAT_REQ, E_NetCSCmd.HEARTBEAT_RSP);
             GlobalFunction.GTimer.AddUpdateHandler(Update);
         }
 
@@ -283,7 +283,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         public override void SendCmd(ushort reqId,IMessage msg)
         {           
-            if (reqId != 10000)
+            if (reqId != E_NetCSCmd.HEARTBEAT_REQ)
             {
                 Logger.Log($"SendCmd reqId:{reqId}");
             }            
@@ -325,12 +325,12 @@ namespace JalsaTia.Scripts
                 Array.Copy(mSendBuffer, temp, outputSize);
 
                 bool isSuccess = protocolClient.SendData(temp,12 + msgSize);                
-                if (reqId != 10000)
+                if (reqId != E_NetCSCmd.HEARTBEAT_REQ)
                 {
                     Logger.Log("Is send byte[] :" + reqId+"   " + string.Join("-", temp.Select(b => b.ToString("X2"))));
                 }
                 // Only a successful send is tracked. A failed one is neither resent nor timed out.
-                if (isSuccess && reqId != 10000)
+                if (isSuccess && reqId != E_NetCSCmd.HEARTBEAT_REQ)
                 {
                     Logger.Log($"SendCmd succ add to mDictReqBufferInfo.CurRspId:{CurRspId}");
                     mDictReqBufferInfo.Add(CurRspId, new ReqCacheBufferInfo().Set(reqId, CurRspId, NetworkConfig.TCPIndex,
@@ -355,7 +355,7 @@ namespace JalsaTia.Scripts
             {
                 rspId = CurRspId;
             }
-            if(rspId != 20000)
+            if(rspId != E_NetCSCmd.HEARTBEAT_RSP)
             {
                 Logger.Log($"OnRsp:{rspId},mDictReqBufferInfo.ContainsKey(rspId):{mDictReqBufferInfo.ContainsKey(rspId)},CurRspId:{CurRspId},mQueReqInfo.Count:{mQueReqInfo.Count}");
             }
@@ -467,10 +467,10 @@ namespace JalsaTia.Scripts
             header.data_len = msgSize + 12;
             header.cmd = reqId;
             // cmdsubid is 1 only for reqId 10000 and 0 otherwise.
-            header.cmdsubid = (ushort)(reqId == 10000 ? 1 : 0);
+            header.cmdsubid = (ushort)(reqId == E_NetCSCmd.HEARTBEAT_REQ ? 1 : 0);
             header.version = 0;
             var tcpIndex = NetworkConfig.GetAutoIncrementTCPIndex();
-            if (reqId != 10000)
+            if (reqId != E_NetCSCmd.HEARTBEAT_REQ)
             {
                 Logger.Log($"WriteHead reqId:{reqId},len:{msgSize + 12},version:{0},index:{tcpIndex}");
             }

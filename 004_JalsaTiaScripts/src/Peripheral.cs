@@ -190,7 +190,7 @@ namespace JalsaTia.Scripts
             {
                 Logger.LogError(string.Format("神经病，默认镜片里面压根没有你这个度数nextIndex:{0},curIndex:{1}", nextIndex,curIndex));
                 if(callback != null)
-                    callback(999, 999);
+                    callback(PeripheralConfig.CODE_INNER_ERROR, 999);
                 return;
             }
             ushort direction = 0;
@@ -330,7 +330,7 @@ namespace JalsaTia.Scripts
             {
                 Logger.LogError("当前判断转圈是0，不需要转圈。");
                 if (callback != null)
-                    callback(999, 15003);
+                    callback(PeripheralConfig.CODE_INNER_ERROR, NetProtocols.cmd_resp_bt_set_param);
                 return;
             }
             Logger.Log(string.Format("SetHardwareParam direction:{0},round:{1}", direction, round));
@@ -445,7 +445,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         public bool CanSnedCMD()
         {
-            if (mSendCallbackDict.ContainsKey(15003))
+            if (mSendCallbackDict.ContainsKey(NetProtocols.cmd_resp_bt_set_param))
             {
                 return false;
             }
@@ -595,20 +595,20 @@ namespace JalsaTia.Scripts
         }
         private void InitEvent()
         {
-            SQSingleton<InnerNetBridge>.Instance.Regist(19998, OnHeart);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15000, OnConnectedConfirmed);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15001, OnInquiryHardware);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15002, OnRestHardware);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15003, OnSetParam);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15004, OnBInput);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15005, OnGeneralError);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15006, OnLightControl);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15007, OnSetBInput);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15008, OnSetBBluetoothName);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15009, OnNoticeBElectic);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15010, OnBackBElectic);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15011, OnGlassesRest);
-            SQSingleton<InnerNetBridge>.Instance.Regist(15012, OnShutdown);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_heart, OnHeart);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_connected_confirmed, OnConnectedConfirmed);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_inquiry_hardware, OnInquiryHardware);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_rest_hardware, OnRestHardware);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_set_param, OnSetParam);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_b_input, OnBInput);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_general_error, OnGeneralError);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_light_control, OnLightControl);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_set_b_input, OnSetBInput);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_set_bluetoothname, OnSetBBluetoothName);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_notice_electric, OnNoticeBElectic);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_back_electric, OnBackBElectic);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_glasses_rest, OnGlassesRest);
+            SQSingleton<InnerNetBridge>.Instance.Regist(NetProtocols.cmd_resp_bt_shutdown, OnShutdown);
             PanelEventsCenter.sNotifier.Regist("BLUETOOTH_CONNECTED_SUCC", onBeginHeartCheck);
             PanelEventsCenter.sNotifier.Regist("BLUETOOTH_CONNECTED_FAIL", onEndHeartCheck);
             PanelEventsCenter.sNotifier.Regist("BLUETOOTH_DISCONNECTED", onDisConnectCheck);

@@ -265,8 +265,8 @@ namespace JalsaTia.Scripts
         void RefreshPageSetView(int count)
         {
             // Page count is rounded up, for example 23 records at 10 per page give 3 pages and 0
-            // records give 0 pages. The divisor matches PAGE_CONTENT.
-            int pagecount = Mathf.CeilToInt(count / 10f);
+            // records give 0 pages.
+            int pagecount = Mathf.CeilToInt(count / (float)PAGE_CONTENT);
             mPageSetView.SetParams(new PageSetParame().Init(pagecount, OnPageClick, curPageNum, 0f, 85f));
             mPageSetView.ShowPanel(Transf);
             // Cleared here so that replies to later page clicks do not rebuild the pager.

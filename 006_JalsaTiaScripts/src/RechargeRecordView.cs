@@ -223,7 +223,7 @@ namespace JalsaTia.Scripts
         private void RefreshPageSetView(int count)
         {
             // For example, 23 records give 3 pages, and 0 records give 0 pages.
-            var totalPage = Mathf.CeilToInt(count / 10f);
+            var totalPage = Mathf.CeilToInt(count / (float)PAGE_CONTENT);
             this.mPageSetView.SetParams(new PageSetParame().Init(totalPage, OnPageClick, curPageNum, 0, 85));
             this.mPageSetView.ShowPanel(this.Transf);
             mIsNeedRefPageView = false;

@@ -450,8 +450,8 @@ namespace JalsaTia.Scripts
         }
         private void RefreshPageSetView(int count)
         {
-            // Rounds up, so 21 records give 3 pages. The 10 here must stay equal to PAGE_CONTENT.
-            int maxPage = Mathf.CeilToInt((float)count / 10);
+            // Rounds up, so 21 records give 3 pages.
+            int maxPage = Mathf.CeilToInt((float)count / PAGE_CONTENT);
             mPageSetView.SetParams(new PageSetParame().Init(maxPage, OnPageClick, curPageNum, 0, 85));
             mPageSetView.ShowPanel(Transf, false, null);
             mIsNeedRefPageView = false;

@@ -287,7 +287,7 @@ namespace JalsaTia.Scripts
         private void RefreshPageSetView(int count)
         {
             // For example, 23 records give ceil(2.3) = 3 pages, and 0 records give 0 pages.
-            var page = Mathf.CeilToInt(count / 10f);
+            var page = Mathf.CeilToInt(count / (float)PAGE_CONTENT);
             // The current page is passed so the rebuilt bar starts on it.
             mPageSetView.SetParams(new PageSetParame().Init(page, OnPageClick, curPageNum, 0f, 85f));
             mPageSetView.ShowPanel(Transf, false);

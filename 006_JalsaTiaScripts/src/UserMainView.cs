@@ -438,8 +438,8 @@ namespace JalsaTia.Scripts
         private void RefreshPageSetView(int count)
         {
             // Total records divided by the page size, rounded up: 25 records give ceil(2.5) = 3
-            // pages, 0 records give 0. The 10 here has to match PAGE_CONTENT.
-            int maxPage = Mathf.CeilToInt(count / (1f * 10));
+            // pages, 0 records give 0.
+            int maxPage = Mathf.CeilToInt(count / (float)PAGE_CONTENT);
             mPageSetView.SetParams(new PageSetParame().Init(maxPage, OnPageClick, curPageNum, 0, 85));
             mPageSetView.ShowPanel(Transf);
             mIsNeedRefPageView = false;
