@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using UObject = UnityEngine.Object;
 using TMPro;
 using Tobii.Gaming;
-using TTT = IxriTro.WinCheckup;
+using WinCheckup = IxriTro.WinCheckup;
 
 namespace JalsaTia.Scripts
 {
@@ -367,7 +367,7 @@ namespace JalsaTia.Scripts
         public override void StructureCheckUpData(bool isForceStop = false)
         {
             base.StructureCheckUpData(isForceStop);
-            var scanningCheck = new TTT.ScanningCheck();
+            var scanningCheck = new WinCheckup.ScanningCheck();
             // Smallresult is a JSON string array of alternating x and y values in Root-local
             // coordinates.
             scanningCheck.Smallresult = GetStringList(mTempTobiiList) == null

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using UnityEngine;
 using Tobii.Gaming;
-using TTT = IxriTro.WinCheckup;
+using WinCheckup = IxriTro.WinCheckup;
 
 namespace JalsaTia.Scripts
 {
@@ -85,7 +85,7 @@ namespace JalsaTia.Scripts
             var result = new List<int> { (int)(sum.x / total), (int)(sum.y / total) };
             foreach (int c in counts)
                 result.Add(c * 100 / total);
-            CurCheckUpReq.MGaze = new TTT.GazeCheck { Result = JsonConvert.SerializeObject(result) };
+            CurCheckUpReq.MGaze = new WinCheckup.GazeCheck { Result = JsonConvert.SerializeObject(result) };
         }
     }
 }

@@ -70,14 +70,14 @@ namespace JalsaTia.Scripts
                         // True marks the buffer as bad. That happens when the length is negative,
                         // or when the buffer ends in 13, 10 but holds less than the declared
                         // length, which is taken as a finished but short packet.
-                        bool lValidLen =
+                        bool lBadPacket =
                             packLen < 0 ||
                             (packLen > Count &&
                              mRecvDataCache[mRecvDataCache.Length - 1] == 10 &&
                              mRecvDataCache[mRecvDataCache.Length - 2] == 13 // 这是可以因为顺序方式，先LEN 然后 PROTO_BUF 然后/r/n 而且不出现分包情况
                             );
 
-                        if (lValidLen)
+                        if (lBadPacket)
                         {
                             Logger.LogError("一个错误的包");
                             Bluetooth_Event.sNotifier.DispatchCmd(Bluetooth_Event.BLUETOOTH_RECEIVE_BAD_DATA, mRecvDataCache);

@@ -49,15 +49,14 @@ namespace JalsaTia.Scripts
         }
 
         public TipPanelParam Init(string title, string content, string sureBtnStr, string cancleBtnStr, Vector2 size,
-            int text, Action onSure = null, Action onCancle = null, float countdown = 0)
+            int alignmentCode, Action onSure = null, Action onCancle = null, float countdown = 0)
         {
             Title = title;
             Content = content;
             SureBtnStr = sureBtnStr;
             CancleBtnStr = cancleBtnStr;
             Size = size;
-            // The parameter named text is the alignment code.
-            alignment = text;
+            alignment = alignmentCode;
             // A null onSure hides the sure button, and a null onCancle hides both the cancel and
             // close buttons.
             OnSure = onSure;
@@ -80,10 +79,10 @@ namespace JalsaTia.Scripts
             return Init(title, content, sureBtnStr, cancleBtnStr, mSize, 1, onSure, onCancle);
         }
 
-        public TipPanelParam Init(string title, string content, string sureBtnStr, string cancleBtnStr, int text,
+        public TipPanelParam Init(string title, string content, string sureBtnStr, string cancleBtnStr, int alignmentCode,
             Action onSure, Action onCancle = null)
         {
-            return Init(title, content, sureBtnStr, cancleBtnStr, mSize, text, onSure, onCancle);
+            return Init(title, content, sureBtnStr, cancleBtnStr, mSize, alignmentCode, onSure, onCancle);
         }
 
         /// <summary>

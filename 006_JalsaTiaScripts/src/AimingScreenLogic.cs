@@ -80,14 +80,14 @@ namespace JalsaTia.Scripts
                 string[] strList = { "20/50", "20/50", "20/50", "20/50", "20/50", "20/50", "20/50", "20/40", "20/30", "20/30", "20/20", "20/20", "20/15", "20/10", "20/5" };
                 PanelEventsCenter.sNotifier.DispatchCmd("PANEL_TIP_OPEN", TipPanelParam.Get().Init("提示", "您当前设备的PPI(单位像素密度值)能支持的E字母阈值为" + strList[value.Item2] + ",如您有更高的要求，请更换PPI更大的设备", "确定", () =>
                 {
-                    ba();
+                    ShowScreenAndClose();
 
                 }));
 
             }
             else
             {
-                ba();
+                ShowScreenAndClose();
             }
 
         }
@@ -125,7 +125,7 @@ namespace JalsaTia.Scripts
         }
         AimingScreenView mAimingScreenView;
         AimingScreenParame mParame = null;
-        void ba()
+        void ShowScreenAndClose()
         {
 
             mAimingScreenView.ShowScreen(() =>

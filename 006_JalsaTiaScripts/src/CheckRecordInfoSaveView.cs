@@ -1914,27 +1914,27 @@ namespace JalsaTia.Scripts
 			contrastSensitivityChart.transform.parent.gameObject.SetActive(true);
 			contrastSensitivityChart.RemoveData();
 			contrastSensitivityChart.GetIndexAction = GetIndexByChart;
-			List<string> ss = null;
+			List<string> leftResult = null;
 			// "无" or an empty string means no data for that eye, and the series is left out of the
 			// chart.
 			if (con.ContrastSensitivityLeft != "无" && !CommonExt.IsNullOrEmpty(con.ContrastSensitivityLeft) && con.ContrastSensitivityLeft != "")
 			{
-				ss = new List<string>(con.ContrastSensitivityLeft.Split(','));
+				leftResult = new List<string>(con.ContrastSensitivityLeft.Split(','));
 			}
 
-			List<string> sss = null;
+			List<string> rightResult = null;
 			if (con.ContrastSensitivityRight != "无" && !CommonExt.IsNullOrEmpty(con.ContrastSensitivityRight) && con.ContrastSensitivityRight != "")
 			{
-				sss = new List<string>(con.ContrastSensitivityRight.Split(','));
+				rightResult = new List<string>(con.ContrastSensitivityRight.Split(','));
 			}
 
-			List<string> ssss = null;
+			List<string> bothResult = null;
 			if (con.ContrastSensitivityBoth != "无" && !CommonExt.IsNullOrEmpty(con.ContrastSensitivityBoth) && con.ContrastSensitivityBoth != "")
 			{
-				ssss = new List<string>(con.ContrastSensitivityBoth.Split(','));
+				bothResult = new List<string>(con.ContrastSensitivityBoth.Split(','));
 			}
 
-			UpdateVisionImprove(ss, sss, ssss);
+			UpdateVisionImprove(leftResult, rightResult, bothResult);
 		}
 
 		public void UpdateVisionImprove(List<string> leftResult, List<string> rightResult, List<string> bothResult)
@@ -2175,7 +2175,7 @@ namespace JalsaTia.Scripts
         /// 0 prints "0". A positive value prints "L/R" with two decimals, e.g. 1.5 gives "L/R1.50".
         /// A negative value prints "R/L" with the absolute value, e.g. -0.25 gives "R/L0.25".
         /// </summary>
-        internal static string bn(float y)
+        internal static string GetVerticalType(float y)
 		{
 			if (y == 0)
 				return $"0";

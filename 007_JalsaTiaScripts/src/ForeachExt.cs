@@ -111,8 +111,8 @@ namespace JalsaTia.Scripts
 			else
 			{
 				int i = 0;
-				int num = t.Length;
-				while (i < num)
+				int count = t.Length;
+				while (i < count)
 				{
 					T t2 = t[i];
 					if (t2 != null)

@@ -57,7 +57,7 @@ namespace JalsaTia.Scripts
 		/// </summary>
 		public void Tick(float t)
 		{
-			float num = t * this.TimeScale;
+			float scaledDelta = t * this.TimeScale;
 			this.mUpdateItems.Flush();
 			// An update handler returning true is dropped, so a handler can end itself by
 			// returning true.
@@ -66,7 +66,7 @@ namespace JalsaTia.Scripts
 				Func<float, bool> func = this.mUpdateItems[i];
 				if (func != null)
 				{
-					if (func(num))
+					if (func(scaledDelta))
 					{
 						this.mUpdateItems.RemoveDelay(func);
 					}
@@ -87,7 +87,7 @@ namespace JalsaTia.Scripts
 				{
 					if (!timeoutInfo.pause)
 					{
-						timeoutInfo.SetElapsedTime(timeoutInfo.mElapsedTime + num);
+						timeoutInfo.SetElapsedTime(timeoutInfo.mElapsedTime + scaledDelta);
 						if (timeoutInfo.mElapsedTime >= timeoutInfo.mTotalTime)
 						{
 							Action<TimeoutInfo> mCallback = timeoutInfo.mCallback;
