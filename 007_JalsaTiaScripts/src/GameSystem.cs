@@ -64,7 +64,7 @@ namespace JalsaTia.Scripts
 
 		public void DoBack()
 		{
-			UIPanelManager.IsCanBack();
+			UIPanelManager.TryBack();
 		}
 
 		public void VoiceBack()

@@ -210,7 +210,7 @@ namespace JalsaTia.Scripts
         /// The back key: goes back one page when no overlay is shown and a page lies under the top
         /// one. Returns whether it went back.
         /// </summary>
-        public static bool IsCanBack()
+        public static bool TryBack()
         {
             foreach (BasePanelAdapter view in sViews.Values)
             {

@@ -59,7 +59,7 @@ namespace JalsaTia.Tests
             // A shown page is reused by name, and the bottom page has nothing to go back to.
             Assert.Same(list, UIPanelManager.ShowPanel(null, ListPageView.PanelName));
             Assert.Equal(2, list.Shows);
-            Assert.False(UIPanelManager.IsCanBack());
+            Assert.False(UIPanelManager.TryBack());
             UIPanelManager.DestroyPanel(null);
         }
     }
