@@ -729,10 +729,7 @@ namespace JalsaTia.Scripts
 			GameObjectTool.SetActiveSelf(tx_phone.gameObject, false);
 			// Age counts whole years lived. Example: born in December 2010 and checked in January
 			// 2024 gives "13岁", as the birthday has not yet come.
-			DateTime birth = Tool.GetDateTime(data.Peopleinfo.Birthday);
-			int age = DateTime.Now.Year - birth.Year;
-			if (DateTime.Now.Date < birth.Date.AddYears(age)) age--;
-			tx_birthday.SetText(age + "岁");
+			tx_birthday.SetText(Tool.GetAge(data.Peopleinfo.Birthday) + "岁");
 			tx_LyOD.SetText(data.Peopleinfo.Lrighteye);
 			tx_LyOS.SetText(data.Peopleinfo.Llefteye);
 			tx_JZOD.SetText(data.Peopleinfo.Jrighteye);

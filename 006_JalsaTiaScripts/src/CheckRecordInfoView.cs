@@ -604,10 +604,7 @@ namespace JalsaTia.Scripts
             tx_phone.gameObject.SetActiveSelf(false);
             // Age counts whole years lived. For example, someone born in December 2010 shows 13 in
             // January 2024.
-            System.DateTime birth = Tool.GetDateTime(mCurData.Peopleinfo.Birthday);
-            int age = System.DateTime.Now.Year - birth.Year;
-            if (System.DateTime.Now.Date < birth.Date.AddYears(age)) age--;
-            tx_birthday.SetText(age.ToString() + "岁");
+            tx_birthday.SetText(Tool.GetAge(mCurData.Peopleinfo.Birthday).ToString() + "岁");
             tx_LyOD.SetText(mCurData.Peopleinfo.Lrighteye);
             tx_LyOS.SetText(mCurData.Peopleinfo.Llefteye);
             tx_JZOD.SetText(mCurData.Peopleinfo.Jrighteye);

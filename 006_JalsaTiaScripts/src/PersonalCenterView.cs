@@ -126,10 +126,7 @@ namespace JalsaTia.Scripts
             mSexText.SetText(UserManager.Instance.Sex == 0 ? "男" : "女");
             // Age counts whole years lived, so someone born in December 2000 reads
             // as 23 on 1 January 2024.
-            DateTime birth = Tool.GetDateTime(UserManager.Instance.Birthday);
-            int age = DateTime.Now.Year - birth.Year;
-            if (DateTime.Now.Date < birth.Date.AddYears(age)) age--;
-            mAgeText.SetText(age.ToString() + "岁");
+            mAgeText.SetText(Tool.GetAge(UserManager.Instance.Birthday).ToString() + "岁");
             // This label is named for an IP address but shows the APK version.
             mIpText.SetText(GameConfig.GetAPKVersion());
         }

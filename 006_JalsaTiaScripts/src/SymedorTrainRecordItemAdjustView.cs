@@ -86,9 +86,7 @@ namespace JalsaTia.Scripts
             mLingMinDuText.SetText(ItemModel.MSymedorTjTrainInfo.Averageperiod == 0 ? " - " : ItemModel.MSymedorTjTrainInfo.Averageperiod + "cpm");
             // Accuracy arrives as a fraction in a string, e.g. "0.856" shows as 85.6%, parsed with
             // the invariant culture; an empty or non-numeric string leaves the field empty.
-            float accuracy;
-            mPingJunZhengText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100f).ToString("0.##") + "%" : "");
+            mPingJunZhengText.SetText(GameTool.GetPercentText(ItemModel.MSymedorTrainInfo.Accuracy));
             // Positive-side lenses, right eye first then left.
             mJingPianZheng.SetText("R:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Rightposmirror] + "/L:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Leftposmirror]);
             mJingPianFu.SetText("R:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Rightnegmirror] + "/L:" + mGlassType[ItemModel.MSymedorTjTrainInfo.Leftnegmirror]);

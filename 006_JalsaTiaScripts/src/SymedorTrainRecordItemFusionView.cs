@@ -61,9 +61,7 @@ namespace JalsaTia.Scripts
             mFuCouText.SetText($"{-ItemModel.MSymedorRhTrainInfo.Fusionconverge}△");
             // Accuracy is a fraction string times 100, e.g. "0.5" shows as 50%, parsed with the
             // invariant culture; a blank string leaves the field empty.
-            float accuracy;
-            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100f).ToString("0.##") + "%" : "");
+            mZhengQueText.SetText(GameTool.GetPercentText(ItemModel.MSymedorTrainInfo.Accuracy));
         }
     }
 }

@@ -44,9 +44,7 @@ namespace JalsaTia.Scripts
             mRealTimeText.SetText((ItemModel.MSymedorTrainInfo.Traintime / 60f).ToString("0.##") + "分钟");
             // Accuracy fraction string shown as a percentage, parsed with the invariant culture; a
             // blank or non-numeric value leaves the field empty.
-            float accuracy;
-            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100f).ToString("0.##") + "%" : "");
+            mZhengQueText.SetText(GameTool.GetPercentText(ItemModel.MSymedorTrainInfo.Accuracy));
         }
     }
 }

@@ -50,9 +50,7 @@ namespace JalsaTia.Scripts
             mLiTiText.SetText(ItemModel.MSymedorLtsTrainInfo.Stere.ToString());
             // Accuracy fraction string times 100, e.g. "0.25" shows as 25%, parsed with the
             // invariant culture; a blank value leaves the field empty.
-            float accuracy;
-            mZhengQueText.SetText(float.TryParse(ItemModel.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100f).ToString("0.##") + "%" : "");
+            mZhengQueText.SetText(GameTool.GetPercentText(ItemModel.MSymedorTrainInfo.Accuracy));
         }
     }
 }

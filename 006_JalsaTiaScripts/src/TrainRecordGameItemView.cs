@@ -230,9 +230,7 @@ namespace JalsaTia.Scripts
             // Accuracy arrives as a string holding a fraction. For example, "0.8567" is shown as
             // "85.67%". The text is parsed with the invariant culture, and empty or non-numeric
             // text leaves the field empty.
-            float accuracy;
-            CorrectRateText.text = float.TryParse(mTrainRecordGameList.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100).ToString("0.##") + "%" : "";
+            CorrectRateText.text = GameTool.GetPercentText(mTrainRecordGameList.Accuracy);
             // The completion rate is always blanked and never filled from the record.
             CompleteRateText.text = "";
         }

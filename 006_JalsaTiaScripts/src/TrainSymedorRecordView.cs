@@ -140,9 +140,7 @@ namespace JalsaTia.Scripts
 			Debug.Log("e.usid"+e.Userid);
 			mNameText.text = e.Realname;
 			//计算年龄
-			var birth = Tool.GetDateTime(e.Birthday);
-			var Age = DateTime.Today.Year - birth.Year;
-			if (DateTime.Today < birth.Date.AddYears(Age)) Age--;
+			var Age = Tool.GetAge(e.Birthday);
 			if (Age == 0)
 			{
 				Age = 1;

@@ -188,9 +188,7 @@ namespace JalsaTia.Scripts
             }
             // Accuracy arrives as a string and is parsed with the invariant culture; an empty or
             // non-numeric value leaves the field empty. For example, "0.856" shows "85.6%".
-            float accuracy;
-            pg.zql.SetText(float.TryParse(js.MSymedorTrainInfo.Accuracy, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out accuracy)
-                ? (accuracy * 100).ToString("0.##") + "%" : "");
+            pg.zql.SetText(GameTool.GetPercentText(js.MSymedorTrainInfo.Accuracy));
             pg.go.SetActive(true);
         }
 
@@ -327,9 +325,7 @@ namespace JalsaTia.Scripts
             Debug.Log("e.usid" + e.Userid);
             mNameText.text = e.Realname;
             // Counts whole years lived. A result of 0, for someone not yet one, is shown as 1.
-            DateTime birth = Tool.GetDateTime(e.Birthday);
-            int age = DateTime.Today.Year - birth.Year;
-            if (DateTime.Today < birth.Date.AddYears(age)) age--;
+            int age = Tool.GetAge(e.Birthday);
             if (age == 0)
             {
                 age = 1;

@@ -242,10 +242,7 @@ namespace JalsaTia.Scripts
             nameText.SetText(data.Realname, true);
             // Age counts whole years lived, e.g. born December 2010 and viewed in January 2024
             // gives 13.
-            DateTime birth = Tool.GetDateTime(data.Birthday);
-            int age = DateTime.Now.Year - birth.Year;
-            if (DateTime.Now.Date < birth.Date.AddYears(age)) age--;
-            ageText.SetText(age.ToString() + "岁", true);
+            ageText.SetText(Tool.GetAge(data.Birthday).ToString() + "岁", true);
             phoneText.SetText(data.Telphone, true);
             // Sex "0" shows the male icon; any other value, including empty, shows the female
             // icon.

@@ -35,5 +35,15 @@ namespace JalsaTia.Scripts
         {
             return string.Format("{0:D2}:{1:D2}", sec / 60, sec % 60);
         }
+
+        /// <summary>
+        /// 小数字符串转成百分比，如 "0.856" -> 85.6%（不随系统区域）；空或非数字为 ""
+        /// </summary>
+        public static string GetPercentText(string fraction)
+        {
+            float value;
+            return float.TryParse(fraction, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value)
+                ? (value * 100f).ToString("0.##") + "%" : "";
+        }
     }
 }

@@ -38,5 +38,16 @@ namespace JalsaTia.Scripts
         {
             return GetDateTime(seconds).ToString(format);
         }
+
+        /// <summary>
+        /// 出生秒数到今天的周岁（生日未到少一岁）
+        /// </summary>
+        public static int GetAge(long seconds)
+        {
+            DateTime birth = GetDateTime(seconds);
+            int age = DateTime.Today.Year - birth.Year;
+            if (DateTime.Today < birth.Date.AddYears(age)) age--;
+            return age;
+        }
     }
 }
