@@ -763,9 +763,14 @@ namespace JalsaTia.Scripts
         /// </summary>
         private void OnRyeTypeChanged(int v)
         {
+            SwapSizeList(_eyeSizeDp, v);
+        }
+
+        private void SwapSizeList(TMP_Dropdown sizeDp, int v)
+        {
             if (v == 0)
             {
-                _eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
+                sizeDp.options = new List<TMP_Dropdown.OptionData>()
                 {
                     new TMP_Dropdown.OptionData("0.1"),
                     new TMP_Dropdown.OptionData("0.12"),
@@ -780,7 +785,7 @@ namespace JalsaTia.Scripts
             }
             else
             {
-                _eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
+                sizeDp.options = new List<TMP_Dropdown.OptionData>()
                 {
                     new TMP_Dropdown.OptionData("20/50"),
                     new TMP_Dropdown.OptionData("20/40"),
@@ -788,9 +793,9 @@ namespace JalsaTia.Scripts
                 };
                 // The three-entry list only has indices 0 to 2, so a larger index carried over
                 // from the nine-entry list is reset to 0.
-                if (_eyeSizeDp.value > 2)
+                if (sizeDp.value > 2)
                 {
-                    _eyeSizeDp.value = 0;
+                    sizeDp.value = 0;
                 }
             }
         }
@@ -801,34 +806,7 @@ namespace JalsaTia.Scripts
         /// </summary>
         private void OnVergenceEyeTypeChanged(int v)
         {
-            if (v == 0)
-            {
-                VergenceSensitivityCheck_eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
-                {
-                    new TMP_Dropdown.OptionData("0.1"),
-                    new TMP_Dropdown.OptionData("0.12"),
-                    new TMP_Dropdown.OptionData("0.15"),
-                    new TMP_Dropdown.OptionData("0.2"),
-                    new TMP_Dropdown.OptionData("0.25"),
-                    new TMP_Dropdown.OptionData("0.3"),
-                    new TMP_Dropdown.OptionData("0.4"),
-                    new TMP_Dropdown.OptionData("0.5"),
-                    new TMP_Dropdown.OptionData("0.6"),
-                };
-            }
-            else
-            {
-                VergenceSensitivityCheck_eyeSizeDp.options = new List<TMP_Dropdown.OptionData>()
-                {
-                    new TMP_Dropdown.OptionData("20/50"),
-                    new TMP_Dropdown.OptionData("20/40"),
-                    new TMP_Dropdown.OptionData("20/30"),
-                };
-                if (VergenceSensitivityCheck_eyeSizeDp.value > 2)
-                {
-                    VergenceSensitivityCheck_eyeSizeDp.value = 0;
-                }
-            }
+            SwapSizeList(VergenceSensitivityCheck_eyeSizeDp, v);
         }
 
         private void OnSureClick()
