@@ -574,7 +574,6 @@ namespace JalsaTia.Scripts
                 if (doneData != null)
                 {
                     SendCallbackData cData = doneData;
-                    doneData = null;
                     if (cData != null)
                     {
                         if (cData.Callback != null)
