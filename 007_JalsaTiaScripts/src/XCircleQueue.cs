@@ -32,7 +32,6 @@ namespace JalsaTia.Scripts
         private bool mIsWriting;
         private bool mIsReading;
         private int mMaxDataCount;
-        private bool mIsExpandCapacity;
         private object obj = new object();
 
         public void SetWritingState(bool state)
@@ -150,7 +149,6 @@ namespace JalsaTia.Scripts
         /// </summary>
         private void ExpandCapacity()
         {
-            mIsExpandCapacity = true;
             lock (obj)
             {
                 //1.扩充存储能力
@@ -177,7 +175,6 @@ namespace JalsaTia.Scripts
                 //更新最大存储索引
                 mMaxDataCount = mCapacity - 1;
             }
-            mIsExpandCapacity = false;
         }
     }
 }
