@@ -59,11 +59,6 @@ namespace JalsaTia.Scripts
             };
             ClearData();
             NetWorkManager.Instance.SendCmd((ushort)TCP.TCPOpcodeCS.TCP_NEW_TELPHONE_QUEST, (ushort)TCP.TCPOpcodeSC.TCP_NEW_TELPHONE_REP, info);
-                     
-            CommonTools.OneBtnTip("修改成功", () =>
-            {
-                UIPanelManager.HidePanel(this);
-            });
         }
         private void OnCloseEvent()
         {

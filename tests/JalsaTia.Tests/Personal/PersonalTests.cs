@@ -125,6 +125,12 @@ namespace JalsaTia.Tests
                 Assert.True(app.Shows(Tip, "请输入正确的验证码"));
                 app.Do(TipOk, "type Code/InputField " + app.Server.SentCodes["13800000000"], "click FirstStep/NextStepButton");
                 Assert.True(app.Shows("PANEL_PCHANGENEWPHONE_VIEW/SureButton"));
+                // a refused change shows no success
+                var change = app.Server.Handlers[10151];
+                app.Server.Handlers[10151] = (s, b) => (20001, new IxriTro.Account.ErrMsgInfo { Msg = "号码已被使用" });
+                app.Do("type NewPhone/InputField 13900000001", "click PANEL_PCHANGENEWPHONE_VIEW/SureButton", "wait 1");
+                Assert.DoesNotContain("修改成功", app.Player.ScreenText());
+                app.Server.Handlers[10151] = change;
                 app.Do("type NewPhone/InputField 13900000001", "click PANEL_PCHANGENEWPHONE_VIEW/SureButton");
                 Assert.True(app.Shows(Tip, "修改成功！！"));
                 app.Do(TipOk);
