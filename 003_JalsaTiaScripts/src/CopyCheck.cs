@@ -399,6 +399,10 @@ namespace JalsaTia.Scripts
             {
                 Result = "0%";
             }
+
+            Corrects = (int)v;
+            Total = mResult.Count;
+            Accuracy = Result;
         }
         
         public override void OnShow()

@@ -193,8 +193,11 @@ namespace JalsaTia.Tests
                     app.Do("click CopyCheck/confirm");
                 }
             }
-            Assert.Equal("100%", Run(20, app => Answer(app, true), Layout).MCheck.Result);
-            Assert.Equal("0%", Run(20, app => Answer(app, false), Layout).MCheck.Result);
+            // two scored pieces a round
+            var result = Run(20, app => Answer(app, true), Layout).MCheck;
+            Assert.Equal((6, 6, "100%", "100%"), (result.Corrects, result.Total, result.Accuracy, result.Result));
+            result = Run(20, app => Answer(app, false), Layout).MCheck;
+            Assert.Equal((0, 6, "0%", "0%"), (result.Corrects, result.Total, result.Accuracy, result.Result));
         }
 
         [Fact]
