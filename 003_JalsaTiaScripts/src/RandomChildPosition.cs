@@ -87,9 +87,7 @@ namespace JalsaTia.Scripts
                 imageList[i].type = Image.Type.Filled;
                 //图片长宽比例显示();
                 imageList[i].preserveAspect = true;
-                // AddComponent runs on every Init, so a re-used grid collects one more
-                // KongjianItem each time.
-                KongjianItem item = imageList[i].gameObject.AddComponent<KongjianItem>();
+                KongjianItem item = imageList[i].gameObject.GetOrAddComponent<KongjianItem>();
                 if (i == 0)
                 {
                     item.isDiff = true;

@@ -241,6 +241,8 @@ namespace JalsaTia.Tests
             {
                 Click(app, true);
                 app.Do("click KongjianVRControl/CheckBasePanel/ResetButton");
+                // the first grid, set up again, keeps one click target on each figure
+                Assert.All(Find("KongjianVRControl/01").Cast<Transform>(), f => Assert.Single(f.gameObject.GetComponents<JalsaTia.Scripts.KongjianItem>()));
                 for (int level = 0; level < 9; level++) Click(app, true);
             }, Layout).MCheck.Result);
             Assert.Equal("1级", Run(22, app =>
