@@ -144,7 +144,6 @@ namespace JalsaTia.Scripts
             level2 = GameObjectTool.FindChildObj(Root, "level2");
             pos = GameObjectTool.FindChildTran(Root, "level1/content/pos");
             pos2 = GameObjectTool.FindChildTran(Root, "level2/content/pos");
-            pos3 = GameObjectTool.FindChildTran(Root, "level3/1/content/pos");
             levelContent1 = GameObjectTool.FindChildTran(level1, "content");
             levelContent2 = GameObjectTool.FindChildTran(level2, "content");
             levelPos1 = GameObjectTool.FindChildTran(level1, "content/pos");
@@ -159,6 +158,7 @@ namespace JalsaTia.Scripts
             // level3 and demoImg3 point to the chosen layout, and InitData reads it, so this must
             // run before InitData.
             level3 = GameObjectTool.FindChildObj(Root, string.Format("level3/{0}",mRan));
+            pos3 = GameObjectTool.FindChildTran(Root, string.Format("level3/{0}/content/pos", mRan));
             demoImg2 = GameObjectTool.FindChildObj(Root, "level2/content/demoImg");
             demoImg3 = GameObjectTool.FindChildObj(Root, string.Format("level3/{0}/content/demoImg", mRan));
             InitData();

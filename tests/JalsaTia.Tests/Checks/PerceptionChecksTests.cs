@@ -102,10 +102,12 @@ namespace JalsaTia.Tests
             string[] levels = { "level1", "level2", "level3/1", "level3/2", "level3/3" };
             void Layout(App app)
             {
+                // this seed draws level-3 layout 3, whose spots are not layout 1's
+                UnityEngine.Random.InitState(2);
                 // level 1: pos, pieces, an end; levels 2 and 3: pos, demo image, pieces, an end
                 foreach (string level in levels)
                 {
-                    Lay(Memory, level + "/content/pos/s1", -300, -300);
+                    Lay(Memory, level + "/content/pos/s1", -300, level == "level3/1" ? -200 : -300);
                     Lay(Memory, level + "/content/pos/s2", 300, -300);
                     if (level != "level1") Lay(Memory, level + "/content/demoImg");
                     Lay(Memory, level + "/content/a", -100, 200);
@@ -113,7 +115,7 @@ namespace JalsaTia.Tests
                     Lay(Memory, level + "/content/end");
                 }
             }
-            // each level: pieces dropped dx from their spots, then confirm; level 2 shows its demo for 10 s, level 3 for 30 s
+            // each level: pieces start on the level's spots, are dropped dx from their true places, then confirm; level 2 shows its demo for 10 s, level 3 for 30 s
             void Answer(App app, float dx)
             {
                 app.Do("wait 0.1");
@@ -122,6 +124,7 @@ namespace JalsaTia.Tests
                     Pass(app, demo);
                     // the layout drawn for level 3 is the one whose demo image went away
                     string at = levels.First(l => l.StartsWith(level) && !(level == "level3" && Find("MemoryAbilityCheck").Find(l + "/content/demoImg").gameObject.activeSelf));
+                    Assert.Equal(Find("MemoryAbilityCheck/" + at + "/content/pos/s1").localPosition, Find("MemoryAbilityCheck/" + at + "/content/a").localPosition);
                     Drag(Find("MemoryAbilityCheck/" + at + "/content/a"), new Vector3(-100 + dx, 200));
                     Drag(Find("MemoryAbilityCheck/" + at + "/content/b"), new Vector3(100 + dx, 200));
                     if (level == "level1" && dx == 5)
