@@ -264,7 +264,8 @@ namespace JalsaTia.Scripts
         void OnFindClick()
         {
             SourceManager.Instance.PlayButtonAudio();
-            SendUserListReq();
+            curPageNum = 1;
+            RefreshView();
         }
         void OnCloseClick()
         {

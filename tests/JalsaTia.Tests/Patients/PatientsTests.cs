@@ -113,14 +113,21 @@ namespace JalsaTia.Tests
         [Fact]
         public void ImportAccountBySearch()
         {
-            using (var app = new App())
+            // ten more accounts owned by no doctor: two pages of import results
+            using (var app = new App(s => { for (int i = 0; i < 10; i++) s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Peopleid = "90" + i, Realname = "旧" + i } }); }))
             {
                 LogIn(app);
                 app.Do("click Body/SearchBt", "click Bg/ImportButton");
                 Assert.True(Tip(app, "请先选择导入账号！"));
                 app.Do("click group/SureButton");
                 const string found = "PANEL_IMPORT_USER_VIEW/Bg/Scroll View/Viewport/Content";
+                // a new search from the second page shows its first page and its own page count
+                Assert.True(app.Shows("PANEL_IMPORT_USER_VIEW/PageSetView/Container/Item/TwoBt", "2"));
+                app.Do("click PANEL_IMPORT_USER_VIEW/PageSetView/Container/Item/NextPageBt");
+                Assert.True(app.Until(() => Rows(app, "name", found) == "旧9"));
+                app.Do("type Bg/NameInput 赵", "click Bg/FindBt");
                 Assert.True(app.Until(() => Rows(app, "accountTx", found) == "jc0001"));
+                Assert.DoesNotContain("PANEL_IMPORT_USER_VIEW/PageSetView/Container/Item/TwoBt", app.Player.ScreenText());
                 app.Do("click " + found + "/item(Clone)/Tg", "click Bg/ImportButton");
                 Assert.True(app.Until(() => Rows(app, "accountTx", found)== ""));
                 app.Do("click Bg/CloseBtn", "click Title/FindBt");
