@@ -697,10 +697,9 @@ namespace JalsaTia.Scripts
                         File.Copy(item.LocalPath, GameConfig.BaseDataPath + item.FileName,true);
 
                         upImgOrVideoPathDic.Add(GameConfig.BaseDataPath + item.ThumbnailFileName, GameConfig.AfterSalesUrlConfig.RootPath + item.ThumbnailFileName);
-                        // The original is uploaded from its picked location, not from the copy.
-                        // Dictionary.Add throws if the same local path appears twice, for example
-                        // when the same file is picked for two items.
-                        upImgOrVideoPathDic.Add(item.LocalPath, GameConfig.AfterSalesUrlConfig.RootPath + item.FileName);
+                        // The original is uploaded from the copy, whose name is the item's own, so
+                        // the same file picked for two items gives two entries.
+                        upImgOrVideoPathDic.Add(GameConfig.BaseDataPath + item.FileName, GameConfig.AfterSalesUrlConfig.RootPath + item.FileName);
 
                         //注意写入到发送数据中
                         caseimages caseimages = new caseimages();

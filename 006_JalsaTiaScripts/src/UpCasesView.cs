@@ -230,12 +230,11 @@ namespace JalsaTia.Scripts
                         File.WriteAllBytes(GameConfig.BaseDataPath + item.ThumbnailFileName, datas);
 
                         // The copy in BaseDataPath uses item.FileName; the map entry below uploads
-                        // from item.LocalPath.
+                        // from that copy, so a file picked twice gives two entries.
                         File.Copy(item.LocalPath, GameConfig.BaseDataPath + item.FileName, true);
 
-                        // Dictionary.Add throws if two active items share the same LocalPath.
                         upImgOrVideoPathDic.Add(GameConfig.BaseDataPath + item.ThumbnailFileName, GameConfig.AfterSalesUrlConfig.RootPath + item.ThumbnailFileName);
-                        upImgOrVideoPathDic.Add(item.LocalPath, GameConfig.AfterSalesUrlConfig.RootPath + item.FileName);
+                        upImgOrVideoPathDic.Add(GameConfig.BaseDataPath + item.FileName, GameConfig.AfterSalesUrlConfig.RootPath + item.FileName);
 
                         caseimages imagFile = new IxriTro.Account.caseimages();
                         imagFile.Thumbnail = item.ThumbnailFileName;

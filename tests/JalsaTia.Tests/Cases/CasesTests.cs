@@ -36,19 +36,20 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
-        public void CreatePatientWithTwoImagesAsItsFirstCase()
+        public void CreatePatientWithThreeImagesAsItsFirstCase()
         {
             using (var app = new App())
             {
                 LogIn(app);
                 app.Do("click Body/AddUserBt", "type UserInformation/Name/InputField 张三", "type UserInformation/Phone/InputField 13911110000");
-                Png(app, "a.png", 600, 400);
+                string a = Png(app, "a.png", 600, 400);
                 app.Do("click AddCasesGrid/AddBtn");
                 Png(app, "b.png", 300, 500);
-                app.Do("click AddCasesGrid/AddBtn", "click SaveButton");
+                // the same file picked again is a third image of its own
+                app.Do("click AddCasesGrid/AddBtn", "file " + a, "click AddCasesGrid/AddBtn", "click SaveButton");
                 Assert.True(app.Until(() => Rows(app, "name") == "张三"));
                 var images = app.Server.Patients.Single(p => p.People.Realname == "张三").People.Mcaseimages;
-                Assert.Equal(2, images.Count);
+                Assert.Equal(3, images.Count);
                 foreach (var image in images)
                 {
                     using (var full = new Bitmap(Remote(image.Content)))
@@ -62,7 +63,7 @@ namespace JalsaTia.Tests
                 app.Do("click recordBt", "click PANEL_CHECK_RECORD_VIEW/Body/grid/cases_Bt");
                 Assert.True(app.Shows("PANEL_CASES_RECORD_VIEW/Body/Scroll View/Viewport/Content/Item(Clone)/Number", "1"));
                 app.Do("click Item(Clone)/Operate");
-                Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 2));
+                Assert.True(app.Until(() => StandIn.Player.Find("PANEL_CASES_INFO_VIEW/Grid").GetComponentsInChildren<RawImage>().Count(r => r.texture != null) == 3));
             }
         }
 
@@ -80,11 +81,13 @@ namespace JalsaTia.Tests
                 app.Do("click group/SureButton", "click UpButton");
                 Assert.True(Tip(app, "请先添加病例图片！！"));
                 app.Do("click group/SureButton");
-                Png(app, "a.png", 600, 400);
-                app.Do("click PANEL_UP_CASES_VIEW/AddBtn", "click UpButton");
+                // the same file picked twice is uploaded as two images
+                string a = Png(app, "a.png", 600, 400);
+                app.Do("click PANEL_UP_CASES_VIEW/AddBtn", "file " + a, "click PANEL_UP_CASES_VIEW/AddBtn", "click UpButton");
                 Assert.True(app.Shows("UpState/text", "上传成功!"));
                 var entry = app.Server.Cases.Single(c => c.Peopleid == "900");
-                Assert.True(File.Exists(Remote(entry.Images[0].Content)) && File.Exists(Remote(entry.Images[0].Thumbnail)));
+                Assert.Equal(2, entry.Images.Count);
+                Assert.All(entry.Images, i => Assert.True(File.Exists(Remote(i.Content)) && File.Exists(Remote(i.Thumbnail))));
             }
         }
 
