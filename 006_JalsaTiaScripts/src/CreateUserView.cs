@@ -448,17 +448,13 @@ namespace JalsaTia.Scripts
 
 
 
-            // Amblyopia fields are filled only when the section is visible. Otherwise they keep
-            // whatever values a previous record left in them, and InitRequestData still sends
-            // those values.
-            if (isPos)
-            {
-                mLPostionOfEye.value = mCurData.LNorml;
-                mRPostionOfEye.value = mCurData.RNorml;
-                mAmblyopiaReasonInput.text = mCurData.Resion;
-                mAmblyopiaEyesDifferentInput.value = mCurData.Eyetypeid;
-                mNystagmusInput.value = mCurData.Nystagmus;
-            }
+            // Amblyopia fields take the record's values when the section is visible and the
+            // defaults otherwise, so a reused panel sends nothing a previous record left in them.
+            mLPostionOfEye.value = isPos ? mCurData.LNorml : 0;
+            mRPostionOfEye.value = isPos ? mCurData.RNorml : 0;
+            mAmblyopiaReasonInput.text = isPos ? mCurData.Resion : "";
+            mAmblyopiaEyesDifferentInput.value = isPos ? mCurData.Eyetypeid : 0;
+            mNystagmusInput.value = isPos ? mCurData.Nystagmus : 0;
         }
 
         #region 图片选择和校验

@@ -110,6 +110,23 @@ namespace JalsaTia.Tests
             }
         }
 
+        /// <summary>The form, still open on a squint patient, then opened to add a patient sends none of that patient's amblyopia fields.</summary>
+        [Fact]
+        public void AddAfterEditingASquintPatientSendsNoAmblyopiaOfIt()
+        {
+            using (var app = new App(s => s.Patients.Add(new Server.Patient { People = new NewCheckPeople { Userid = 1, Peopleid = "900", Realname = "周弱视", Peopletype = 1, Resion = "屈光参差" } })))
+            {
+                LogIn(app);
+                app.Do("wait 0.3", "select PANEL_USERMAIN_VIEW/AcountTypeDropdown 1");
+                Assert.True(app.Until(() => Rows(app, "name") == "周弱视"));
+                app.Do("click item(Clone)/personBt", "wait 0.5", "click EditButton");
+                Assert.True(app.Shows("AmblyopiaReason/Reason/InputField", "屈光参差"));
+                app.Do("click PANEL_USERMAIN_VIEW/Body/AddUserBt", "type UserInformation/Name/InputField 张三", "type UserInformation/Phone/InputField 13911110000", "click SaveButton");
+                Assert.True(app.Until(() => app.Server.Patients.Any(p => p.People.Realname == "张三")));
+                Assert.Equal("", app.Server.Patients.Single(p => p.People.Realname == "张三").People.Resion);
+            }
+        }
+
         [Fact]
         public void ImportAccountBySearch()
         {
