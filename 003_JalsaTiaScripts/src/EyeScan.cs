@@ -481,8 +481,8 @@ namespace JalsaTia.Scripts
             if (mTempTobiiList != null && mTempTobiiList.Count > 0)
                 mTempTobiiList.Clear();
             mSamplePoints.Clear();
-            // Restarts the same eleven-tick step timer as OnShow. The results array is not cleared
-            // here, so hits scored before the reset remain.
+            Array.Clear(results, 0, results.Length);
+            // Restarts the same eleven-tick step timer as OnShow.
             m1sTimeoutInfo = GlobalFunction.GTimer.InvokeRepeating((obj) =>
             {
                 Step += 1;

@@ -72,6 +72,20 @@ namespace JalsaTia.Tests
         }
 
         [Fact]
+        public void ScanResetStartsTheCountOver()
+        {
+            using (var app = new App(CheckRun.Setup))
+            {
+                Run(app, 10);
+                Assert.True(app.Shows(Check + "EyeScan/Item/Left"));
+                // the right target is hit on the second step, then the run is reset and the gaze stays left
+                Look(app, new Vector3(181.25f, 0, 0));
+                app.Do("wait 3.5", "click EyeScan/CheckBasePanel/ResetButton");
+                Assert.Equal(5, Gaze(app, f => new Vector3(-181.25f, 0, 0)).MScanning.Correctnum);
+            }
+        }
+
+        [Fact]
         public void PursuitUploadsThePathAndCountsFixationsOffIt()
         {
             using (var app = new App(CheckRun.Setup))
