@@ -78,6 +78,7 @@ namespace JalsaTia.Scripts
             InitItemZLocalRotationRandomPool();
             for (int i = 0; i < results.Length; i++)
                 results[i] = false;
+            mTempTobiiList.Clear();
             Step = -1;
             delayTime = 0;
             // Eleven ticks one second apart move Step from -1 to 10; the tick that reaches 10 ends
