@@ -239,17 +239,19 @@ namespace JalsaTia.Scripts
         {
             try
             {
-                // Four bytes or fewer is at most a bare length header with no payload.
-                if (data.Length <= 4)
+                // Only a chunk that starts a packet (nothing buffered) is read as a length header:
+                // four bytes or fewer is at most a bare header with no payload.
+                if (Holder.Count == 0 && data.Length <= 4)
                 {
                     Logger.Log("传过来一个数据，这个数据长度<=4，不允许传递进去");
                     return;
                 }
 
-                // Every incoming chunk is read as if it starts with a length header. A chunk whose
-                // first four bytes read as zero or negative is dropped before reaching Holder.
+                // A starting chunk whose first four bytes read as zero or negative is dropped before
+                // reaching Holder. A later piece of a split packet is buffered whole, whatever its
+                // size or first bytes.
                 DataStream mLengthStream = new DataStream(data, true);
-                var length = (int) mLengthStream.ReadInt32();
+                var length = Holder.Count == 0 ? (int) mLengthStream.ReadInt32() : data.Length;
                 mLengthStream.Close();
 
                 if (length <= 0)
@@ -258,7 +260,7 @@ namespace JalsaTia.Scripts
                     return;
                 }
                 
-                Holder.PushData(data, length);
+                Holder.PushData(data, data.Length);
                 // One chunk may complete several packets. Each one is passed to callback, then
                 // removed from the front, until none is complete. A partial packet stays buffered
                 // for the next call.

@@ -272,5 +272,17 @@ namespace JalsaTia.Tests
             Assert.True(holder.IsFinished());
             Assert.Equal(8, holder.mRecvData.Length);
         }
+
+        [Fact]
+        public void FrameSplitOverSeveralReadsIsReadWhole()
+        {
+            var manager = new BluetoothDataManager();
+            var read = new List<byte[]>();
+            // a 15001 reply (result 0, glass state 1, 0) in three reads, the later ones starting with zeros and the last of two bytes
+            manager.DispatachReceiveData(new byte[] { 0, 0, 0, 18, 0x3A, 0x99, 0, 0, 0, 1 }, read.Add);
+            manager.DispatachReceiveData(new byte[] { 0, 0, 0, 1, 0, 0 }, read.Add);
+            manager.DispatachReceiveData(new byte[] { 0x0D, 0x0A }, read.Add);
+            Assert.Equal(new byte[] { 0x3A, 0x99, 0, 0, 0, 1, 0, 0, 0, 1, 0, 0, 0x0D, 0x0A }, read.Single());
+        }
     }
 }
