@@ -71,6 +71,7 @@ namespace JalsaTia.Scripts
             PanelEventsCenter.sNotifier.Regist("BLUETOOTH_CONNECTED_CONFIRM_SUCC", OnConnectedConfirmSucc);
             PanelEventsCenter.sNotifier.Regist("PANEL_CONNECTION_TRAIN_CONNECTED_REFRESH", OnConnectting);
             PanelEventsCenter.sNotifier.Regist("BLUETOOTH_CLEAR_DEVICE", OnClearDiscoverDevices);
+            PanelEventsCenter.sNotifier.Regist("BLUETOOTH_DISCONNECTED", OnDisconnected);
         }
 
         public override void RemoveEvent()
@@ -83,6 +84,7 @@ namespace JalsaTia.Scripts
             PanelEventsCenter.sNotifier.Remove("BLUETOOTH_CONNECTED_CONFIRM_SUCC", OnConnectedConfirmSucc);
             PanelEventsCenter.sNotifier.Remove("PANEL_CONNECTION_TRAIN_CONNECTED_REFRESH", OnConnectting);
             PanelEventsCenter.sNotifier.Remove("BLUETOOTH_CLEAR_DEVICE", OnClearDiscoverDevices);
+            PanelEventsCenter.sNotifier.Remove("BLUETOOTH_DISCONNECTED", OnDisconnected);
         }
 
         /// <summary>
@@ -118,7 +120,8 @@ namespace JalsaTia.Scripts
             string connectDeviceName = deviceFound.DeviceName;
             bool isConnected = TSingleton<BluetoothDataManager>.Instance.HadConnectedDevice();
             // Reconnecting to the device that is already connected only shows a tip and returns; a
-            // different device causes the current one to be disconnected first.
+            // different device causes the current one to be disconnected first, and it is connected
+            // once the disconnect completes (OnDisconnected).
             if (isConnected)
             {
                 BluetoothConnectedData connectedData = TSingleton<BluetoothDataManager>.Instance.ConnectedDeviceData;
@@ -134,16 +137,34 @@ namespace JalsaTia.Scripts
 
                 mNeedConnectDeviceID = connectDeviceID;
                 TSingleton<PlatformProxy>.Instance.Disconnect(connectedData.DeviceID);
+                return;
             }
 
-            // The pending ID is cleared straight after the disconnect is requested, so it never
-            // holds a value when Connect runs.
+            // A direct connect drops any pending ID, so a later disconnect does not connect it.
             mNeedConnectDeviceID = string.Empty;
             // The temporary ID is set before the refresh so the view can mark this entry as
             // connecting.
             TSingleton<BluetoothDataManager>.Instance.TempConnectedDeviceID = connectDeviceID;
             mBtConnectView?.RefreshDeviceStatus();
             TSingleton<PlatformProxy>.Instance.Connect(connectDeviceID);
+        }
+
+        /// <summary>
+        /// 断开完成：连接等待中的设备
+        /// </summary>
+        /// <param name="ea"></param>
+        private void OnDisconnected(ref EventArguments ea)
+        {
+            if (string.IsNullOrEmpty(mNeedConnectDeviceID)) return;
+            string connectDeviceID = mNeedConnectDeviceID;
+            mNeedConnectDeviceID = string.Empty;
+            // Peripheral resets the platform on this same event, so the connect waits for a later frame.
+            GameControl.Instance.AddActionToMainThread(() =>
+            {
+                TSingleton<BluetoothDataManager>.Instance.TempConnectedDeviceID = connectDeviceID;
+                mBtConnectView?.RefreshDeviceStatus();
+                TSingleton<PlatformProxy>.Instance.Connect(connectDeviceID);
+            });
         }
 
         /// <summary>
