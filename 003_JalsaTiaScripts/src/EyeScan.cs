@@ -483,7 +483,7 @@ namespace JalsaTia.Scripts
                 mTempTobiiList.Clear();
             mSamplePoints.Clear();
             Array.Clear(results, 0, results.Length);
-            // Restarts the same eleven-tick step timer as OnShow.
+            // Restarts the same eleven-tick step timer as OnShow, paused while the view is.
             m1sTimeoutInfo = GlobalFunction.GTimer.InvokeRepeating((obj) =>
             {
                 Step += 1;
@@ -493,6 +493,7 @@ namespace JalsaTia.Scripts
                     CheckOver(false);
                 }
             }, 1f, 11);
+            m1sTimeoutInfo.pause = IsPause;
         }
         
         /// <summary>

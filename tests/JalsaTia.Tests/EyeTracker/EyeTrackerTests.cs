@@ -78,9 +78,12 @@ namespace JalsaTia.Tests
             {
                 Run(app, 10);
                 Assert.True(app.Shows(Check + "EyeScan/Item/Left"));
-                // the right target is hit on the second step, then the run is reset and the gaze stays left
+                // the right target is hit on the second step, then the run is paused and reset: it stays paused
                 Look(app, new Vector3(181.25f, 0, 0));
-                app.Do("wait 3.5", "click EyeScan/CheckBasePanel/ResetButton");
+                app.Do("wait 3.5", "click EyeScan/CheckBasePanel/PauseButton", "click EyeScan/CheckBasePanel/ResetButton", "wait 12");
+                Assert.Empty(CheckRun.Results(app));
+                // resumed with the gaze on the left: the hit before the reset is gone
+                app.Do("click EyeScan/CheckBasePanel/PauseButton");
                 Assert.Equal(5, Gaze(app, f => new Vector3(-181.25f, 0, 0)).MScanning.Correctnum);
             }
         }
