@@ -335,14 +335,18 @@ namespace JalsaTia.Scripts
                 // agree with mIsE from InitData.
                 if (CurrentCheckArg.MStereopsis.Picsizetype == 0)
                 {
-                    upRed1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3_red1");
-                    downRed1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_red1");
-                    leftRed1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_red1");
-                    rightRed1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_red1");
-                    upBlue1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3_blue1");
-                    downBlue1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_blue1");
-                    leftBlue1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_blue1");
-                    rightBlue1 = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_blue1");
+                    upOrigin = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3");
+                    downOrigin = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4");
+                    leftOrigin = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1");
+                    rightOrigin = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2");
+                    upRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3_red");
+                    downRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_red");
+                    leftRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_red");
+                    rightRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_red");
+                    upBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3_blue");
+                    downBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_blue");
+                    leftBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_blue");
+                    rightBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_blue");
                 }
                 else
                 {
@@ -539,10 +543,10 @@ namespace JalsaTia.Scripts
                     downRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_red");
                     leftRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_red");
                     rightRed = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_red");
-                    upBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/E3_blue");
-                    downBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/E4_blue");
-                    leftBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/E1_blue");
-                    rightBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/E2_blue");
+                    upBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E3_blue");
+                    downBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E4_blue");
+                    leftBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E1_blue");
+                    rightBlue = Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/E2_blue");
                 }
                 else
                 {

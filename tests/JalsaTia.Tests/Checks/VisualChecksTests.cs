@@ -116,6 +116,15 @@ namespace JalsaTia.Tests
             {
                 for (int i = 0; i < 3; i++) app.Do("key " + Keys[((int)Field(View(), "direction") + i / 2) % 4], "wait 0.5");
             }).MStereopsis.Stereoscopic);
+            // the E chart at 3 m, alone or after the near pass: every layer takes the 3 m figure
+            Func<string> wrong = () => "key " + Keys[((int)Field(View(), "direction") + 1) % 4];
+            Action far = () => Assert.Equal(new[] { true, true, true }, new[] { ("upOrigin", "E3"), ("upRed", "E3_red"), ("upBlue", "E3_blue") }
+                .Select(l => ReferenceEquals(Field(View(), l.Item1), Resources.Load<Texture>("Texture/Check/BVFTrainSystem/Stereopsis/3m/ESign/" + l.Item2))));
+            var alone = Run(4, app => { far(); app.Do(wrong()); }, a => a.MStereopsis = new StereopsisDetectionArg { Steredistance = "4" }).MStereopsis;
+            Assert.Equal((0, 1000), (alone.Stereoscopic, alone.Stereoscopic3));
+            // (the help shown between the passes pauses the check for 5 s)
+            var both = Run(4, app => { app.Do(wrong()); far(); app.Do("wait 5.5"); app.Do(wrong()); }, a => a.MStereopsis = new StereopsisDetectionArg { Steredistance = "6" }).MStereopsis;
+            Assert.Equal((1000, 1000), (both.Stereoscopic, both.Stereoscopic3));
         }
 
         [Fact]
