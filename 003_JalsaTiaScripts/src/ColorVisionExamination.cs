@@ -364,6 +364,7 @@ namespace JalsaTia.Scripts
             mColorVision = "";
 
             mIsOver = false;
+            GameObjectTool.SetActiveSelf(mResult, false);
 
             mCheckCorrect = 0;
             mCheckWrong = 0;

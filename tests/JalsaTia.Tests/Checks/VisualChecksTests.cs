@@ -214,6 +214,15 @@ namespace JalsaTia.Tests
                 for (int i = 0; i < 9; i++) Card(i < 3 ? "2" : "1");
                 app.Do("click ConfirmButton_f");
             }).MColor.ColorVision);
+            // a reset after a result hides it and starts again
+            Assert.Equal("全色盲", Run(8, app =>
+            {
+                for (int i = 0; i < 3; i++) Card("2");
+                app.Do("click CheckBasePanel/ResetButton");
+                Assert.DoesNotContain("Result_f", app.Player.ScreenText());
+                for (int i = 0; i < 3; i++) Card("2");
+                app.Do("click ConfirmButton_f");
+            }).MColor.ColorVision);
         }
     }
 }
